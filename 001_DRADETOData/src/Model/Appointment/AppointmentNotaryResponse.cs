@@ -1,0 +1,7 @@
+namespace DRADETO.Data.Model.Appointment
+{
+    public class AppointmentNotaryResponse : BaseResponse
+    {
+        public AppointmentNotaryData content { get; set; }
+    }
+}

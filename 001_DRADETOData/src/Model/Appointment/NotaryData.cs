@@ -1,0 +1,8 @@
+namespace DRADETO.Data.Model.Appointment
+{
+    public class NotaryData
+    {
+        public string id { get; set; }
+        public string label { get; set; }
+    }
+}

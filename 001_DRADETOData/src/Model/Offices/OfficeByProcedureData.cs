@@ -1,0 +1,8 @@
+namespace DRADETO.Data.Model.Offices
+{
+    public class OfficeByProcedureData
+    {
+        public string id { get; set; }
+        public string label { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Holds a single url string as its only settable property.
+ */
+using DRADETO.Data.Model.EACAT;
+using Newtonsoft.Json;
+
+namespace DRADETO.Data.Model.Payments
+{
+    public class CardOrBizumResponse
+    {
+        public string url { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using Messenger;
+
+namespace DRADETO.Domain.Messages;
+
+public class DialogCloseMessage : MessengerMessage
+{
+    public DialogCloseMessage(object sender) : base(sender)
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Messenger;
+
+namespace DRADETO.Domain.Messages;
+
+public class PayCompletedMessage : MessengerMessage
+{
+    public PayCompletedMessage(object sender) : base(sender)
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Messenger;
+
+namespace DRADETO.Domain.Messages;
+
+public class PayedWithErrorMessage : MessengerMessage
+{
+    public PayedWithErrorMessage(object sender) : base(sender)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DRADETO.Domain.Model.Base;
+
+public interface ListableObject
+{
+    string GetListText();
+}

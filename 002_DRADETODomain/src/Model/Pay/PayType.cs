@@ -1,0 +1,9 @@
+namespace DRADETO.Domain.Model.Pay
+{
+    public enum PayType
+    {
+        CARD,
+        ACCOUNT,
+        BIZUM
+    }
+}

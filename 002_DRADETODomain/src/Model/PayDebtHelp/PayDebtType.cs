@@ -1,0 +1,8 @@
+namespace DRADETO.Domain.Model.PayDebtHelp
+{
+    public enum PayDebtType
+    {
+        ScanMode,
+        ManualMode
+    }
+}

@@ -1,0 +1,8 @@
+namespace DRADETO.Domain.Model.Xatbot
+{
+    public enum XatbotUrls
+    {
+        XatbotUrlsCA,
+        XatbotUrlsEs
+    }
+}

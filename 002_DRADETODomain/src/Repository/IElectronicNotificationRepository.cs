@@ -1,0 +1,11 @@
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.MyData;
+
+namespace DRADETO.Domain.Repository
+{
+    public interface IElectronicNotificationRepository
+    {
+        Task<RepositoryResponse<ElectronicNotification>> GetElectronicNotificationData();
+
+    }
+}

@@ -1,0 +1,9 @@
+using SQLite;
+
+namespace DRADETO.Domain.Services
+{
+    public interface ISQLite
+    {
+        SQLiteConnection GetConnection();
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using DRADETO.Domain.Model.Appointment;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Repository;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetAppointmentHoursUseCase
+    {
+        private readonly IAppointmentRepository appointmentRepository;
+
+        public GetAppointmentHoursUseCase()
+        {
+            appointmentRepository = ServiceLocator.DependencyResolverMixins.GetService<IAppointmentRepository>(ServiceLocator.Locator.Current);
+        }
+
+        public async Task<TaskGenericResponse<IEnumerable<AppointmentHour>>> Execute(string idOffice, string topic, string date)
+        {
+            TaskGenericResponse<IEnumerable<AppointmentHour>> response = new TaskGenericResponse<IEnumerable<AppointmentHour>>();
+
+            try
+            {
+                // Service to obtain data
+                var result = await appointmentRepository.GetAppointmentHours(idOffice, topic, date);
+
+                // View data preparation
+                response.Data = result;
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                // Generic Errors and messages informed in the interface
+                if (e is ApiException apiException)
+                {
+                    response.ErrorCode = apiException.Code;
+                    response.TitleMessage = apiException.TitleError;
+                    response.Message = apiException.SubtitleError;
+                }
+                else if (e is NoConnectionException connectionException)
+                {
+                    response.TitleMessage = connectionException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Threading.Tasks;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Repository;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetBizumPayUrlUseCase
+    {
+        private readonly IPaymentsRepository paymentsRepository;
+
+        public GetBizumPayUrlUseCase()
+        {
+            paymentsRepository = ServiceLocator.DependencyResolverMixins.GetService<IPaymentsRepository>(ServiceLocator.Locator.Current);
+        }
+
+        public async Task<TaskGenericResponse<string>> Execute(string idPayment)
+        {
+            TaskGenericResponse<string> response = new TaskGenericResponse<string>();
+
+            try
+            {
+                // Service to obtain data
+                var detailData = await paymentsRepository.GetBizumPayUrl(idPayment);
+
+                // View data preparation
+                response.Data = detailData.Response;
+                response.Messages = detailData.Messages;
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                // Generic Errors and messages informed in the interface
+                if (e is ApiException apiException)
+                {
+                    response.ErrorCode = apiException.Code;
+                    response.TitleMessage = apiException.TitleError;
+                    response.Message = apiException.SubtitleError;
+                }
+                else if (e is NoConnectionException connectionException)
+                {
+                    response.TitleMessage = connectionException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

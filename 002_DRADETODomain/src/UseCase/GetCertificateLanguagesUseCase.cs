@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using DRADETO.Domain.Model;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.Certificates;
+using DRADETO.Domain.Repository;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetCertificateLanguagesUseCase
+    {
+        private readonly ICertificatesRepository certificatesRepository;
+
+        public GetCertificateLanguagesUseCase()
+        {
+            certificatesRepository = ServiceLocator.DependencyResolverMixins.GetService<ICertificatesRepository>(ServiceLocator.Locator.Current);
+        }
+
+        public async Task<TaskGenericResponse<IEnumerable<CertificateLanguage>>> Execute(string lang)
+        {
+            TaskGenericResponse<IEnumerable<CertificateLanguage>> response = new TaskGenericResponse<IEnumerable<CertificateLanguage>>();
+
+            try
+            {
+                AppSession session = ServiceLocator.DependencyResolverMixins.GetService<AppSession>(ServiceLocator.Locator.Current);
+
+                if (session.LoginType == LoginType.ElectronicCertificate)
+                {
+                    // Service to obtain data
+                    var detailData = await certificatesRepository.GetCertificicateLanguages(lang);
+
+                    response.Data = detailData;
+
+                    return response;
+                }
+                else
+                {
+                    response.Data = null;
+                    return response;
+                }
+            }
+            catch (Exception e)
+            {
+                // Generic Errors and messages informed in the interface
+                if (e is ApiException apiException)
+                {
+                    response.ErrorCode = apiException.Code;
+                    response.TitleMessage = apiException.TitleError;
+                    response.Message = apiException.SubtitleError;
+                }
+                else if (e is NoConnectionException connectionException)
+                {
+                    response.TitleMessage = connectionException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+using System;
+using DRADETO.Domain.Model.Base;
+using System.Threading.Tasks;
+namespace DRADETO.Domain.UseCase
+{
+    public class GetMaxDistanceOfficeUseCase
+    {
+        private readonly IOfficesRepository officesRepository;
+
+        public GetMaxDistanceOfficeUseCase()
+        {
+            officesRepository = Locator.Current.GetService<IOfficesRepository>();
+        }
+
+        public async Task<TaskGenericResponse<double>> Execute()
+        {
+            var response = new TaskGenericResponse<double>();
+            try
+            {
+                var result = await officesRepository
+                    .GetMaxDistance();
+                response.Data = result.Response;
+                response.Messages = result.Messages;
+                return response;
+
+            }
+            catch (Exception ex)
+            {
+                if (ex is ApiException apiException)
+                {
+                    var apiException1 = apiException!;
+                    response.ErrorCode = apiException1.Code;
+                    response.TitleMessage = apiException1.TitleError;
+                    response.Message = apiException1.SubtitleError;
+                }
+                else if (ex is NoConnectionException noConnectionException)
+                {
+                    var noConnectionException1 = noConnectionException;
+                    response.TitleMessage = noConnectionException1!.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = ex.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+                return response;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,58 @@
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+using System;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.EditData;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+namespace DRADETO.Domain.UseCase
+{
+    public class GetMunicipalityUseCase
+    {
+        private readonly IMasterDataRepository masterDataRepository;
+
+        public GetMunicipalityUseCase()
+        {
+            masterDataRepository = Locator.Current.GetService<IMasterDataRepository>();
+        }
+
+        public async Task<TaskGenericResponse<IEnumerable<Municipality>>> Execute(string id)
+        {
+            var response = new TaskGenericResponse<IEnumerable<Municipality>>();
+            try
+            {
+                var result = await masterDataRepository
+                    .GetMunicipalities(id);
+                response.Data = result.Response;
+                response.Messages = result.Messages;
+                return response;
+
+            }
+            catch (Exception ex)
+            {
+                if (ex is ApiException apiException)
+                {
+                    var apiException1 = apiException!;
+                    response.ErrorCode = apiException1.Code;
+                    response.TitleMessage = apiException1.TitleError;
+                    response.Message = apiException1.SubtitleError;
+                }
+                else if (ex is NoConnectionException noConnectionException)
+                {
+                    var noConnectionException1 = noConnectionException;
+                    response.TitleMessage = noConnectionException1!.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = ex.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+                return response;
+            }
+        }
+    }
+
+}

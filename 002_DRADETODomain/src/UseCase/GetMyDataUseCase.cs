@@ -1,0 +1,56 @@
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+using System;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.MyData;
+using System.Threading.Tasks;
+namespace DRADETO.Domain.UseCase
+{
+    public class GetMyDataUseCase
+    {
+        private readonly IMyDataRepository myDataRepository;
+
+        public GetMyDataUseCase()
+        {
+            myDataRepository = Locator.Current.GetService<IMyDataRepository>();
+        }
+
+        public async Task<TaskGenericResponse<User>> Execute()
+        {
+            var response = new TaskGenericResponse<User>();
+            try
+            {
+                var result = await myDataRepository
+                    .GetUserData();
+                response.Data = result;
+                return response;
+
+            }
+            catch (Exception ex)
+            {
+                if (ex is ApiException apiException)
+                {
+                    var apiException1 = apiException!;
+                    response.ErrorCode = apiException1.Code;
+                    response.TitleMessage = apiException1.TitleError;
+                    response.Message = apiException1.SubtitleError;
+                }
+                else if (ex is NoConnectionException noConnectionException)
+                {
+                    var noConnectionException1 = noConnectionException;
+                    response.TitleMessage = noConnectionException1!.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = ex.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+                return response;
+            }
+        }
+    }
+
+}

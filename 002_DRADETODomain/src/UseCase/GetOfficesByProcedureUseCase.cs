@@ -1,0 +1,55 @@
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.Maps;
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetOfficesByProcedureUseCase
+    {
+        private readonly IOfficesRepository officesRepository;
+
+
+        public GetOfficesByProcedureUseCase()
+        {
+            officesRepository = Locator.Current.GetService<IOfficesRepository>();
+        }
+
+        public async Task<TaskGenericResponse<List<OfficeByProcedure>>> Execute(string procedure)
+        {
+            var response = new TaskGenericResponse<List<OfficeByProcedure>>();
+            try
+            {
+                var repositoryResponse = await officesRepository.GetOfficesByProcedure(procedure);
+
+                response.Data = repositoryResponse.Response;
+                response.Messages = repositoryResponse.Messages;
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                if (e is ApiException exApk)
+                {
+                    response.ErrorCode = exApk.Code;
+                    response.TitleMessage = exApk.TitleError;
+                    response.Message = exApk.SubtitleError;
+                }
+                else if (e is NoConnectionException exNc)
+                {
+                    response.TitleMessage = exNc.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

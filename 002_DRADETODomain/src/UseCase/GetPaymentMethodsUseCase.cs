@@ -1,0 +1,54 @@
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.Payments;
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetPaymentMethodsUseCase
+    {
+        private readonly IPaymentsRepository paymentsRepository;
+        
+        public GetPaymentMethodsUseCase()
+        {
+            paymentsRepository = Locator.Current.GetService<IPaymentsRepository>();
+        }
+        
+        public async Task<TaskGenericResponse<IEnumerable<PaymentMethods>>> Execute(string idPayment)
+        {
+            var response = new TaskGenericResponse<IEnumerable<PaymentMethods>>();
+            try
+            {
+                var repositoryResponse = await paymentsRepository.GetPaymentMethods(idPayment);
+                
+                response.Data = repositoryResponse.Response;
+                response.Messages = repositoryResponse.Messages;
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                if (e is ApiException exApk)
+                {
+                    response.ErrorCode = exApk.Code;
+                    response.TitleMessage = exApk.TitleError;
+                    response.Message = exApk.SubtitleError;
+                }
+                else if (e is NoConnectionException exNc)
+                {
+                    response.TitleMessage = exNc.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Model.EditData;
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+
+namespace DRADETO.Domain.UseCase
+{
+    public class GetProvinceUseCase
+    {
+        private readonly IMasterDataRepository masterDataRepository;
+
+        public GetProvinceUseCase()
+        {
+            masterDataRepository = Locator.Current.GetService<IMasterDataRepository>();
+        }
+
+        public async Task<TaskGenericResponse<IEnumerable<Province>>> Execute(string id)
+        {
+            var response = new TaskGenericResponse<IEnumerable<Province>>();
+            try
+            {
+                var repositoryResponse = await masterDataRepository.GetProvinces(id);
+
+                response.Data = repositoryResponse.Response;
+                response.Messages = repositoryResponse.Messages;
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                if (e is ApiException exApk)
+                {
+                    response.ErrorCode = exApk.Code;
+                    response.TitleMessage = exApk.TitleError;
+                    response.Message = exApk.SubtitleError;
+                }
+                else if (e is NoConnectionException exNc)
+                {
+                    response.TitleMessage = exNc.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                }
+                else
+                {
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                }
+
+                return response;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Repository;
+using System;
+using System.Threading.Tasks;
+
+namespace DRADETO.Domain.UseCase;
+public class LogoutUseCase
+{
+    private readonly ILogoutRepository logoutRepository;
+
+    public LogoutUseCase()
+    {
+    }
+
+    public async Task<TaskGenericResponse<string>> Execute()
+    {
+        var response = new TaskGenericResponse<string>();
+        try
+        {
+            var request = await logoutRepository.Logout();
+            response.Data = request.Response;
+
+            return response;
+        }
+        catch (Exception e)
+        {
+            switch (e)
+            {
+                case ApiException appException:
+                    response.ErrorCode = appException.Code;
+                    response.TitleMessage = appException.TitleError;
+                    response.Message = appException.SubtitleError;
+                    break;
+                case NoConnectionException connException:
+                    response.TitleMessage = connException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                    break;
+                default:
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                    break;
+            }
+            return response;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using DRADETO.Domain.Model;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+using System;
+using System.Threading.Tasks;
+
+namespace DRADETO.Domain.UseCase;
+
+public class PayWithAccountUseCase
+{
+    private readonly IPaymentsRepository paymentsRepository;
+
+    public PayWithAccountUseCase()
+    {
+        paymentsRepository = Locator.Current.GetService<IPaymentsRepository>();
+    }
+
+    public async Task<TaskGenericResponse> Execute(string idPayment, string nif, string iban)
+    {
+        var response = new TaskGenericResponse();
+        try
+        {
+            var request = await paymentsRepository.PayWithAccount(idPayment, nif, iban);
+            response.Messages = request.Messages;
+
+            return response;
+        }
+        catch (Exception e)
+        {
+            switch (e)
+            {
+                case ApiException appException:
+                    response.ErrorCode = appException.Code;
+                    response.TitleMessage = appException.TitleError;
+                    response.Message = appException.SubtitleError;
+                    break;
+                case NoConnectionException connException:
+                    response.TitleMessage = connException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                    break;
+                default:
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                    break;
+            }
+
+            return response;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using DRADETO.Domain.Model;
+using DRADETO.Domain.Model.Base;
+using DRADETO.Domain.Repository;
+using ServiceLocator;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace DRADETO.Domain.UseCase;
+
+public class SendEmailDocumentsUseCase
+{
+    private readonly ICertificatesRepository certificatesRepository;
+
+    public SendEmailDocumentsUseCase()
+    {
+        certificatesRepository = Locator.Current.GetService<ICertificatesRepository>();
+    }
+
+    public async Task<TaskGenericResponse<bool>> Execute(string email, List<string> listCsvDocuments)
+    {
+        var response = new TaskGenericResponse<bool>();
+        try
+        {
+            var request = await certificatesRepository.SendEmailDocuments(email, listCsvDocuments);
+            response.Data = request.Response;
+            response.Messages = request.Messages;
+
+            return response;
+        }
+        catch (Exception e)
+        {
+            switch (e)
+            {
+                case ApiException appException:
+                    response.ErrorCode = appException.Code;
+                    response.TitleMessage = appException.TitleError;
+                    response.Message = appException.SubtitleError;
+                    break;
+                case NoConnectionException connException:
+                    response.TitleMessage = connException.TitleError;
+                    response.ErrorCode = 800;
+                    response.Message = e.Message;
+                    break;
+                default:
+                    response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
+                    response.ErrorCode = 600;
+                    response.Message = "ERROR.GENERIC.ERROR.Description";
+                    break;
+            }
+            return response;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DRADETO.Domain.UseCase
+{
+    public enum SimulateType
+    {
+        IdCat,
+        Pin24
+    }
+}

@@ -1,0 +1,13 @@
+using DRADETO.Presentation.Navigation;
+using Droid.Navigation;
+
+namespace DRADETO.Droid.Navigation
+{
+    public class ExternalWebNavigator : BaseNavigator, IExternalWebNavigator
+    {
+        public void Close()
+        {
+            activity.Finish();
+        }
+    }
+}

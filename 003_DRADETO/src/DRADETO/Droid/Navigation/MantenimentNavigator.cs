@@ -1,0 +1,9 @@
+using DRADETO.Presentation.Navigation;
+using Droid.Navigation;
+
+namespace DRADETO.Droid.Navigation
+{
+    public class MantenimentNavigator : BaseNavigator, IMantenimentNavigator
+    {
+    }
+}

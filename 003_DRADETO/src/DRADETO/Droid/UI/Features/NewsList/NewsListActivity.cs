@@ -1,0 +1,20 @@
+using Android.App;
+using Android.Content.PM;
+using Android.Views;
+using AndroidX.Fragment.App;
+using DRADETO.Droid.UI.Base;
+
+namespace DRADETO.Droid.UI.Features.NewsList
+{
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize)]
+    public class NewsListActivity : DRADETOBasicActivity
+    {
+        protected override Fragment CreateFragment()
+        {
+            var result = NewsListFragment.NewInstance();
+            result.SetPreviousViewKey(Intent);
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Android.App;
+using Android.Content.PM;
+using Android.Views;
+using AndroidX.Fragment.App;
+using Android.OS;
+using DRADETO.Droid.UI.Base;
+
+namespace DRADETO.Droid.UI.Features.SearchDebtsManually
+{
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = Android.Views.SoftInput.AdjustPan)]
+    public class SearchDebtsManuallyActivity : DRADETOBasicActivity
+    {
+		protected override AndroidX.Fragment.App.Fragment CreateFragment() {
+			var fragment = SearchDebtsManuallyFragment.NewInstance();
+			fragment.SetPreviousViewKey(Intent);
+			return fragment;
+		}
+    }
+}

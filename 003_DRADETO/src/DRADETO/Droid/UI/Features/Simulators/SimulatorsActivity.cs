@@ -1,0 +1,21 @@
+using Android.App;
+using Android.Content.PM;
+using Android.Views;
+using AndroidX.Fragment.App;
+using Android.OS;
+using DRADETO.Droid.UI.Base;
+
+namespace DRADETO.Droid.UI.Features.Simulators
+{
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = Android.Views.SoftInput.AdjustPan)]
+    public class SimulatorsActivity : DRADETOBasicActivity
+    {
+
+        protected override AndroidX.Fragment.App.Fragment CreateFragment()
+        {
+            var fragment = SimulatorsFragment.NewInstance();
+            fragment.SetPreviousViewKey(Intent);
+            return fragment;
+        }
+    }
+}

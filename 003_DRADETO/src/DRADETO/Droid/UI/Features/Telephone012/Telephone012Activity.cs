@@ -1,0 +1,18 @@
+using Android.App;
+using AndroidX.Fragment.App;
+using DRADETO.Droid.UI.Base;
+using DRADETO.Droid.UI.Features.CO2;
+
+namespace DRADETO.Droid.UI.Features.Telephone012
+{
+    [Activity]
+    public class Telephone012Activity : DRADETOBasicActivity
+    {
+        protected override AndroidX.Fragment.App.Fragment CreateFragment()
+        {
+            var fragment = Telephone012Fragment.NewInstance();
+            fragment.SetPreviousViewKey(Intent);
+            return fragment;
+        }
+    }
+}

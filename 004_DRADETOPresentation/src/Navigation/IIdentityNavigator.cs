@@ -1,0 +1,10 @@
+using Presentation.Navigation.Base;
+
+namespace DRADETO.Presentation.Navigation;
+
+public interface IIdentityNavigator : IBaseNavigator
+{
+    void Close();
+
+    void GoToDigitalCertificates();
+}

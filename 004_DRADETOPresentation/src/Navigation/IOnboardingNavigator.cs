@@ -1,0 +1,9 @@
+using Presentation.Navigation.Base;
+
+namespace DRADETO.Presentation.Navigation;
+
+public interface IOnboardingNavigator : IBaseNavigator
+{
+    void GoLogin();
+    void Close();
+}

@@ -1,0 +1,10 @@
+using Presentation.Navigation.Base;
+
+namespace DRADETO.Presentation.Navigation;
+
+public interface IVersionNavigator : IBaseNavigator
+{
+    void GoLogin();
+
+    void GoPrivacyPolicy();
+}

@@ -1,0 +1,17 @@
+using DRADETO.Domain.DomainConstants;
+using DRADETO.Domain.Model.Appointment;
+using Presentation.UI.Base;
+
+namespace DRADETO.Presentation.UI.Features.AppointmentDetail;
+
+public interface AppointmentDetailUI : IBaseUI
+{
+    void SetAppointmentDetail(AppointmentDetail data);
+
+    void SetAppointmentQR(string qr);
+
+    void ShowDialog(string title, string description,
+        string btnTitle, System.Action btnAction, DialogType type);
+
+    void ShowExternalUrlDialog(string url);
+}

@@ -1,0 +1,11 @@
+#pragma warning disable 1591
+
+namespace PiwikProNetAndroidLibrary {
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource {
+		
+		public Resource()
+		{
+		}
+	}
+}
+#pragma warning restore 1591
