@@ -168,7 +168,7 @@ namespace DRADETO.Data.Repository
 
             AppSession appsession = ServiceLocator.Locator.Current.GetService<AppSession>();
 
-            if (appsession.LoginType == LoginType.logged)
+            if (appsession.LoginType == LoginType.Logged)
             {
 
                 string url = string.Format(DataConstants.Endpoint + DataConstants.PaymentMethodsSecuredURL, idPayment);

@@ -1,4 +1,5 @@
 using System.Reflection;
+using DRADETO.Domain.Model;
 using DRADETO.Domain.Repository;
 using Domain.Services;
 using Newtonsoft.Json.Linq;

@@ -14,7 +14,6 @@ using DRADETO.Domain.Services;
 using SQLite;
 using Microsoft.Maui.ApplicationModel;
 using Newtonsoft.Json;
-using BaseDomain.Utils;
 using ServiceLocator;
 
 namespace DRADETO.Domain.Model

@@ -24,7 +24,7 @@ namespace DRADETO.Domain.UseCase
             {
                 AppSession session = ServiceLocator.DependencyResolverMixins.GetService<AppSession>(ServiceLocator.Locator.Current);
 
-                if (session.LoginType == LoginType.ElectronicCertificate)
+                if (session.LoginType == LoginType.Logged)
                 {
                     // Service to obtain data
                     var detailData = await certificatesRepository.GetCertificateDetail(certificateType, lang);

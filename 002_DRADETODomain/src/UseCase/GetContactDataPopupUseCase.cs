@@ -24,7 +24,7 @@ namespace DRADETO.Domain.UseCase
             {               
                 var currentSession = Locator.Current.GetService<AppSession>();
 
-                if (currentSession.LoginType == LoginType.NIF)
+                if (currentSession.LoginType == LoginType.Logged)
                 {
                     var result = await contactDataRepository
                     .GetContactDataPopup(daysToReminderDC);

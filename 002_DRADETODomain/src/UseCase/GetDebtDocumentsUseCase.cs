@@ -25,7 +25,7 @@ namespace DRADETO.Domain.UseCase
             {
                 var currentSession = Locator.Current.GetService<AppSession>();
 
-                if (currentSession.LoginType == LoginType.NIF)
+                if (currentSession.LoginType == LoginType.Logged)
                 {
                     var result = await debtsRepository.GetDebtDocuments(idLiex);
                     response.Data = result;

@@ -23,7 +23,7 @@ namespace DRADETO.Domain.UseCase
             {
                 var currentSession = Locator.Current.GetService<AppSession>();
 
-                if (currentSession.LoginType == LoginType.NIF)
+                if (currentSession.LoginType == LoginType.Logged)
                 {
                     var result = await debtsRepository.GetDebts(payed, first, pageSize);
                     response.Data = result;

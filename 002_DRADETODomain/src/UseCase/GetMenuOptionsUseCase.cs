@@ -13,7 +13,7 @@ namespace DRADETO.Domain.UseCase
             var currentSession = Locator.Current.GetService<AppSession>();
             var menuOptions = new List<BaseCell>();
 
-            if (currentSession.LoginType == LoginType.NIF)
+            if (currentSession.LoginType == LoginType.Logged)
             {
                 menuOptions.Add(new BaseCell { CellType = BaseCellType.Header, CellName = OptionType.PersonalInfo.ToString() });
                 menuOptions.Add(new BaseCell { CellType = BaseCellType.Cell, CellName = Options.MyData.ToString() });

@@ -29,7 +29,7 @@ public class GetTaxesUseCase
             localConfigResponse.Data = sqliteRepository.GetLocalConfig();
 
 
-            if (appSession.LoginType == LoginType.LoggedIn)
+            if (appSession.LoginType == LoginType.Logged)
             {
                 string urlCo2;
                 string urlT620;

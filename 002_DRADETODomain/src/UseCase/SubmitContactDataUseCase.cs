@@ -13,7 +13,6 @@ using System;
 using System.Runtime.InteropServices.JavaScript;
 using System.Threading.Tasks;
 using DRADETO.Domain.Model.Base;
-using BaseDomain.Utils;
 using ServiceLocator;
 
 namespace DRADETO.Domain.UseCase

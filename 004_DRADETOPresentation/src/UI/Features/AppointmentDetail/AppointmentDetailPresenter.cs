@@ -98,7 +98,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
 
     private async Task GetAndSetAppointmentInfo()
     {
-        if (appSession.LoginType == LoginType.NORMAL)
+        if (appSession.LoginType == LoginType.Logged)
         {
             var response = await getAppointmentsUseCase.Execute("P", DateTime.Now.ToString("yyyyMMdd"));
 

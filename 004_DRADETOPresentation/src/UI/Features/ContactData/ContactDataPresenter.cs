@@ -159,7 +159,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
         private void Close()
         {
             AppSession session = Locator.Current.GetService<AppSession>();
-            session.LoginType = LoginType.PublicPortal;
+            session.LoginType = LoginType.Anonymous;
             session.User = null;
             session.AccesToken = null;
 

@@ -76,7 +76,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
     {
         var session = ServiceLocator.Locator.Current.GetService<AppSession>();
 
-        if (session.LoginType == LoginType.LoginCertificate)
+        if (session.LoginType == LoginType.Logged)
         {
             this.navigator.ShowDebts();
         }

@@ -80,7 +80,7 @@ public class IdentityPresenter : BasePresenter<IdentityUI, IIdentityNavigator>
             session.User = info!.content.usuario;
             session.TokenType = info.content.tokenJwt.Split(' ')[0];
             session.AccesToken = info.content.tokenJwt.Split(' ')[1];
-            session.LoginType = Domain.Model.LoginType.LoginCertificate;
+            session.LoginType = Domain.Model.LoginType.Logged;
             if (this.simulate)
             {
                 this.View.ShowSimulate();

@@ -34,7 +34,7 @@ public class LoginPresenter : BasePresenter<LoginUI, ILoginNavigator>, IIDentity
 
         if (anonymous)
         {
-            session.LoginType = LoginType.LoginAnonymous;
+            session.LoginType = LoginType.Anonymous;
             session.User = null;
             session.AccesToken = null;
             session!.PayAmount = 0;

@@ -247,7 +247,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
 
         public bool isLogged()
         {
-            return appSession.LoginType.Equals(LoginType.LOGIN_CLAVE);
+            return appSession.LoginType.Equals(LoginType.Logged);
         }
 
         private void UpdateStepInfo(AppointmentStepEnum? stepToHide, AppointmentStepEnum stepToShow)

@@ -126,7 +126,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   private void LogOutClicked()
   {
-    this.appSession.LoginType = Domain.Model.LoginType.NoLogged;
+    this.appSession.LoginType = Domain.Model.LoginType.Anonymous;
     this.appSession.User = null;
     this.appSession.AccesToken = null;
     this.appSession.PayAmount = 0;

@@ -62,7 +62,7 @@ public class OfficeDetailPresenter : BasePresenter<OfficeDetailUI, IOfficeDetail
 
     private void GoNewDate()
     {
-        if (this.appSession.LoginType != LoginType.Identified)
+        if (this.appSession.LoginType != LoginType.Logged)
         {
             this.View.ShowDialog("Appointment.NoIdentificationDialog.Title",
                 "Appointment.NoIdentificationDialog.Description",
@@ -84,7 +84,7 @@ public class OfficeDetailPresenter : BasePresenter<OfficeDetailUI, IOfficeDetail
 
     void IIDentityReceiver.UserLogged()
     {
-        this.appSession.LoginType = LoginType.Identified;
+        this.appSession.LoginType = LoginType.Logged;
         this.navigator.GoNewDate();
     }
 

@@ -36,7 +36,7 @@ namespace DRADETO.Presentation.UI.Features.PDF
 
         private void SetUpView()
         {
-            var isRegister = appSession.LoginType == LoginType.Register;
+            var isRegister = appSession.LoginType == LoginType.Logged;
             View.SetHeader(isRegister);
         }
 

@@ -33,7 +33,7 @@ namespace DRADETO.Presentation.UI.Features.Pay
 
         public void DebtsClicked()
         {
-            if (appSession.LoginType == LoginType.NotLogged)
+            if (appSession.LoginType == LoginType.Logged)
             {
                 navigator.OpenDebts();
             }
@@ -50,7 +50,7 @@ namespace DRADETO.Presentation.UI.Features.Pay
 
         public void UserLogged()
         {
-            appSession.LoginType = LoginType.NotLogged; 
+            appSession.LoginType = LoginType.Logged; 
             MainPresenter.UpdateUIAndGoToState(MainState.Debits);
         }
 

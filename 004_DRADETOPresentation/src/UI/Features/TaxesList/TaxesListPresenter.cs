@@ -73,7 +73,7 @@ namespace DRADETO.Presentation.UI.Features.TaxesList
 
         public void PresentationModeClicked()
         {
-            if(appSession.LoginType == LoginType.Complete)
+            if(appSession.LoginType == LoginType.Logged)
             {
                 //Analytics
                 ServiceLocator.DependencyResolverMixins.GetService<IAnalyticsService>(ServiceLocator.Locator.Current, null).TrackButtonClicked("ConsultarPresentacions");
@@ -98,7 +98,7 @@ namespace DRADETO.Presentation.UI.Features.TaxesList
 
         public void UserLogged()
         {
-            this.appSession.LoginType = LoginType.Complete;
+            this.appSession.LoginType = LoginType.Logged;
             GetPresentationsAsync().ConfigureAwait(false);
         }
 

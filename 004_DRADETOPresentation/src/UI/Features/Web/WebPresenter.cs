@@ -41,7 +41,7 @@ namespace DRADETO.Presentation.UI.Features.Web
         {
             base.OnCreate();
             this.token = this.messenger.Subscribe<PDFClosedMessage>(this.PDFClosedMessageListener, MessengerReference.WeakReference);
-            if(ServiceLocator.DependencyResolverMixins.GetService<AppSession>(ServiceLocator.Locator.Current, null).LoginType == LoginType.JustSelected)
+            if(ServiceLocator.DependencyResolverMixins.GetService<AppSession>(ServiceLocator.Locator.Current, null).LoginType == LoginType.Anonymous)
             {
                 View.CleanSession();
             }

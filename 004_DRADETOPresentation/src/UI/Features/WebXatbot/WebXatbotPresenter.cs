@@ -75,7 +75,7 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
             case "ElectronicNotificationsCA":
              case "ElectronicNotificationsES":
                     var appSession = ServiceLocator.DependencyResolverMixins.GetService<AppSession>(ServiceLocator.Locator.Current);
-                    if (appSession.LoginType == LoginType.OTP)
+                    if (appSession.LoginType == LoginType.Logged)
                     {
                         navigator.GoToMyData();
                     }
