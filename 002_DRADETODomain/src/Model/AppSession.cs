@@ -62,4 +62,16 @@ namespace DRADETO.Domain.Model
         // Used to store the payment amount
         public double PayAmount { get; set; }
     }
+
+    public enum LoginType
+    {
+        Logged,
+        Anonymous
+    }
+    public enum NetworkType
+    {
+        Wifi,
+        Mobile,
+        Not_Conected
+    }
 }

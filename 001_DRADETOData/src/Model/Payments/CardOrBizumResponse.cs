@@ -1,7 +1,6 @@
 /*
  * Holds a single url string as its only settable property.
  */
-using DRADETO.Data.Model.EACAT;
 using Newtonsoft.Json;
 
 namespace DRADETO.Data.Model.Payments

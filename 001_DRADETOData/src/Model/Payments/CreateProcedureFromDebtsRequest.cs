@@ -1,7 +1,6 @@
 /*
  * Wraps a collection of CreateProcedureDebtData entries in its deutes property.
  */
-using DRADETO.Domain.Model.Payment;
 using System.Collections.Generic;
 
 namespace DRADETO.Data.Model.Payments

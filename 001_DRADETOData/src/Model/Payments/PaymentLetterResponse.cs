@@ -1,7 +1,6 @@
 /*
  * Holds concepteTributari and referencia strings and an importCobrament double, with no logic.
  */
-using DRADETO.Data.Model.EACAT;
 using Newtonsoft.Json;
 
 namespace DRADETO.Data.Model.Payments

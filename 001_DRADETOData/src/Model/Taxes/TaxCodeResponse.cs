@@ -1,0 +1,8 @@
+namespace DRADETO.Data.Model.Taxes
+{
+    public class TaxCodeResponse
+    {
+        public string id { get; set; }
+        public string label { get; set; }
+    }
+}

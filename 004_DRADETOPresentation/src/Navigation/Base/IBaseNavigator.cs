@@ -1,0 +1,5 @@
+namespace Presentation.Navigation.Base;
+
+public interface IBaseNavigator
+{
+}

@@ -1,0 +1,5 @@
+namespace Presentation.UI.Base;
+
+public interface IBaseUI
+{
+}
