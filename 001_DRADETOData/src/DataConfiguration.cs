@@ -24,6 +24,7 @@ namespace DRADETO.Data
                 Dictionary<string, string> configuration = JsonConvert.DeserializeObject<Dictionary<string, string>>(jsonString);
                 DataConstants.Endpoint = configuration["EndPoint"];
                 DataConstants.EndpointSimulate = configuration["EndPointSimulate"];
+                DataConstants.NewsUrl = configuration["NewsUrl"];
                 DomainConstants.IdentityUrl = configuration["IdentityUrl"];
                 DomainConstants.IdentitySimulateUrl = configuration["IdentitySimulateUrl"];
                 DomainConstants.HelpFaqsUrl = configuration["HelpFaqsUrl"];
@@ -127,6 +128,7 @@ namespace DRADETO.Data
         public const string XapiKey = "";
         public static string Endpoint = "";
         public static string EndpointSimulate = "";
+        public static string NewsUrl = "";
         public const bool SendAnalytics = true;
 
         public static readonly string CountriesURL = "/dades-referencia/mobil/paisos";

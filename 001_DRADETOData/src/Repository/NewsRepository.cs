@@ -14,7 +14,7 @@ public class NewsRepository : ApiBaseService, INewsRepository
     public async Task<IEnumerable<NewInfo>> GetNews(string lang)
     {
 
-        var url = string.Format("https://tax-agency.example/{0}/rss/index.html", lang);
+        var url = string.Format(DataConstants.NewsUrl, lang);
 
         var response = await MakeHttpCall<NewsResponse, string>(url, 
                                                         HttpVerbMethod.Get, 

@@ -58,14 +58,14 @@ namespace DRADETO.Data.Model.Mapper
 
         /// <summary>
         /// Matches exact, case-sensitive letters: "S" gives Saturday, while null, lowercase "s" or
-        /// any other text falls through to Everyday.
+        /// any other text falls through to NonAvailable; "O" is a day open to request (Available).
         /// </summary>
         public static AppointmentDayTypesEnum MapTypeDay(string dataType)
         {
             switch (dataType)
             {
                 case "O":
-                    return AppointmentDayTypesEnum.Request;
+                    return AppointmentDayTypesEnum.Available;
                 case "S":
                     return AppointmentDayTypesEnum.Saturday;
                 case "D":
@@ -73,7 +73,7 @@ namespace DRADETO.Data.Model.Mapper
                 case "F":
                     return AppointmentDayTypesEnum.Holiday;
                 default:
-                    return AppointmentDayTypesEnum.Everyday;
+                    return AppointmentDayTypesEnum.NonAvailable;
             }
         }
 

@@ -56,13 +56,13 @@ namespace DRADETO.Data.Model.Mapper
                 switch (item)
                 {
                     case "C":
-                        paymentMethods.Add(PaymentMethods.Creditcard);
+                        paymentMethods.Add(PaymentMethods.CARD);
                         break;
                     case "T":
-                        paymentMethods.Add(PaymentMethods.Counter);
+                        paymentMethods.Add(PaymentMethods.ACCOUNT);
                         break;
                     case "B":
-                        paymentMethods.Add(PaymentMethods.Extern);
+                        paymentMethods.Add(PaymentMethods.BIZUM);
                         break;
                 }
             }
@@ -164,17 +164,21 @@ namespace DRADETO.Data.Model.Mapper
             switch (data)
             {
                 case "PAGAMENT_ERROR":
-                    return PaymentStates.PaymentError;
+                    return PaymentStates.PAGAMENT_ERROR;
                 case "PAGAMENT_CANCELLAT":
-                    return PaymentStates.PaymentCancelled;
+                    return PaymentStates.PAGAMENT_CANCELLAT;
                 case "TRAMITANT":
-                    return PaymentStates.Tramitant;
+                    return PaymentStates.TRAMITANT;
                 case "TRAMITAT":
-                    return PaymentStates.Tramitat;
+                    return PaymentStates.TRAMITAT;
                 case "TRAMITACIO_ERROR":
-                    return PaymentStates.TramitacioError;
+                    return PaymentStates.TRAMITACIO_ERROR;
+                case "PENDENT_PAGAR":
+                    return PaymentStates.PENDENT_PAGAR;
+                case "ESPERANT_DECISIO_ENTITAT":
+                    return PaymentStates.ESPERANT_DECISIO_ENTITAT;
                 default:
-                    return PaymentStates.PaymentSuccessful;
+                    return PaymentStates.PAGAMENT_CORRECTE;
             }
         }
     }

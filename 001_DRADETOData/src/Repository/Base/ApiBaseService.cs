@@ -159,11 +159,18 @@ namespace DRADETO.Data.Repository.Base
 
         /// <summary>
         /// Turns the RSS document into the JSON of its root's content (channel...), with the @attribute and
-        /// prefix:name keys of Newtonsoft's XML conversion; items always come as a list.
+        /// prefix:name keys of Newtonsoft's XML conversion; items always come as a list, and an element
+        /// with text (CDATA or with attributes, like guid) comes as that text alone.
         /// </summary>
         private static string XmlToJson(string xml)
         {
             var document = XDocument.Parse(xml);
+            foreach (var element in document.Descendants().Where(e => !e.HasElements && e.Value.Length > 0).ToList())
+            {
+                var text = element.Value;
+                element.RemoveAll();
+                element.Value = text;
+            }
             XNamespace json = "http://james.newtonking.com/projects/json";
             foreach (var item in document.Descendants("item"))
                 item.SetAttributeValue(json + "Array", "true");

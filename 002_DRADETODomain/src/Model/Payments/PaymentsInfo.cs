@@ -14,7 +14,10 @@ namespace DRADETO.Domain.Model.Payments
         PAGAMENT_CANCELLAT = 2,
         TRAMITANT = 3,
         TRAMITAT = 4,
-        TRAMITACIO_ERROR = 5
+        TRAMITACIO_ERROR = 5,
+        PAGAMENT_CORRECTE = 6,
+        PENDENT_PAGAR = 7,
+        ESPERANT_DECISIO_ENTITAT = 8
     }
 
     public enum SearchBy
