@@ -1,5 +1,10 @@
 namespace Messenger
 {
+    public enum MessengerReference
+    {
+        WeakReference
+    }
+
     public abstract class MessengerMessage
     {
         protected MessengerMessage(object sender)
@@ -27,6 +32,8 @@ namespace Messenger
     {
         MessengerSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction) where TMessage : MessengerMessage;
 
+        MessengerSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MessengerReference reference) where TMessage : MessengerMessage;
+
         void Unsubscribe<TMessage>(MessengerSubscriptionToken token) where TMessage : MessengerMessage;
 
         void Publish<TMessage>(TMessage message) where TMessage : MessengerMessage;
@@ -40,6 +47,24 @@ namespace Messenger
         public MessengerSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction) where TMessage : MessengerMessage
         {
             var token = new MessengerSubscriptionToken(typeof(TMessage), message => deliveryAction((TMessage)message));
+            lock (subscriptions)
+                subscriptions.Add(token);
+            return token;
+        }
+
+        /// <summary>Holds the subscriber weakly: once it is collected, its messages are no longer delivered.</summary>
+        public MessengerSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MessengerReference reference) where TMessage : MessengerMessage
+        {
+            if (deliveryAction.Target == null)
+                return Subscribe(deliveryAction);
+            var target = new WeakReference(deliveryAction.Target);
+            var method = deliveryAction.Method;
+            var token = new MessengerSubscriptionToken(typeof(TMessage), message =>
+            {
+                var alive = target.Target;
+                if (alive != null)
+                    method.Invoke(alive, new object[] { message });
+            });
             lock (subscriptions)
                 subscriptions.Add(token);
             return token;

@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Appointment;
@@ -29,7 +29,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
     private readonly GetAppointmentDocumentUseCase getAppointmentDocumentUseCase;
 
     private string appointmentId;
-    private AppointmentDetail appointment;
+    private Domain.Model.Appointment.AppointmentDetail appointment;
     private AppointmentInfo appointmentInfo;
 
     public AppointmentDetailPresenter()
@@ -74,14 +74,14 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                 response.Message,
                 "Dialog.OkButton.Text",
                 null,
-                DialogType.error);
+                DialogType.Error);
             return;
         }
 
         this.officesMap = new Dictionary<string, string>();
         foreach (var office in response.Data)
         {
-            if (LocalizationExtension.GetSelectedLang() == Language.CA)
+            if (LocalizationExtension.GetSelectedLang() == Language.LanguageCA)
             {
                 officesMap[office.Code] = office.Description;
             }
@@ -111,7 +111,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                             response.Message,
                             "Dialog.OkButton.Text",
                             null,
-                            DialogType.error);
+                            DialogType.Error);
                     }, actionOk: () =>
                     {
                         response.Data.ToList().ForEach(x =>
@@ -144,7 +144,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                                  response.Messages.ElementAt(0).Subtitle,
                                  "Dialog.OkButton.Text",
                                  null,
-                                 DialogType.error);
+                                 DialogType.Error);
             return;
         }
 
@@ -164,7 +164,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                 response.Message,
                 "Dialog.OkButton.Text",
                 null,
-                DialogType.error);
+                DialogType.Error);
             return;
         }
 
@@ -185,7 +185,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                 response.Message,
                 "Dialog.OkButton.Text",
                 null,
-                DialogType.error);
+                DialogType.Error);
             return;
         }
 
@@ -204,7 +204,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                 response.Message,
                 "Dialog.OkButton.Text",
                 null,
-                DialogType.error);
+                DialogType.Error);
             return;
         }
 
@@ -228,7 +228,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                 response.Message,
                 "Dialog.OkButton.Text",
                 null,
-                DialogType.error);
+                DialogType.Error);
             return;
         }
 

@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Model.Appointment;
 using Presentation.UI.Base;
 
@@ -6,7 +6,7 @@ namespace DRADETO.Presentation.UI.Features.AppointmentDetail;
 
 public interface AppointmentDetailUI : IBaseUI
 {
-    void SetAppointmentDetail(AppointmentDetail data);
+    void SetAppointmentDetail(Domain.Model.Appointment.AppointmentDetail data);
 
     void SetAppointmentQR(string qr);
 

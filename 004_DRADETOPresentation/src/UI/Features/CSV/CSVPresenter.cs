@@ -1,9 +1,7 @@
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Base;
-using DRADETO.Domain.Semantics;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
-using DRADETO.Presentation.Components;
 using DRADETO.Presentation.Navigation;
 using Presentation.UI.Base;
 using DRADETO.Presentation.UI.Features.CSV;
@@ -12,7 +10,6 @@ using Microsoft.Maui.ApplicationModel;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using static DRADETO.Presentation.Components.Base.DRADETOBaseView;
 
 namespace DRADETO.Presentation.UI.Features.CSV
 {
@@ -77,7 +74,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                             "CSV.ErrorDescription.Text",
                                             "CSV.ErrorButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Alert);
+                                            Domain.DomainConstants.DialogType.Error);
                 });
             }
             else
@@ -94,7 +91,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                             "CSV.ErrorDescription.Text",
                                             "CSV.ErrorButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Alert);
+                                            Domain.DomainConstants.DialogType.Error);
                 });
             }
             else
@@ -116,7 +113,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                     csvResponse.Message,
                                     "Dialog.OkButton.Text",
                                     null,
-                                    Domain.DomainConstants.DialogType.Alert);
+                                    Domain.DomainConstants.DialogType.Error);
                 }, actionOk: () =>
                 {
                     this.csvInfo = csvResponse.Data;

@@ -67,7 +67,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         this.BackClicked,
-                                        Domain.DomainConstants.DialogType.Alert);
+                                        Domain.DomainConstants.DialogType.Error);
             }
         }
         else
@@ -114,7 +114,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                 "MakeAppointment.StepDataForm.FormatError.Text",
                                 "Dialog.OkButton.Text",
                                 null,
-                                Domain.DomainConstants.DialogType.Alert);
+                                Domain.DomainConstants.DialogType.Error);
         }
     }
 
@@ -161,7 +161,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                             response.Message,
                                             "Dialog.OkButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Alert);
+                                            Domain.DomainConstants.DialogType.Error);
                 }
                 else
                 {

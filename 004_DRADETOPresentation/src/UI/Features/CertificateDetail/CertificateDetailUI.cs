@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Model.Certificates;
 using Presentation.UI.Base;
 using System;
@@ -7,7 +7,7 @@ namespace DRADETO.Presentation.UI.Features.CertificateDetail;
 
 public interface CertificateDetailUI : IBaseUI
 {
-    void SetCertificateDetail(CertificateDetail certificateDetail);
+    void SetCertificateDetail(Domain.Model.Certificates.CertificateDetail certificateDetail);
     void ShowPendentCertificate();
     void ShowDialog(string title, string description,
         string btnTitle, Action btnAction, DialogType type);

@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Base;
@@ -54,7 +54,7 @@ namespace DRADETO.Presentation.UI.Features.Certificates
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        DialogType.Alert);
+                                        DialogType.Error);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace DRADETO.Presentation.UI.Features.Certificates
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        DialogType.Alert);
+                                        DialogType.Error);
             }
             else
             {

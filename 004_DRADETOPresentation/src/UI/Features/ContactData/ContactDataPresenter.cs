@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using DRADETO.Domain;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Base;
@@ -78,7 +78,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         responseNotifications.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        Domain.DomainConstants.DialogType.Alert);
+                                        Domain.DomainConstants.DialogType.Error);
             }
             else if (responseNotices.ErrorCode > 0)
             {
@@ -86,7 +86,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         responseNotices.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        Domain.DomainConstants.DialogType.Alert);
+                                        Domain.DomainConstants.DialogType.Error);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         this.navigator.Close,
-                                        Domain.DomainConstants.DialogType.Alert,
+                                        Domain.DomainConstants.DialogType.Error,
                                         this.navigator.Close);
             }
             else
@@ -190,7 +190,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                     "ContactData.ExitDialog.ExitBtn.Text",
                                     "ContactData.ExitDialog.CancelBtn.Text",
                                     Close,
-                                    Domain.DomainConstants.DialogType.AlertV2);
+                                    Domain.DomainConstants.DialogType.Warning);
         }
 
         public void GoBack()

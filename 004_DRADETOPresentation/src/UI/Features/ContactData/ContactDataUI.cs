@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Model.ContactData;
 using Presentation.UI.Base;
 using System;
@@ -18,7 +18,7 @@ public interface ContactDataUI : IBaseUI
         string continueBtnTitle, string cancelBtnTitle, DialogType type, bool check);
 
     void ShowInfoDialog(string title, string description,
-        string btnTitle = null, Action btnAction = null, DialogType type = DialogType.warning, Action btnCloseAction = null, Action<string> urlAction = null);
+        string btnTitle = null, Action btnAction = null, DialogType type = DialogType.Warning, Action btnCloseAction = null, Action<string> urlAction = null);
 
     void ShowInfoParagraphDialog(string title, string description,
         string btnTitle, Action<string> urlAction = null);

@@ -103,7 +103,7 @@ namespace DRADETO.Presentation.UI.Features.CurrentAccount
                 View.ShowDialog(responsePay.TitleMessage, responsePay.Message, "Dialog.OkButton.Text", () =>
                 {
                     PayedWithError();
-                }, DomainConstants.DialogType.SmallDialog, () =>
+                }, DomainConstants.DialogType.Error, () =>
                 {
                     PayedWithError();
                 });
@@ -137,7 +137,7 @@ namespace DRADETO.Presentation.UI.Features.CurrentAccount
                         View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", () =>
                         {
                             PayedWithError();
-                        }, DomainConstants.DialogType.SmallDialog, () =>
+                        }, DomainConstants.DialogType.Error, () =>
                         {
                             PayedWithError();
                         });
@@ -158,7 +158,7 @@ namespace DRADETO.Presentation.UI.Features.CurrentAccount
                         View.ShowDialog("ERROR", response.Data.Errors.ElementAt(0).Description, "Dialog.OkButton.Text", () =>
                         {
                             PayedWithError();
-                        }, DomainConstants.DialogType.SmallDialog, () =>
+                        }, DomainConstants.DialogType.Error, () =>
                         {
                             PayedWithError();
                         });

@@ -103,7 +103,7 @@ namespace DRADETO.Presentation.UI.Features.DebtsList
             }
             else
             {
-                messenger.Publish(new ShowStateSelectedMessage(this) { StateSelected = MainState.PayLocalTax });
+                messenger.Publish(new ShowStateSelectedMessage(this) { StateSelected = MainState.PAY });
                 BackClicked();
             }
         }

@@ -71,7 +71,7 @@ namespace DRADETO.Presentation.UI.Features.DigitalCertificates
                 View.ShowDialog("DigitalCertificates.DialogInstallOK.Title", "DigitalCertificates.DialogInstallOK.Text", "DigitalCertificates.DialogInstallOK.ContinueBtn.Text", () =>
                 {
                     GetCertsAsync();
-                }, DomainConstants.DialogType.SuccessDialog);
+                }, DomainConstants.DialogType.Success);
             }
 
         }
@@ -123,7 +123,7 @@ namespace DRADETO.Presentation.UI.Features.DigitalCertificates
                 View.ShowExitDialog("DigitalCertificates.IncorrectPassword.Title", "DigitalCertificates.IncorrectPassword.Text", "DigitalCertificates.IncorrectPassword.RetryBtn.Text", "DigitalCertificates.IncorrectPassword.CancelBtn.Text", () =>
                 {
                     View.ShowPasswordScreen(file);
-                }, DomainConstants.DialogType.SmallDialog, true);
+                }, DomainConstants.DialogType.Error, true);
             }
         }
 
@@ -132,14 +132,14 @@ namespace DRADETO.Presentation.UI.Features.DigitalCertificates
             View.ShowExitDialog("DigitalCertificates.DeleteCertificate.Title", "DigitalCertificates.DeleteCertificate.Text", "DigitalCertificates.DeleteCertificate.DeleteBtn.Text", "DigitalCertificates.DeleteCertificate.CancelBtn.Text", () =>
             {
                 _ = DeleteCertificate(certInfo);
-            }, DomainConstants.DialogType.ExitSmallDialog, true);
+            }, DomainConstants.DialogType.Warning, true);
         }
 
         private async Task DeleteCertificate(CertInfo certInfo)
         {
             string titleAuth = LocalizationExtension.GetLocalizedString("DigitalCertificates.DeleteCertificate.Title");
             var resultAuth = await biometricService.AuthenticateAsync(titleAuth);
-            if (resultAuth == BiometryAuthResult.Success)
+            if (resultAuth == BiometryAuthResult.BIOMETRY_SUCCESS)
             {
                 biometricService.DeleteItem(certInfo.SerialNumber);
                 var result = deleteDigitalCertificateUseCase.Execute(certInfo);
@@ -164,13 +164,13 @@ namespace DRADETO.Presentation.UI.Features.DigitalCertificates
             var message = "Webview.Dialog.Description.Text";
             var acceptButton = "Webview.Dialog.Continue.Text";
             var cancelButton = "Webview.Dialog.Cancel.Text";
-            var url = LocalizationExtension.GetSelectedLang() == Language.CA ?
+            var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ?
                       "https://tax-agency.example/ca/utilitats/identificacio-digital" :
                       "https://tax-agency.example/es/utilitats/identificacio-digital";
             View.ShowExitDialog(title, message, acceptButton, cancelButton, () =>
             {
                 OpenBrowser(url);
-            }, DomainConstants.DialogType.ExitDialog, false);
+            }, DomainConstants.DialogType.Warning, false);
         }
 
         public async Task SelectedCertificate(CertInfo certInfo)
@@ -211,21 +211,21 @@ namespace DRADETO.Presentation.UI.Features.DigitalCertificates
             View.HideLoading();
             switch (result)
             {
-                case BiometryType.HARDWARE_NOT_SUPPORTED:
+                case BiometryType.NONE:
                     View.ShowNoBiometryErrorDialog(()=>
                     {
                         navigator.GoBackFromLogin();
                         _taskCompletionSource?.SetResult(null);
                     });
                     return false;
-                case BiometryType.NO_ENROLLED:
+                case BiometryType.NOT_ENROLLED:
                     View.ShowNoEnrolledErrorDialog(async ()=>
                     {
                         navigator.GoBackFromLogin();
                         _taskCompletionSource?.SetResult(null);
                     });
                     return false;
-                case BiometryType.HARDWARE_SUPPORTED:
+                case BiometryType.ALLOWED:
                     return true;
                 default:
                     return false;

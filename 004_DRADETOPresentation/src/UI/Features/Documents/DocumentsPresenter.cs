@@ -1,7 +1,7 @@
 namespace DRADETO.Presentation.UI.Features.Documents
 {
     using DRADETO.Domain;
-    using DRADETO.Domain.DomainConstants;
+    using static DRADETO.Domain.DomainConstants;
     using DRADETO.Domain.Localization;
     using DRADETO.Domain.Model;
     using DRADETO.Domain.Model.Documents;
@@ -47,11 +47,11 @@ namespace DRADETO.Presentation.UI.Features.Documents
                     }
                     else
                     {
-                        View.ShowDialog(LocalizationExtension.GetLocalizedString("MyDocuments.DeleteOKDocumentDialog.Title"), LocalizationExtension.GetLocalizedString("MyDocuments.DeleteOKDocumentDialog.Description"), LocalizationExtension.GetLocalizedString("Dialog.OkButton.Text"), null, DialogType.SuccessDialog);
+                        View.ShowDialog(LocalizationExtension.GetLocalizedString("MyDocuments.DeleteOKDocumentDialog.Title"), LocalizationExtension.GetLocalizedString("MyDocuments.DeleteOKDocumentDialog.Description"), LocalizationExtension.GetLocalizedString("Dialog.OkButton.Text"), null, DialogType.Success);
                     }
                 });
                 SetUpView(true);
-            }, DialogType.ExitDialog);
+            }, DialogType.Warning);
         }
 
         public void OpenViewDocument(Document document)
@@ -77,7 +77,7 @@ namespace DRADETO.Presentation.UI.Features.Documents
                 }
                 else if (!deleted)
                 {
-                    View.ShowDialog("MyDocuments.NoDocumentsAvailables.Title", "MyDocuments.NoDocumentsAvailables.Description", "MyDocuments.NoDocumentsAvailables.ButtonTitle", null, DialogType.ExitSmallDialog);
+                    View.ShowDialog("MyDocuments.NoDocumentsAvailables.Title", "MyDocuments.NoDocumentsAvailables.Description", "MyDocuments.NoDocumentsAvailables.ButtonTitle", null, DialogType.Warning);
                 }
                 else
                 {

@@ -71,7 +71,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (roadTypesResponse.ErrorCode > 0)
                     View.ShowDialog(roadTypesResponse.TitleMessage,
-                        roadTypesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        roadTypesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
                     roadTypes.Add(new Pair
@@ -102,7 +102,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             View.HideLoading();
             if (countriesResponse.ErrorCode > 0)
                 View.ShowDialog(countriesResponse.TitleMessage,
-                    countriesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                    countriesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
             else
             {
                 countries.Add(new Pair
@@ -126,7 +126,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (numTypesResponse.ErrorCode > 0)
                     View.ShowDialog(numTypesResponse.TitleMessage,
-                        numTypesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        numTypesResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
                     numTypes.Add(new Pair
@@ -159,7 +159,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (response.ErrorCode > 0)
                     View.ShowDialog(response.TitleMessage,
-                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
                     provincesList.Add(new Pair
@@ -203,7 +203,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (response.ErrorCode > 0)
                     View.ShowDialog(response.TitleMessage,
-                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
                     municipalities = response.Data.ToList();
@@ -245,7 +245,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (response.ErrorCode > 0)
                     View.ShowDialog(response.TitleMessage,
-                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
                     zipCodesList.Add(new Pair
@@ -300,7 +300,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (!string.IsNullOrEmpty(currentAddress.Floor) && !CheckFloor(currentAddress.Floor))
                 {
-                    View.ShowDialog("EditData.FloorInvalidTitle.Text", "EditData.FloorInvalidDescription.Text", "EditData.FloorInvalidBtnTitle.Text", null, Domain.DomainConstants.DialogType.WARNING, false);
+                    View.ShowDialog("EditData.FloorInvalidTitle.Text", "EditData.FloorInvalidDescription.Text", "EditData.FloorInvalidBtnTitle.Text", null, Domain.DomainConstants.DialogType.Warning, false);
                     return;
                 }
 
@@ -313,7 +313,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
                 {
                     if (normalizedAddressResponse.ErrorCode > 0)
                         View.ShowDialog(normalizedAddressResponse.TitleMessage,
-                            normalizedAddressResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                            normalizedAddressResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                     else
                     {
                         newAddress = normalizedAddressResponse.Data;
@@ -322,7 +322,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
                 });
             }
             else
-                View.ShowDialog("EditData.FieldsNotFilledDialogTitle.Text", "EditData.FillMandatoryFields.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.WARNING, false);
+                View.ShowDialog("EditData.FieldsNotFilledDialogTitle.Text", "EditData.FillMandatoryFields.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.Warning, false);
         }
 
         public async Task SaveAddress(bool saveNewAddress)
@@ -339,7 +339,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
             {
                 if (processedInformationResponse.ErrorCode > 0)
                     View.ShowDialog(processedInformationResponse.TitleMessage,
-                        processedInformationResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK, false);
+                        processedInformationResponse.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                     navigator.GoToConfirmation(processedInformationResponse.Data);
             });
@@ -347,12 +347,12 @@ namespace DRADETO.Presentation.UI.Features.EditData
 
         public void FloorInfoClicked()
         {
-            View.ShowDialog("EditData.FloorInfoTitle.Text", "EditData.FloorInfoDescription.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.SLIDER, false);
+            View.ShowDialog("EditData.FloorInfoTitle.Text", "EditData.FloorInfoDescription.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.Info, false);
         }
 
         public void CountryInfoClicked()
         {
-            View.ShowDialog("EditData.CountryInfoTitle.Text", "EditData.CountryInfoDescription.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.SLIDER, true);
+            View.ShowDialog("EditData.CountryInfoTitle.Text", "EditData.CountryInfoDescription.Text", "EditData.DialogActionBtn.Text", null, Domain.DomainConstants.DialogType.Info, true);
         }
 
         public bool IsStreetTypeValid(string newValue)
@@ -384,7 +384,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
         {
             if (!string.IsNullOrEmpty(floor) && !CheckFloor(floor))
             {
-                View.ShowDialog("EditData.FloorInvalidTitle.Text", "EditData.FloorInvalidDescription.Text", "EditData.FloorInvalidBtnTitle.Text", null, Domain.DomainConstants.DialogType.WARNING, false);
+                View.ShowDialog("EditData.FloorInvalidTitle.Text", "EditData.FloorInvalidDescription.Text", "EditData.FloorInvalidBtnTitle.Text", null, Domain.DomainConstants.DialogType.Warning, false);
             }
         }
 

@@ -35,7 +35,7 @@ namespace DRADETO.Presentation.UI.Features.EditDataConfirmation
             }
             else
             {
-                View.ShowDialog("GenericErrorDialog.Title.Text", "MakeAppointment.StepDataForm.FormatError.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK);
+                View.ShowDialog("GenericErrorDialog.Title.Text", "MakeAppointment.StepDataForm.FormatError.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DRADETO.Presentation.UI.Features.EditDataConfirmation
         {
             if (emailAddress.Trim().Equals(""))
             {
-                View.ShowDialog("EditData.FieldsNotFilledDialogTitle.Text", "EditDataConfirmation.EmailEmptyDescription.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.SLIDER);
+                View.ShowDialog("EditData.FieldsNotFilledDialogTitle.Text", "EditDataConfirmation.EmailEmptyDescription.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Info);
             }
             else
             {
@@ -72,12 +72,12 @@ namespace DRADETO.Presentation.UI.Features.EditDataConfirmation
                     if (response.ErrorCode > 0)
                     {
                         View.ShowDialog(response.TitleMessage,
-                            response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK);
+                            response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error);
                     }
                     else
                     {
                         View.ShowDialog("EditDataConfirmation.EmailSendTitle.Text",
-                           "EditDataConfirmation.EmailSendDescription.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.DATE);
+                           "EditDataConfirmation.EmailSendDescription.Text", "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Success);
                     }
                 });
             }
@@ -105,7 +105,7 @@ namespace DRADETO.Presentation.UI.Features.EditDataConfirmation
             {
                 if (response.ErrorCode > 0)
                     View.ShowDialog(response.TitleMessage,
-                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.OK);
+                        response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error);
                 else
                     navigator.ShowPDF(response.Data.Base64File);
             });

@@ -1,5 +1,4 @@
 using DRADETO.Domain;
-using DRADETO.Domain.Analytics;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Messages;
 using DRADETO.Domain.Model.Help;
@@ -45,43 +44,43 @@ public class HelpPresenter : BasePresenter<HelpUI, IHelpNavigator>
     {
         switch (option)
         {
-            case HelpOption.TaxCertificate:
-                var requestUrl = LocalizationExtension.GetSelectedLang() == Language.CATALAN ? "https://taxportal.example/ca/utilitats/identificacio-digital" : "https://taxportal.example/es/utilitats/identificacio-digital";
+            case HelpOption.DIGITAL_CERTIFICATES:
+                var requestUrl = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxportal.example/ca/utilitats/identificacio-digital" : "https://taxportal.example/es/utilitats/identificacio-digital";
                 this.navigator.NagivageTo(requestUrl);
                 break;
-            case HelpOption.FAQS:
+            case HelpOption.FAQ:
                 ServiceLocator.Locator.Current.GetService<IAnalyticsService>().TrackButtonClicked("FAQS");
                 var faqsUrl = string.Format(DomainConstants.HelpFaqsUrl, LocalizationExtension.GetUrlSelectedLang());
                 if (this.localConfig != null)
                 {
-                    var url = LocalizationExtension.GetSelectedLang() == Language.CATALAN ? this.localConfig.FAQSUrlCa : this.localConfig.FAQSUrlEs;
+                    var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? this.localConfig.FAQSUrlCa : this.localConfig.FAQSUrlEs;
                     faqsUrl = !string.IsNullOrEmpty(url) ? url : faqsUrl;
                 }
                 this.navigator.NagivageTo(faqsUrl);
                 break;
-            case HelpOption.EnquiryForm:
+            case HelpOption.ENQUIRY_FORM:
                 ServiceLocator.Locator.Current.GetService<IAnalyticsService>().TrackButtonClicked("EnquiryForm");
                 this.navigator.NagivageTo(string.Format(DomainConstants.HelpConsultFormUrl, LocalizationExtension.GetUrlSelectedLang()));
                 break;
-            case HelpOption.TechnologicalIncidents:
+            case HelpOption.TECHNOLOGICAL_INCIDENTS:
                 ServiceLocator.Locator.Current.GetService<IAnalyticsService>().TrackButtonClicked("TechnologicalIncidents");
                 switch (LocalizationExtension.GetSelectedLang())
                 {
-                    case Language.CATALAN:
+                    case Language.LanguageCA:
                         this.navigator.NagivageTo(DomainConstants.HelpIncidenceUrlCA);
                         break;
-                    case Language.SPANISH:
+                    case Language.LanguageES:
                         this.navigator.NagivageTo(DomainConstants.HelpIncidenceUrlES);
                         break;
                 }
                 break;
-            case HelpOption.Contacto:
+            case HelpOption.DRADETO_CALL_YOU:
                 this.navigator.NagivageTo(string.Format(DomainConstants.HelpCallUrl, LocalizationExtension.GetUrlSelectedLang()));
                 break;
-            case HelpOption.CallTelephone:
+            case HelpOption.TELEPHONE_012:
                 this.navigator.GoTelephone012();
                 break;
-            case HelpOption.FirstSteps:
+            case HelpOption.FIRST_STEPS_GUIDE:
                 this.navigator.GoToFirstsStepsGuide();
                 break;
         }

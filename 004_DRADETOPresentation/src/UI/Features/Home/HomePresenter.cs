@@ -17,8 +17,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
-using DRADETO.Domain.UseCase.Constants;
-using DRADETO.Domain.Analytics;
 using DRADETO.Domain.Model.Config;
 using DRADETO.Presentation.UI.Features.Main;
 
@@ -93,7 +91,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
 
     public void ShowPayClicked()
     {
-        MainPresenter.UpdateUIAndGoToState(MainState.Pay);
+        MainPresenter.UpdateUIAndGoToState(MainState.PAY);
     }
 
     public void ShowDebtDetailClicked(DebtInfo debt)
@@ -140,7 +138,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
             content,
             continueButton,
             cancelButton,
-            this.ShowAllTaxesExternally, DomainConstants.DialogType.Domain);
+            this.ShowAllTaxesExternally, DomainConstants.DialogType.Warning);
     }
 
     public void TaxClicked(TaxInfo info)
@@ -152,7 +150,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
 
     public void XatbotClicked()
     {
-        var url = LocalizationExtension.GetSelectedLang() == Language.CATALAN ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
+        var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
         this.navigator.GoToXatbot(url);
     }
 
@@ -194,7 +192,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
 
     private void ShowAllTaxesExternally()
     {
-        var url = LocalizationExtension.GetSelectedLang() == Language.CATALAN ? "https://taxportal.example/ca/tributs/nostres-tributs/" : "https://taxportal.example/es/tributs/nostres-tributs/";
+        var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxportal.example/ca/tributs/nostres-tributs/" : "https://taxportal.example/es/tributs/nostres-tributs/";
         this.navigator.OpenBrowser(url);
     }
 
@@ -261,7 +259,7 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
 
     private async Task GetDebtsAsync()
     {
-        var response = await this.getDebtsUseCase.Execute(false);
+        var response = await this.getDebtsUseCase.Execute(false, 0, 100);
         if (response.ErrorCode <= 0)
         {
             if (response?.Data != null && response.Data.Results != null && response.Data.Results.Any())

@@ -105,7 +105,7 @@ public class IdentityPresenter : BasePresenter<IdentityUI, IIdentityNavigator>
 
     public async Task SimulateAsync(string nif)
     {
-        var response = await this.simulateLoginUseCase.Execute(nif.ToUpper(), SimulateType.Login);
+        var response = await this.simulateLoginUseCase.Execute(nif.ToUpper(), SimulateType.IdCat);
 
         if (response.ErrorCode <= 0)
         {

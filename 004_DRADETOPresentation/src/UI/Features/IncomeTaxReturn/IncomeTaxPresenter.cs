@@ -32,7 +32,7 @@ public class IncomeTaxPresenter : BasePresenter<IncomeTaxUI, IIncomeTaxNavigator
             {
                 string formattedNumber = "900123456";
                 PhoneDialer.Open(formattedNumber);
-            }, DomainConstants.DialogType.Domain);
+            }, DomainConstants.DialogType.Warning);
     }
 
     public void OpenExitDialog(string url)
@@ -49,7 +49,7 @@ public class IncomeTaxPresenter : BasePresenter<IncomeTaxUI, IIncomeTaxNavigator
             () =>
             {
                 this.OpenBrowser(url);
-            }, DomainConstants.DialogType.Domain);
+            }, DomainConstants.DialogType.Warning);
     }
 
     private void OpenBrowser(string url)

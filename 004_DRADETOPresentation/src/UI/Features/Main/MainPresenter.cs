@@ -1,4 +1,3 @@
-using DRADETO.Domain.Analytics;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Messages;
 using DRADETO.Domain.Model.Main;
@@ -94,11 +93,11 @@ public class MainPresenter : BasePresenter<MainUI, IMainNavigator>
 
         if (selectedLang == "CA")
         {
-            LocalizationExtension.Load(Language.CATALAN);
+            LocalizationExtension.Load(Language.LanguageCA);
         }
         else
         {
-            LocalizationExtension.Load(Language.SPANISH);
+            LocalizationExtension.Load(Language.LanguageES);
         }
     }
 }

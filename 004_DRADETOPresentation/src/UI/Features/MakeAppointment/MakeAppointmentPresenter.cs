@@ -8,7 +8,6 @@ using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Presentation.UI.Features.Main;
-using BasePresentation.Navigation;
 using Presentation.UI.Base;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -82,8 +81,8 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             base.OnCreate();
 
             token = messenger.Subscribe<PDFClosedMessage>(PDFClosedMessageListener);
-            steps.Push(AppointmentStepEnum.PROCEDURE_SELECT);
-            UpdateStepInfo(null, AppointmentStepEnum.PROCEDURE_SELECT);
+            steps.Push(AppointmentStepEnum.ProcedureType);
+            UpdateStepInfo(null, AppointmentStepEnum.ProcedureType);
             _ = GetProcedures().ConfigureAwait(false);
         }
 
@@ -104,37 +103,37 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
 
             switch (steps.Peek())
             {
-                case AppointmentStepEnum.PROCEDURE_SELECT:
+                case AppointmentStepEnum.ProcedureType:
                     {
                         GoFromProcedureStepToNextStep((AppointmentProcedure)data);
                         break;
                     }
-                case AppointmentStepEnum.CHANNEL_SELECT:
+                case AppointmentStepEnum.Channel:
                     {
                         GoFromChannelStepToNextStep((AppointmentProcedure)data);
                         break;
                     }
-                case AppointmentStepEnum.SELECT_OFFICE:
+                case AppointmentStepEnum.Office:
                     {
                         GoFromOfficeStepToNextStep((OfficeData)data);
                         break;
                     }
-                case AppointmentStepEnum.SELECT_DATE:
+                case AppointmentStepEnum.SelectDate:
                     {
                         GoFromSelectDateStepToNextStep((AppointmentHour)data);
                         break;
                     }
-                case AppointmentStepEnum.APPOINTMENT_FOR:
+                case AppointmentStepEnum.PersonalData:
                     {
                         GoFromPersonalDataToNextStep((bool)data);
                         break;
                     }
-                case AppointmentStepEnum.PERSONAL_DATA:
+                case AppointmentStepEnum.DataForm:
                     {
                         GoFromDataFormStepToNextStep((PersonalData)data);
                         break;
                     }
-                case AppointmentStepEnum.CONFIRM_APOINTMENT:
+                case AppointmentStepEnum.Confirm:
                     {
                         SubmitAppointment((bool)data);
                         break;
@@ -148,37 +147,37 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
         {
             switch (steps.Peek())
             {
-                case AppointmentStepEnum.PROCEDURE_SELECT:
+                case AppointmentStepEnum.ProcedureType:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepOneStep.Text");
                         break;
                     }
-                case AppointmentStepEnum.CHANNEL_SELECT:
+                case AppointmentStepEnum.Channel:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepTwoStep.Text");
                         break;
                     }
-                case AppointmentStepEnum.SELECT_OFFICE:
+                case AppointmentStepEnum.Office:
                     {
                         View.UpdateTitleStep("MakeAppointment.Offices.Title");
                         break;
                     }
-                case AppointmentStepEnum.SELECT_DATE:
+                case AppointmentStepEnum.SelectDate:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepDateStep.Text");
                         break;
                     }
-                case AppointmentStepEnum.APPOINTMENT_FOR:
+                case AppointmentStepEnum.PersonalData:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepPersonalDataStep.Text");
                         break;
                     }
-                case AppointmentStepEnum.PERSONAL_DATA:
+                case AppointmentStepEnum.DataForm:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepDataFormStep.Text");
                         break;
                     }
-                case AppointmentStepEnum.CONFIRM_APOINTMENT:
+                case AppointmentStepEnum.Confirm:
                     {
                         View.UpdateTitleStep("MakeAppointment.StepConfirmStep.Text");
                         break;
@@ -193,19 +192,19 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             bool result = false;
             switch (field)
             {
-                case PersonalData.Field.NAME:
+                case PersonalData.Field.Name:
                     result = CheckName(data);
                     break;
-                case PersonalData.Field.SURNAME:
+                case PersonalData.Field.Surname:
                     result = CheckSurName(data);
                     break;
                 case PersonalData.Field.NIF:
                     result = CheckNIFOrNIE(data);
                     break;
-                case PersonalData.Field.PHONE:
+                case PersonalData.Field.Phone:
                     result = CheckPhone(data);
                     break;
-                case PersonalData.Field.MAIL:
+                case PersonalData.Field.Mail:
                     result = CheckMail(data);
                     break;
                 default:
@@ -272,7 +271,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
 
             if (selectedAppointment.HasMoreThanOneChannel)
             {
-                ShowNextStep(AppointmentStepEnum.CHANNEL_SELECT);
+                ShowNextStep(AppointmentStepEnum.Channel);
             }
             else
             {
@@ -280,15 +279,15 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 selectedAppointment.AppointmentTypeSelected = selectedAppointment.GetUniqueChannel;
                 appointmentDraft.AppointmentTypeSelected = currentProcedure.AppointmentTypeSelected;
 
-                if (selectedAppointment.AppointmentTypeSelected != AppointmentTypeEnum.PRESENTIAL)
+                if (selectedAppointment.AppointmentTypeSelected != AppointmentTypeEnum.FaceToFace)
                 {
                     officeSelected = OfficeData.CentralOffice(appointmentDraft.AppointmentTypeSelected);
                     appointmentDraft.OfficeId = officeSelected.OfficeId;
-                    ShowNextStep(AppointmentStepEnum.SELECT_DATE);
+                    ShowNextStep(AppointmentStepEnum.SelectDate);
                 }
                 else
                 {
-                    ShowNextStep(AppointmentStepEnum.SELECT_OFFICE);
+                    ShowNextStep(AppointmentStepEnum.Office);
                 }
             }
         }
@@ -296,15 +295,15 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
         private void GoFromChannelStepToNextStep(AppointmentProcedure selectedAppointment)
         {
             appointmentDraft.AppointmentTypeSelected = currentProcedure.AppointmentTypeSelected;
-            if (selectedAppointment.AppointmentTypeSelected == AppointmentTypeEnum.PRESENTIAL)
+            if (selectedAppointment.AppointmentTypeSelected == AppointmentTypeEnum.FaceToFace)
             {
-                ShowNextStep(AppointmentStepEnum.SELECT_OFFICE);
+                ShowNextStep(AppointmentStepEnum.Office);
             }
             else
             {
                 officeSelected = OfficeData.CentralOffice(appointmentDraft.AppointmentTypeSelected);
                 appointmentDraft.OfficeId = officeSelected.OfficeId;
-                ShowNextStep(AppointmentStepEnum.SELECT_DATE);
+                ShowNextStep(AppointmentStepEnum.SelectDate);
             }
         }
 
@@ -312,12 +311,12 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
         {
             SaveOfficeInfo(officeData);
             officeSelected = officeData;
-            ShowNextStep(AppointmentStepEnum.SELECT_DATE);
+            ShowNextStep(AppointmentStepEnum.SelectDate);
         }
 
         private void GoFromPersonalDataToNextStep(bool appointmentIsForMe)
         {
-            ShowNextStep(AppointmentStepEnum.PERSONAL_DATA);
+            ShowNextStep(AppointmentStepEnum.DataForm);
             _ = GetProvinces().ConfigureAwait(false);
 
             if (appointmentIsForMe)
@@ -326,14 +325,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 View.SetUserInfo(
                     user,
                     appointmentDraft.HasNotarialDocument,
-                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.MOBILE);
+                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.Phone);
             }
             else
             {
                 View.SetUserInfo(
                     null,
                     appointmentDraft.HasNotarialDocument,
-                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.MOBILE);
+                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.Phone);
             }
         }
 
@@ -344,15 +343,15 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
 
             if (ServiceLocator.Locator.Current.GetService<AppSession>().User != null)
             {
-                ShowNextStep(AppointmentStepEnum.APPOINTMENT_FOR);
+                ShowNextStep(AppointmentStepEnum.PersonalData);
             }
             else
             {
-                ShowNextStep(AppointmentStepEnum.PERSONAL_DATA);
+                ShowNextStep(AppointmentStepEnum.DataForm);
                 View.SetUserInfo(
                     null,
                     appointmentDraft.HasNotarialDocument,
-                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.MOBILE);
+                    appointmentDraft.AppointmentTypeSelected == AppointmentTypeEnum.Phone);
 
                 _ = GetProvinces().ConfigureAwait(false);
 
@@ -365,14 +364,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             if (data.IsCompleteAndValid())
             {
                 appointmentDraft.PersonalData = data;
-                ShowNextStep(AppointmentStepEnum.CONFIRM_APOINTMENT);
+                ShowNextStep(AppointmentStepEnum.Confirm);
                 View.SetConfirmViewData(appointmentDraft);
             }
             else
             {
                 View.ShowDialog("MakeAppointment.ErrorTitle.Text",
                     "MakeAppointment.ErrorDescription.Text", "MakeAppointment.DialogActionBtn.Text",
-                    null, DialogType.SIMPLE);
+                    null, DialogType.Error);
             }
         }
 
@@ -407,7 +406,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                     View.HideLoading(0);
                     View.ShowDialog("MakeAppointment.ErrorTitle.Text",
                         "CSV.ErrorDescription.Text", "MakeAppointment.DialogActionBtn.Text",
-                        null, DialogType.SIMPLE);
+                        null, DialogType.Error);
                 });
             }
             else
@@ -425,7 +424,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                     View.HideLoading(0);
                     View.ShowDialog("MakeAppointment.ErrorTitle.Text",
                         "CSV.ErrorDescription.Text", "MakeAppointment.DialogActionBtn.Text",
-                        null, DialogType.SIMPLE);
+                        null, DialogType.Error);
                 });
             }
             else
@@ -449,7 +448,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog("MakeAppointment.ErrorTitle.Text", response.Message,
                     "MakeAppointment.DialogActionBtn.Text",
-                    null, DialogType.SIMPLE);
+                    null, DialogType.Error);
                 }, () =>
                 {
                     View.ShowAppointmentCreatedDialog(
@@ -458,7 +457,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                     "MakeAppointment.SubmitedSuccessfullBtn.Text",
                     "MakeAppointment.SubmitedSuccessfullCancelBtn.Text",
                     () => { ShowDocument(response.Data.IdCita, response.Data.IdCarpeta, appointmentDraft.PersonalData.NIF); },
-                    DialogType.DOUBLE_BUTTON,
+                    DialogType.Success,
                     () =>
                     {
                         if (saveCalendar)
@@ -491,7 +490,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             {
                 View.ShowDialog("MakeAppointment.ErrorTitle.Text", response.Message,
                      "MakeAppointment.DialogActionBtn.Text",
-                     null, DialogType.SIMPLE);
+                     null, DialogType.Error);
             }
             else
             {
@@ -513,7 +512,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog(response.TitleMessage, response.Message,
                         "Dialog.OkButton.Text",
-                        null, DialogType.SIMPLE);
+                        null, DialogType.Error);
                 }
                 else
                 {
@@ -545,7 +544,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 View.HideLoading(0);
                 View.ShowDialog(countriesResponse.TitleMessage, countriesResponse.Message,
                     "Dialog.OkButton.Text",
-                    null, DialogType.SIMPLE);
+                    null, DialogType.Error);
 
                 return;
             }
@@ -598,7 +597,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
         public void GetOffices()
         {
             List<OfficeData> dataToShow = null;
-            if (appointmentDraft.AppointmentTypeSelected != AppointmentTypeEnum.PRESENTIAL)
+            if (appointmentDraft.AppointmentTypeSelected != AppointmentTypeEnum.FaceToFace)
             {
                 dataToShow = new List<OfficeData>();
                 dataToShow.Add(officeSelected);
@@ -639,13 +638,13 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog(response.TitleMessage, response.Message,
                         "Dialog.OkButton.Text",
-                        null, DialogType.SIMPLE);
+                        null, DialogType.Error);
                     View.HideLoading(0);
                     return;
                 }
                 else
                 {
-                    var result = response.Data.Where(x => x.TypeDay == AppointmentDayTypesEnum.AVAILABLE).ToList();
+                    var result = response.Data.Where(x => x.TypeDay == AppointmentDayTypesEnum.Available).ToList();
 
                     result.ForEach(c =>
                     {
@@ -669,7 +668,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             {
                 View.ShowDialog("MakeAppointment.NoDaysFoundDialogHeader.Text", "MakeAppointment.NoDaysFoundTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
 
                 View.SetDayAndHoursAvailables(appointmentDraft.GetDate,
                     new List<AppointmentHour>());
@@ -692,14 +691,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog("MakeAppointment.NoDaysFoundNextDialogHeader.Text", "MakeAppointment.NoDaysFoundNextTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
                 }
             }
             else
             {
                 View.ShowDialog("MakeAppointment.NoDaysFoundDialogHeader.Text", "MakeAppointment.NoDaysFoundTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
 
                 View.SetDayAndHoursAvailables(appointmentDraft.GetDate,
                     new List<AppointmentHour>());
@@ -720,14 +719,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog("MakeAppointment.NoDaysFoundPrevDialogHeader.Text", "MakeAppointment.NoDaysFoundPrevTitle.Text",
                        "Dialog.OkButton.Text",
-                       null, DialogType.ERROR);
+                       null, DialogType.Error);
                 }
             }
             else
             {
                 View.ShowDialog("MakeAppointment.NoDaysFoundDialogHeader.Text", "MakeAppointment.NoDaysFoundTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
 
                 View.SetDayAndHoursAvailables(appointmentDraft.GetDate,
                     new List<AppointmentHour>());
@@ -748,7 +747,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
                 {
                     View.ShowDialog("MakeAppointment.NoDaysFoundDateDialogHeader.Text", "MakeAppointment.NoDaysFoundDateTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
 
                     View.SetDayAndHoursAvailables(appointmentDraft.GetDate,
                         new List<AppointmentHour>());
@@ -761,7 +760,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             {
                 View.ShowDialog("MakeAppointment.NoDaysFoundDialogHeader.Text", "MakeAppointment.NoDaysFoundTitle.Text",
                         "Dialog.OkButton.Text",
-                        null, DialogType.ERROR);
+                        null, DialogType.Error);
 
                 View.SetDayAndHoursAvailables(appointmentDraft.GetDate, new List<AppointmentHour>());                
             }
@@ -785,7 +784,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             {
                 View.ShowDialog("MakeAppointment.ErrorTitle.Text", response.Message,
                     "MakeAppointment.DialogActionBtn.Text",
-                    null, DialogType.SIMPLE);
+                    null, DialogType.Error);
             }
             View.HideLoading(0);
 
@@ -888,7 +887,7 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
 
             if (response.ErrorCode > 0)
             {
-                View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DialogType.SIMPLE);
+                View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DialogType.Error);
             }
             else
             {

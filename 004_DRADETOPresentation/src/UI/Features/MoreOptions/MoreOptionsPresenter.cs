@@ -9,10 +9,8 @@ using DRADETO.Domain.Model.MoreOptions;
 using DRADETO.Domain.Model.Payments;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
-using DRADETO.Presentation.Localization;
 using DRADETO.Presentation.Navigation;
 using Presentation.UI.Base;
-using DRADETO.Presentation.UI.Features.Common.Extensions;
 
 using DRADETO.Presentation.UI.Features.DigitalCertificates;
 using DRADETO.Presentation.UI.Features.Identity;
@@ -85,11 +83,11 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
         this.GoToSettings(); break;
       case Options.Accessibility:
         this.GoToAccessibility(); break;
-      case Options.CsvExporter:
+      case Options.SearchCSV:
         this.GoToCSV(); break;
       case Options.Help:
         this.GoToHelp(); break;
-      case Options.Taxes:
+      case Options.Tributs:
         this.GoToTaxes(); break;
       case Options.Privacy:
         this.GoToPrivacy(); break;
@@ -101,8 +99,8 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
         this.GoToViewGoodsAndAuctions(); break;
       case Options.Simulators:
         this.GoToSimulators(); break;
-      case Options.XatbotCO2:
-        var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.Ca ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
+      case Options.VirtualAssistant:
+        var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
         this.GoToXatbot(url); break;
       case Options.Certificates:
         this.GoToCertificates(); break;
@@ -190,7 +188,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   private void GoToPrivacy()
   {
-    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.Ca ? "https://taxoffice.example/ca/atencio/app/app-privacitat/" : "https://taxoffice.example/es/atencio/app/app-privacitat/ ";
+    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxoffice.example/ca/atencio/app/app-privacitat/" : "https://taxoffice.example/es/atencio/app/app-privacitat/ ";
     this.navigator.OpenUrl(url);
   }
   private void GoToMyDocuments()
@@ -217,7 +215,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   {
     var analyticService = ServiceLocator.Locator.Current.GetService<IAnalyticsService>();
     analyticService.TrackButtonClicked("ConsultarDeclaracioNotarial");
-    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.Ca ? DomainConstants.FitxaNotarialUrlCA : DomainConstants.FitxaNotarialUrlES;
+    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.FitxaNotarialUrlCA : DomainConstants.FitxaNotarialUrlES;
     this.navigator.OpenUrl(url);
   }
 
@@ -225,7 +223,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   {
     var analyticService = ServiceLocator.Locator.Current.GetService<IAnalyticsService>();
     analyticService.TrackButtonClicked("ConsultarBensSubhastes");
-    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.Ca ? "https://taxoffice.example/ca/gestions/executiva/subhastes/" : "https://taxoffice.example/es/gestions/executiva/subhastes/";
+    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxoffice.example/ca/gestions/executiva/subhastes/" : "https://taxoffice.example/es/gestions/executiva/subhastes/";
     this.navigator.OpenUrl(url);
   }
 
@@ -251,8 +249,8 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   {
     var biometry = biometricService.GetBiometryTypeAvailable();
 
-    bool deviceResetNecessary = biometry != BiometryType.NotSupported
-                    && biometry != BiometryType.NotConfigured;
+    bool deviceResetNecessary = biometry != BiometryType.NONE
+                    && biometry != BiometryType.NOT_ENROLLED;
 
     return this.getMenuOptionsUseCase.Execute(deviceResetNecessary);
   }
@@ -272,7 +270,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   public void UserLogged()
   {
     this.appSession.LoginType = Domain.Model.LoginType.Logged;
-    this.MainPresenter.UpdateUIAndGoToState(MainState.More);
+    this.MainPresenter.UpdateUIAndGoToState(MainState.MORE);
   }
 
 
@@ -285,7 +283,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   {
     var platform = this.versionService.GetVersionType();
 
-    if (Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.Ca)
+    if (Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA)
     {
       if (platform == VersionType.Android)
       {

@@ -81,7 +81,7 @@ public class MyAppointmentsPresenter : BasePresenter<MyAppointmentsUI, IMyAppoin
 
     if (response.ErrorCode > 0)
     {
-      this.View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DomainConstants.DialogType.Information);
+      this.View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DomainConstants.DialogType.Info);
     }
     else
     {
@@ -90,7 +90,7 @@ public class MyAppointmentsPresenter : BasePresenter<MyAppointmentsUI, IMyAppoin
       {
         if (info.ESDescription != null)
         {
-          officesMap[info.Code] = (Domain.Localization.LocalizationExtension.GetSelectedLang() == Domain.Localization.Language.Ca) ? info.Description : info.ESDescription;
+          officesMap[info.Code] = (Domain.Localization.LocalizationExtension.GetSelectedLang() == Domain.Localization.Language.LanguageCA) ? info.Description : info.ESDescription;
         } else
         {
           officesMap[info.Code] = info.Description;
@@ -116,7 +116,7 @@ public class MyAppointmentsPresenter : BasePresenter<MyAppointmentsUI, IMyAppoin
         this.ProcessResponse(response,
             actionError: () =>
             {
-              this.View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DomainConstants.DialogType.Information);
+              this.View.ShowDialog(response.TitleMessage, response.Message, "Dialog.OkButton.Text", null, DomainConstants.DialogType.Info);
             },
             actionOk: () =>
             {
@@ -182,7 +182,7 @@ public class MyAppointmentsPresenter : BasePresenter<MyAppointmentsUI, IMyAppoin
   public void UserLogged()
   {
     this.appSession.LoginType = Domain.Model.LoginType.Logged;
-    this.MainPresenter.UpdateUIAndGoToState(MainState.Logged);
+    this.MainPresenter.UpdateUIAndGoToState(MainState.APPOINTMENT);
   }
 
   public void UserError()

@@ -2,11 +2,9 @@ using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
-using DRADETO.Presentation.Extensions;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Presentation.UI.Features.ContactData;
 using DRADETO.Presentation.UI.Features.EditData;
-using DRADETO.Presentation.UI.Features.EditData.Segment;
 using DRADETO.Presentation.UI.Features.Identity;
 using Presentation.UI.Base;
 using ServiceLocator;
@@ -176,7 +174,7 @@ public class MyDataPresenter : BasePresenter<MyDataUI, IMyDataNavigator>
     public void OpenWebView(string url)
     {
         //TRACK
-        var logTarget = Domain.Localization.LocalizationExtension.GetSelectedLang() == Domain.Localization.Language.es ? Domain.DomainConstants.ElectronicChannelUrlES : Domain.DomainConstants.ElectronicChannelUrlCA;
+        var logTarget = Domain.Localization.LocalizationExtension.GetSelectedLang() == Domain.Localization.Language.LanguageES ? Domain.DomainConstants.ElectronicChannelUrlES : Domain.DomainConstants.ElectronicChannelUrlCA;
         if (url.Equals(logTarget))
         {
             var analyticsService = Locator.Current.GetService<IAnalyticsService>();

@@ -43,7 +43,7 @@ public class OfficeDetailPresenter : BasePresenter<OfficeDetailUI, IOfficeDetail
     {
         if (this.office.OfficeType == "R")
         {
-            this.View.ShowDialog("OfficeDetail.NewDate.IncomeTaxDialog.Title", "OfficeDetail.NewDate.IncomeTaxDialog.Text", "OfficeDetail.NewDate.IncomeTaxDialog.ContinueBtn.Text", () => this.navigator.GoToIncomeTax(), "OfficeDetail.NewDate.IncomeTaxDialog.CancelBtn.Text");
+            this.View.ShowDialog("OfficeDetail.NewDate.IncomeTaxDialog.Title", "OfficeDetail.NewDate.IncomeTaxDialog.Text", "OfficeDetail.NewDate.IncomeTaxDialog.ContinueBtn.Text", () => this.navigator.GoToIncomeTax(), "OfficeDetail.NewDate.IncomeTaxDialog.CancelBtn.Text", null);
         }
         else
         {

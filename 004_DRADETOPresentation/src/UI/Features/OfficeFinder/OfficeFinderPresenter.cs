@@ -1,6 +1,5 @@
 namespace DRADETO.Presentation.UI.Features.OfficeFinder;
 
-using DRADETO.Domain.Exceptions;
 using DRADETO.Domain.Model.Base;
 using DRADETO.Domain.UseCase;
 using DRADETO.Domain.Services;
@@ -10,7 +9,6 @@ using System.Threading.Tasks;
 using Microsoft.Maui.ApplicationModel;
 using global::Presentation.UI.Base;
 using DRADETO.Domain.Localization;
-using DRADETO.Presentation.Extensions;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Domain.Model.Maps;
 using DRADETO.Presentation.UI.Features.Main;
@@ -49,7 +47,7 @@ public class OfficeFinderPresenter : BasePresenter<OfficeFinderUI, IOfficeFinder
         base.OnCreate();
         this.GetMaxDistance().ConfigureAwait(false);
 
-        if (this.View.GetProcess() == Domain.DomainConstants.Process.Standard)
+        if (this.View.GetProcess() == Process.Office)
         {
             var analyticsService = Locator.Current.GetService<IAnalyticsService>();
             analyticsService.TrackScreenView(View.GetName());

@@ -1,5 +1,4 @@
 using DRADETO.Domain;
-using DRADETO.Domain.Model.PDF;
 using global::Presentation.UI.Base;
 
 namespace DRADETO.Presentation.UI.Features.PDF

@@ -51,7 +51,7 @@ namespace DRADETO.Presentation.UI.Features.Pay
         public void UserLogged()
         {
             appSession.LoginType = LoginType.Logged; 
-            MainPresenter.UpdateUIAndGoToState(MainState.Debits);
+            MainPresenter.UpdateUIAndGoToState(MainState.PAY);
         }
 
         public void UserError()

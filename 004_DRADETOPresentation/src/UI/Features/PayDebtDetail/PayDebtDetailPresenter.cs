@@ -139,7 +139,7 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
                             content: "PaymentDetail.MainImportInfoDescription.Text",
                             acceptButtonTextId: "PaymentDetail.DialogActionBtn.Text",
                             null,
-                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Secondary);
+                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Info);
         }
 
         public void SurchageAmountInfoClicked()
@@ -148,7 +148,7 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
                             content: "PaymentDetail.SurchageAmountInfoDescription.Text",
                             acceptButtonTextId: "PaymentDetail.DialogActionBtn.Text",
                             null,
-                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Secondary);
+                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Info);
         }
 
         public void InterestInfoClicked()
@@ -157,7 +157,7 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
                             content: "PaymentDetail.InterestInfoDescription.Text",
                             acceptButtonTextId: "PaymentDetail.DialogActionBtn.Text",
                             null,
-                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Secondary);
+                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Info);
         }
 
         public void IncomeInfoClicked()
@@ -166,7 +166,7 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
                             content: "PaymentDetail.IncomeInfoDescription.Text",
                             acceptButtonTextId: "PaymentDetail.DialogActionBtn.Text",
                             null,
-                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Secondary);
+                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Info);
         }
 
         public void CostsInfoClicked()
@@ -175,7 +175,7 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
                             content: "PaymentDetail.CostsInfoDescription.Text",
                             acceptButtonTextId: "PaymentDetail.DialogActionBtn.Text",
                             null,
-                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Secondary);
+                            dialogtype: DRADETO.Domain.DomainConstants.DialogType.Info);
         }
 
        
@@ -343,14 +343,14 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
             string cancelButton = "Webview.Dialog.Cancel.Text";
 
 
-            string url = LocalizationExtension.GetSelectedLang() == Language.Ca ? "https://tax-agency.example/ca/gestions/ajornaments/" : "https://tax-agency.example/es/gestions/ajornaments/";
+            string url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://tax-agency.example/ca/gestions/ajornaments/" : "https://tax-agency.example/es/gestions/ajornaments/";
 
             View.ShowExitDialog(title: title,
                                   content: description,
                                   acceptButtonTextId: acceptButton,
                                   cancelButtonTextId: cancelButton,
                                   acceptButtonAction: () => { OpenUrl(url); },
-                                  dialogtype: Domain.DomainConstants.DialogType.Secondary);
+                                  dialogtype: Domain.DomainConstants.DialogType.Info);
         }
 
         public void OpenUrl(string url)

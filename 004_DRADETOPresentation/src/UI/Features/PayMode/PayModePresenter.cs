@@ -117,15 +117,15 @@ namespace DRADETO.Presentation.UI.Features.PayMode
         {
             switch (selectedPayType)
             {
-                case PayType.Cuenta:
+                case PayType.ACCOUNT:
                     navigator.GoToCurrentAccount();
                     break;
 
-                case PayType.Tarjeta:
+                case PayType.CARD:
                     PayWithCard().ConfigureAwait(false);
                     break;
 
-                case PayType.Bizum:
+                case PayType.BIZUM:
                     PayWithBizum().ConfigureAwait(false);
                     break;
             }
@@ -220,8 +220,8 @@ namespace DRADETO.Presentation.UI.Features.PayMode
             {
                 bool err = false;
 
-                while (response.Data.PaymentSate == PaymentStates.NotStarted ||
-                    response.Data.PaymentSate == PaymentStates.StartedNotFinalized)
+                while (response.Data.PaymentSate == PaymentStates.PENDENT_PAGAR ||
+                    response.Data.PaymentSate == PaymentStates.ESPERANT_DECISIO_ENTITAT)
                 {
                     await Task.Delay(500);
 
@@ -247,7 +247,7 @@ namespace DRADETO.Presentation.UI.Features.PayMode
                 if (err == false)
                 {
                     //PAgo correcto
-                    if (response.Data.PaymentSate == PaymentStates.Completed)
+                    if (response.Data.PaymentSate == PaymentStates.PAGAMENT_CORRECTE)
                     {
                         AppSession appSession = Locator.Current.GetService<AppSession>();
                         appSession.PaymentStateInfo = response.Data;

@@ -64,28 +64,28 @@ namespace DRADETO.Presentation.UI.Features.ScanCodeHelp
         {
             View.ShowLoading();
             TaskGenericResponse<PaymentLetter> response;
-            if (searchBy == SearchBy.NumRef)
+            if (searchBy == SearchBy.REFERENCE)
             {
                 response = await getPaymentLetterUseCase.Execute(
                     nif: (string)null,
-                    justification: (string)null,
+                    numJustificant: (string)null,
                     identificador: identificador,
                     referencia: referencia,
-                    importe: import,
-                    searchBy: SearchBy.NumRef,
+                    import: import,
+                    searchBy: SearchBy.REFERENCE,
                     identificadorEx: identificadorEx,
                     referenciaEx: referenciaEx,
-                    importeEx: importEx);
+                    importEx: importEx);
             }
             else
             {
                 response = await getPaymentLetterUseCase.Execute(
                     nif: nif,
-                    justification: numJustificant,
+                    numJustificant: numJustificant,
                     identificador: (string)null,
                     referencia: (string)null,
-                    importe: import,
-                    searchBy: SearchBy.Justif
+                    import: import,
+                    searchBy: SearchBy.RECEIPT
                     );
             }
             View.HideLoading();

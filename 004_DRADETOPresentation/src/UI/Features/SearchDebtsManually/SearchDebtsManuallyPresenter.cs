@@ -2,7 +2,6 @@ using DRADETO.Domain;
 using DRADETO.Domain.Messages;
 using DRADETO.Domain.Model.Base;
 using DRADETO.Domain.Model.Payments;
-using DRADETO.Domain.Model.Preferences;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
 using DRADETO.Presentation.Navigation;
@@ -46,28 +45,28 @@ namespace DRADETO.Presentation.UI.Features.SearchDebtsManually
             View.ShowLoading();
 
             TaskGenericResponse<PaymentLetter> searchResponse;
-            if (debtInfo.searchBy == SearchBy.NumRef)
+            if (debtInfo.searchBy == SearchBy.REFERENCE)
             {
                 searchResponse = await getPaymentLetterUseCase.Execute(
                         nif: (string)null,
-                        justification: (string)null,
+                        numJustificant: (string)null,
                         identificador: debtInfo.Identification,
                         referencia: debtInfo.Reference,
-                        importe: debtInfo.ReferenceAmount,
-                        searchBy: SearchBy.NumRef,
+                        import: debtInfo.ReferenceAmount,
+                        searchBy: SearchBy.REFERENCE,
                         identificadorEx: (string)null,
                         referenciaEx: (string)null,
-                        importeEx: 0);
+                        importEx: 0);
             }
             else
             {
                 searchResponse = await getPaymentLetterUseCase.Execute(
                     nif: debtInfo.NIF,
-                    justification: debtInfo.ReceiptNumber,
+                    numJustificant: debtInfo.ReceiptNumber,
                     identificador: (string)null,
                     referencia: (string)null,
-                    importe: debtInfo.ReceiptAmount,
-                    searchBy: SearchBy.Justif
+                    import: debtInfo.ReceiptAmount,
+                    searchBy: SearchBy.RECEIPT
                     );
             }
 

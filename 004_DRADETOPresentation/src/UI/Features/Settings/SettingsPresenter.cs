@@ -41,8 +41,8 @@ namespace DRADETO.Presentation.UI.Features.Settings
                 {
                     View.SetData(new List<Language>()
                     {
-                        Language.ca,
-                        Language.es
+                        Language.LanguageCA,
+                        Language.LanguageES
                     }, currentLanguage, enable);
                 });
             });

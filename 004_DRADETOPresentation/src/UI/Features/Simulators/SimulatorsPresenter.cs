@@ -20,14 +20,14 @@ namespace  DRADETO.Presentation.UI.Features.Simulators
         public void CO2SimulatorClicked()
         {
             Locator.Current.GetService<IAnalyticsService>().TrackButtonClicked("SimuladorCO2");
-            var url = LocalizationExtension.GetSelectedLang() == Language.ca ? "https://taxes.example/ca/tributs/impost-emissions-vehicles/simulador-emissions/" : "https://taxes.example/es/tributs/impost-emissions-vehicles/simulador-emissions/";
+            var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxes.example/ca/tributs/impost-emissions-vehicles/simulador-emissions/" : "https://taxes.example/es/tributs/impost-emissions-vehicles/simulador-emissions/";
             navigator.OpenUrl(url);
         }
 
         public void ITPVehiclesSimulatorClicked()
         {
             Locator.Current.GetService<IAnalyticsService>().TrackButtonClicked("SimuladorValoracioVehicles");
-            var url = LocalizationExtension.GetSelectedLang() == Language.ca ? "https://office.taxes.example/ca/simuladors/valoracio-vehicles" : "https://office.taxes.example/es/simuladors/valoracio-vehicles";
+            var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://office.taxes.example/ca/simuladors/valoracio-vehicles" : "https://office.taxes.example/es/simuladors/valoracio-vehicles";
             navigator.OpenUrl(url);
         }
 

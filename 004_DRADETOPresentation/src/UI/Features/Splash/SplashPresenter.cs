@@ -3,7 +3,6 @@ using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Base;
 using DRADETO.Domain.Model.Config;
-using DRADETO.Domain.Model.Settings;
 using DRADETO.Domain.Repository;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
@@ -18,6 +17,7 @@ using System.Threading.Tasks;
 
 namespace  DRADETO.Presentation.UI.Features.Splash
 {
+    using Version = System.Version;
     public class SplashPresenter : BasePresenter<SplashUI, ISplashNavigator>
     {
         private readonly GetConfigUseCase getConfigUseCase;
@@ -93,11 +93,11 @@ namespace  DRADETO.Presentation.UI.Features.Splash
 
             if (language == "CA")
             {
-                LocalizationExtension.Load(Language.ca);
+                LocalizationExtension.Load(Language.LanguageCA);
             }
             else
             {
-                LocalizationExtension.Load(Language.es);
+                LocalizationExtension.Load(Language.LanguageES);
             }
         }
 

@@ -62,7 +62,7 @@ namespace DRADETO.Presentation.UI.Features.TaxesList
 
         public void TaxInfoChatbotClicked()
         {
-            var url = LocalizationExtension.GetSelectedLang() == Language.CA ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
+            var url = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.XatbotCO2UrlCA : DomainConstants.XatbotCO2UrlES;
             this.navigator.NavigateToChatbot(url);
         }
 
@@ -93,7 +93,7 @@ namespace DRADETO.Presentation.UI.Features.TaxesList
             var proceedTextButton = "Webview.Dialog.Continue.Text";
             var cancelTextButton = "Webview.Dialog.Cancel.Text";
 
-            View.ShowExitDialog(title, description, proceedTextButton, cancelTextButton, ShowAllTaxesExternally, DomainConstants.DialogType.GO_TO_EXTERNAL_URL);
+            View.ShowExitDialog(title, description, proceedTextButton, cancelTextButton, ShowAllTaxesExternally, DomainConstants.DialogType.Warning);
         }
 
         public void UserLogged()
@@ -161,7 +161,7 @@ namespace DRADETO.Presentation.UI.Features.TaxesList
 
         private void ShowAllTaxesExternally()
         {
-            var urlGencatTributs = LocalizationExtension.GetSelectedLang() == Language.CA
+            var urlGencatTributs = LocalizationExtension.GetSelectedLang() == Language.LanguageCA
                         ? "https://taxagency.example/ca/tributs/nostres-tributs/"
                         : "https://taxagency.example/es/tributs/nostres-tributs/";
 

@@ -94,12 +94,12 @@ namespace DRADETO.Presentation.UI.Features.Web
 
         public bool IsElectronicUrl(string url)
         {
-            return url == (LocalizationExtension.GetSelectedLang() == Language.CA ? DomainConstants.ElectronicChannelUrlCA : DomainConstants.ElectronicChannelUrlES);
+            return url == (LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.ElectronicChannelUrlCA : DomainConstants.ElectronicChannelUrlES);
         }
 
         public bool Is620URL(string url)
         {
-            return url == string.Format(DomainConstants.TaxesType620LoggedUrl, LocalizationExtension.GetUrlSelectedLang(), LocalizationExtension.GetSelectedLang() == Language.CA ? "Pagines" : "Paginas");
+            return url == string.Format(DomainConstants.TaxesType620LoggedUrl, LocalizationExtension.GetUrlSelectedLang(), LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "Pagines" : "Paginas");
         }
 
 		public void StartLoadingUrl()

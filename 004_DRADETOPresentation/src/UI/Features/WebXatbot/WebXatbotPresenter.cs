@@ -96,10 +96,10 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
             case "TechnologicalIncidents":
                 switch (LocalizationExtension.GetSelectedLang())
                 {
-                    case Language.CA:
+                    case Language.LanguageCA:
                         navigator.NagivageTo(DomainConstants.HelpIncidenceUrlCA);
                         break;
-                    case Language.ES:
+                    case Language.LanguageES:
                         navigator.NagivageTo(DomainConstants.HelpIncidenceUrlES);
                         break;
                 }
@@ -119,7 +119,7 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
         View.ShowExitDialog(title, description, continueButton, cancelButton, () =>
         {
             navigator.OpenBrowser(url);
-        }, DomainConstants.DialogType.WARNING);
+        }, DomainConstants.DialogType.Warning);
     }
     
     private async Task LoadConfigUrls()
@@ -151,7 +151,7 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
             "Webview.ErrorDialog.Continue.Text", () =>
             {
                 navigator.Close();
-            }, DomainConstants.DialogType.INFO, () =>
+            }, DomainConstants.DialogType.Info, () =>
             {
                 navigator.Close();
             });

@@ -1,0 +1,7 @@
+using Presentation.Navigation.Base;
+
+namespace DRADETO.Presentation.Navigation;
+
+public interface IPDFNavigator : IBaseNavigator
+{
+}

@@ -1,0 +1,7 @@
+using Presentation.UI.Base;
+
+namespace DRADETO.Presentation.UI.Features.Manteniment;
+
+public interface MantenimentUI : IBaseUI
+{
+}

@@ -1,0 +1,7 @@
+using Presentation.UI.Base;
+
+namespace DRADETO.Presentation.UI.Features.Simulators;
+
+public interface SimulatorsUI : IBaseUI
+{
+}
