@@ -1,0 +1,45 @@
+using System.Collections.Concurrent;
+using System.Reflection;
+
+namespace DRADETO.Tests;
+
+/// <summary>A view or navigator double: records each call made on the interface and answers defaults.</summary>
+public class Recorder : DispatchProxy
+{
+    public readonly ConcurrentQueue<(string Name, object[] Args)> Calls = new();
+
+    public static T For<T>() where T : class => DispatchProxy.Create<T, Recorder>();
+
+    public static Recorder Of(object proxy) => (Recorder)proxy;
+
+    protected override object Invoke(MethodInfo method, object[] args)
+    {
+        Calls.Enqueue((method.Name, args));
+        var type = method.ReturnType;
+        if (type == typeof(Task))
+            return Task.CompletedTask;
+        if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
+        {
+            var result = type.GetGenericArguments()[0];
+            return typeof(Task).GetMethod(nameof(Task.FromResult))!.MakeGenericMethod(result)
+                .Invoke(null, new[] { result.IsValueType ? Activator.CreateInstance(result) : null });
+        }
+        return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+    }
+
+    /// <summary>Waits for a call by name (the presenters finish their work off the caller's thread).</summary>
+    public object[] WaitFor(string name, int timeoutMs = 10000)
+    {
+        var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        while (DateTime.UtcNow < until)
+        {
+            foreach (var call in Calls)
+                if (call.Name == name)
+                    return call.Args;
+            Thread.Sleep(20);
+        }
+        throw new Xunit.Sdk.XunitException($"no call to {name}; calls: {string.Join(", ", Calls.Select(c => c.Name))}");
+    }
+
+    public bool Called(string name) => Calls.Any(c => c.Name == name);
+}
