@@ -1,3 +1,7 @@
+using System.Text.RegularExpressions;
+using DRADETO.Domain;
+using DRADETO.Presentation.Navigation;
+using DRADETO.Presentation.UI.Features.Identity;
 using Presentation.Navigation.Base;
 using Presentation.UI.Base;
 using ServiceLocator;
@@ -18,5 +22,21 @@ public static class Screens
         var view = Recorder.For<TUI>();
         presenter.View = view;
         return (presenter, Recorder.Of(view), Recorder.Of(navigator));
+    }
+
+    /// <summary>
+    /// Signs a seed taxpayer in through the Identity screen as the simulated flow does: the identity page's
+    /// answer handed to the presenter, then the simulated login with the NIF typed.
+    /// </summary>
+    public static void SignIn(string nif)
+    {
+        var (identity, _, _) = Open<IdentityPresenter, IdentityUI, IIdentityNavigator>();
+        var receiver = Recorder.For<IIDentityReceiver>();
+        identity.SetParentPresenter(receiver, true);
+        using var http = new HttpClient();
+        var page = http.GetStringAsync($"{DomainConstants.IdentitySimulateUrl}?nif={nif}").Result;
+        identity.SetLoginInfo(System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<pre>(.*?)</pre>", RegexOptions.Singleline).Groups[1].Value));
+        identity.SimulateClicked(nif);
+        Recorder.Of(receiver).WaitFor(nameof(IIDentityReceiver.UserLogged));
     }
 }

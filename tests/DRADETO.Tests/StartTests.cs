@@ -18,6 +18,7 @@ public class StartTests
 
         navigator.WaitFor(nameof(ISplashNavigator.GoPrivacyPolicy));
         Assert.False(navigator.Called(nameof(ISplashNavigator.GoToNewVersion)));
-        Assert.Equal("ERROR.API.NotFound.Description", "ERROR.API.NotFound.Description".GetLocalizedString() == "ERROR.API.NotFound.Description" ? "missing" : "ERROR.API.NotFound.Description");
+        // A literal that only the back end's literals hold: the app now reads the ones it loaded.
+        Assert.NotEqual("ERROR.API.NotFound.Description", "ERROR.API.NotFound.Description".GetLocalizedString());
     }
 }
