@@ -67,7 +67,7 @@ IEnumerable<string> FreeHours(string office, DateTime day) =>
     day <= today || day.DayOfWeek is DayOfWeek.Saturday or DayOfWeek.Sunday || Holiday(day) ? [] :
     db.Items("appointmentHours").Select(h => h.ToString())
       .Where(h => !appointments.Any(a => a.Str("idOficina") == office && a.Str("estat") == "P" && When(a) == day.Add(TimeSpan.Parse(h, Inv))));
-JsonNode Office(string id) => db.Find("offices", "idOficina", id);
+JsonNode Office(string id) => db.Find("offices", "idOficina", id) ?? db.Find("centralOffices", "idOficina", id); // video and phone appointments go to a central office
 JsonNode Procedure(string code) => db.Find("procedures", "codigo", code);
 bool OfficeHas(JsonNode office, string topic) => office.Items("temes").Any(t => t.ToString() == topic);
 
@@ -357,7 +357,7 @@ app.MapGet("/cita-previa/mobil/v1/oficines/{office}/temes/{topic}/hores", (strin
     return Ok(new
     {
         codiError = 0, idSequencia = day.DayOfYear * 100 + db.Items("offices").ToList().IndexOf(o),
-        horesLliures = FreeHours(office, day).Select(h => new { id = h, label = $"{day:dd/MM/yyyy} {h}" })
+        horesLliures = FreeHours(office, day).Select(h => new { id = $"{day:dd/MM/yyyy} {h}", label = $"{day:dd/MM/yyyy} {h}" })
     });
 });
 app.MapPost("/cita-previa/cita", async (HttpContext c) =>
@@ -414,7 +414,7 @@ app.MapPost("/secured/cita-previa/mobile/v1/llistat", async (HttpContext c) =>
                 apellidosNotariDocNotarial = notary?.Str("label").Split(' ', 2)[1], nomNotariDocNotarial = notary?.Str("label").Split(' ', 2)[0],
                 nomMunicipioDocNotarial = muni?.Str("label").ToUpperInvariant(), nomProvinciaDocNotarial = province?.Str("label").ToUpperInvariant(),
                 numProtocolDocNotarial = string.IsNullOrEmpty(a.Str("numProtocol")) ? null : a.Str("numProtocol"),
-                EsNotariForaCatalunya = string.IsNullOrEmpty(a.Str("notariNoCatalunya")) ? "false" : "true"
+                EsNotariForaCatalunya = a.Str("notariNoCatalunya") == "S" ? "true" : "false"
             };
         }));
 });

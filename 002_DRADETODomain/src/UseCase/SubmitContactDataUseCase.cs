@@ -1,5 +1,5 @@
 /*
- * Submits an anonymous user's contact preferences through the contact data repository and turns
+ * Submits a signed-in user's contact preferences through the contact data repository and turns
  * the outcome, or any exception, into a TaskGenericResponse. The repository is resolved once at
  * construction, but the session is read on every Execute, so the login type at call time decides
  * whether anything is sent.
@@ -32,9 +32,9 @@ namespace DRADETO.Domain.UseCase
             TaskGenericResponse < ProcessedInformation >  response = new TaskGenericResponse<ProcessedInformation>();
             try
             {
-                // Logged-in sessions skip the call and get a response with null Data and no error
+                // Anonymous sessions skip the call and get a response with null Data and no error
                 // fields set.
-                if (Locator.Current.GetService<AppSession>().LoginType == LoginType.Anonymous)
+                if (Locator.Current.GetService<AppSession>().LoginType == LoginType.Logged)
                 {
                     var callResponse = await contactDataRepository.SubmitContactData(email, phone,rgpd, electronicChannel, notices);
                     response.Data = callResponse;

@@ -58,7 +58,8 @@ namespace DRADETO.Data.Repository.Base
             {
                 if (xmlResponse && httpResponse.IsSuccessStatusCode)
                     text = XmlToJson(text);
-                response = JsonConvert.DeserializeObject<TResp>(text);
+                // An error envelope's null content leaves a value-typed content (bool) at its default.
+                response = JsonConvert.DeserializeObject<TResp>(text, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
             }
             catch (Exception ex) when (ex is JsonException || ex is System.Xml.XmlException)
             {

@@ -9,6 +9,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Pro.Piwik.Sdk.Dispatcher
 {

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Pro.Piwik.Sdk.Dispatcher
 {

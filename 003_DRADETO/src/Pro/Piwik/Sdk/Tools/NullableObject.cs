@@ -7,6 +7,7 @@
  */
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Pro.Piwik.Sdk.Tools
 {

@@ -1,0 +1,45 @@
+/*
+ * Wraps the Java Piwik class of the analytics SDK as a managed peer. The files beside this one only
+ * pass it around by handle, so it binds no members of its own: the runtime wraps an existing Java
+ * object through the handle constructor, and every lookup goes through the shared _members table.
+ */
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Pro.Piwik.Sdk
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='pro.piwik.sdk']/class[@name='Piwik']"
+	[global::Android.Runtime.Register ("pro/piwik/sdk/Piwik", DoNotGenerateAcw=true)]
+	public class Piwik : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("pro/piwik/sdk/Piwik", typeof (Piwik));
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Piwik (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

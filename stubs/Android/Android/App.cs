@@ -1,0 +1,605 @@
+// Stand-in for Mono.Android's Android.App: the application, activities taken through their
+// lifecycle by ActivityThread (the part of Android that starts and finishes them), dialogs and the
+// manifest attributes.
+using System.Collections.Concurrent;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed partial class ApplicationAttribute : Attribute
+	{
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool AllowBackup { get; set; }
+		public bool Debuggable { get; set; }
+		public bool UsesCleartextTraffic { get; set; }
+		public string NetworkSecurityConfig { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed partial class ActivityAttribute : Attribute
+	{
+		public bool MainLauncher { get; set; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool NoHistory { get; set; }
+		public bool ClearTaskOnLaunch { get; set; }
+		public bool Exported { get; set; }
+		public string Name { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+		public SoftInput WindowSoftInputMode { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed partial class ServiceAttribute : Attribute
+	{
+		public bool Exported { get; set; }
+		public string Name { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed partial class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string[] actions) { Actions = actions; }
+		public string[] Actions { get; }
+		public string[] Categories { get; set; }
+		public string DataScheme { get; set; }
+		public string DataHost { get; set; }
+		public string DataPath { get; set; }
+		public string DataPathPrefix { get; set; }
+		public string[] DataSchemes { get; set; }
+		public bool AutoVerify { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed partial class MetaDataAttribute : Attribute
+	{
+		public MetaDataAttribute (string name) { Name = name; }
+		public string Name { get; }
+		public string Value { get; set; }
+		public string Resource { get; set; }
+	}
+
+	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+	public partial class Application : ContextWrapper
+	{
+		/// <summary>The running application, set when it is created.</summary>
+		public static Application Current { get; private set; }
+		public static Context Context => Current;
+
+		readonly List<IActivityLifecycleCallbacks> callbacks = new List<IActivityLifecycleCallbacks> ();
+
+		public Application () { Current = this; }
+		public Application (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { Current = this; }
+
+		public virtual void OnCreate () { }
+		public virtual void OnTerminate () { }
+		public virtual void OnLowMemory () { }
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
+
+		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { lock (callbacks) callbacks.Add (callback); }
+		public void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { lock (callbacks) callbacks.Remove (callback); }
+
+		internal void Dispatch (Action<IActivityLifecycleCallbacks> call)
+		{
+			IActivityLifecycleCallbacks[] list;
+			lock (callbacks) list = callbacks.ToArray ();
+			foreach (var c in list) call (c);
+		}
+
+		public partial interface IActivityLifecycleCallbacks : IJavaObject
+		{
+			void OnActivityCreated (Activity activity, Bundle savedInstanceState);
+			void OnActivityDestroyed (Activity activity);
+			void OnActivityPaused (Activity activity);
+			void OnActivityResumed (Activity activity);
+			void OnActivitySaveInstanceState (Activity activity, Bundle outState);
+			void OnActivityStarted (Activity activity);
+			void OnActivityStopped (Activity activity);
+		}
+	}
+
+	public partial class Activity : ContextThemeWrapper
+	{
+		internal Activity caller;
+		internal int requestCode = -1;
+		internal Result resultCode = Result.Canceled;
+		internal Intent resultData;
+		View contentView;
+
+		public Activity () { }
+		public Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual Intent Intent { get; set; }
+		public Application Application => Application.Current;
+		public override Context ApplicationContext => Application.Current ?? (Context) this;
+		public virtual Window Window { get; } = new Window ();
+		public virtual LayoutInflater LayoutInflater => LayoutInflater.From (this);
+		public bool IsFinishing { get; internal set; }
+		public bool IsDestroyed { get; internal set; }
+		public bool IsResumed { get; internal set; }
+		public virtual string Title { get; set; }
+		public View CurrentFocus => null;
+		public IWindowManager WindowManager { get; } = new WindowManagerImpl ();
+		/// <summary>The root of what the activity shows.</summary>
+		public View ContentView => contentView;
+
+		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (layoutResID, null));
+		public virtual void SetContentView (View view)
+		{
+			contentView = view;
+			Window.DecorView.RemoveAllViews ();
+			Window.DecorView.AddView (view);
+		}
+
+		public View FindViewById (int id) => Window.DecorView.FindViewById (id);
+		public T FindViewById<T> (int id) where T : View => Window.DecorView.FindViewById<T> (id);
+
+		public void RunOnUiThread (Action action) => ActivityThread.RunOnUiThread (action);
+		public void RunOnUiThread (Java.Lang.IRunnable action) => ActivityThread.RunOnUiThread (action.Run);
+
+		public override void StartActivity (Intent intent) => ActivityThread.StartActivity (this, intent, -1);
+		public virtual void StartActivity (Type type) => StartActivity (new Intent (this, type));
+		public virtual void StartActivityForResult (Intent intent, int requestCode) => ActivityThread.StartActivity (this, intent, requestCode);
+		public void SetResult (Result resultCode) { this.resultCode = resultCode; }
+		public void SetResult (Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
+		public virtual void Finish () => ActivityThread.Finish (this);
+		public virtual void FinishAffinity () => ActivityThread.FinishAll ();
+		public virtual void FinishAndRemoveTask () => ActivityThread.FinishAll ();
+		public virtual bool MoveTaskToBack (bool nonRoot) => true;
+		public virtual void Recreate () { }
+		public virtual void OverridePendingTransition (int enterAnim, int exitAnim) { }
+		public virtual void RequestPermissions (string[] permissions, int requestCode)
+		{
+			var results = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
+			ActivityThread.Post (() => OnRequestPermissionsResult (requestCode, permissions, results));
+		}
+
+		protected virtual void OnCreate (Bundle savedInstanceState) => Application?.Dispatch (c => c.OnActivityCreated (this, savedInstanceState));
+		protected virtual void OnStart () => Application?.Dispatch (c => c.OnActivityStarted (this));
+		protected virtual void OnRestart () { }
+		protected virtual void OnResume () => Application?.Dispatch (c => c.OnActivityResumed (this));
+		protected virtual void OnPause () => Application?.Dispatch (c => c.OnActivityPaused (this));
+		protected virtual void OnStop () => Application?.Dispatch (c => c.OnActivityStopped (this));
+		protected virtual void OnDestroy () => Application?.Dispatch (c => c.OnActivityDestroyed (this));
+		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnSaveInstanceState (Bundle outState) { }
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
+		public virtual void OnBackPressed () => Finish ();
+		public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e) => false;
+		public virtual void OnWindowFocusChanged (bool hasFocus) { }
+
+		internal void PerformCreate () => OnCreate (null);
+		internal void PerformStart () => OnStart ();
+		internal void PerformRestart () => OnRestart ();
+		internal void PerformResume () { IsResumed = true; OnResume (); }
+		internal void PerformPause () { IsResumed = false; OnPause (); }
+		internal void PerformStop () => OnStop ();
+		internal void PerformDestroy () { IsDestroyed = true; OnDestroy (); }
+		internal void PerformActivityResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
+
+		class WindowManagerImpl : Java.Lang.Object, IWindowManager
+		{
+			public Display DefaultDisplay { get; } = new Display ();
+		}
+	}
+
+	/// <summary>
+	/// Android's side of starting and finishing activities, and its main thread: a single thread
+	/// that runs what is posted to it, one action at a time.
+	/// </summary>
+	public static class ActivityThread
+	{
+		static readonly List<Activity> stack = new List<Activity> ();
+		static readonly List<Intent> external = new List<Intent> ();
+		static readonly BlockingCollection<Action> queue = new BlockingCollection<Action> ();
+		static readonly Thread main;
+		static int pending;
+
+		static ActivityThread ()
+		{
+			main = new Thread (Loop) { IsBackground = true, Name = "main" };
+			main.Start ();
+		}
+
+		/// <summary>Called with each exception that an action on the main thread throws.</summary>
+		public static event Action<Exception> UnhandledException;
+
+		static void Loop ()
+		{
+			foreach (var action in queue.GetConsumingEnumerable ()) {
+				try {
+					action ();
+				} catch (Exception e) {
+					if (UnhandledException == null) Console.Error.WriteLine (e);
+					else UnhandledException (e);
+				} finally {
+					Interlocked.Decrement (ref pending);
+				}
+			}
+		}
+
+		public static bool IsMainThread => Thread.CurrentThread == main;
+
+		/// <summary>Queues the action on the main thread.</summary>
+		public static void Post (Action action)
+		{
+			Interlocked.Increment (ref pending);
+			queue.Add (action);
+		}
+
+		public static void PostDelayed (Action action, long delayMillis)
+		{
+			Interlocked.Increment (ref pending);
+			Task.Delay (TimeSpan.FromMilliseconds (Math.Max (0, delayMillis))).ContinueWith (_ => queue.Add (action));
+		}
+
+		/// <summary>Runs the action now when on the main thread, else queues it there.</summary>
+		public static void RunOnUiThread (Action action)
+		{
+			if (IsMainThread) action ();
+			else Post (action);
+		}
+
+		/// <summary>Runs the action on the main thread and waits for it.</summary>
+		public static void Invoke (Action action)
+		{
+			if (IsMainThread) { action (); return; }
+			var done = new TaskCompletionSource<bool> ();
+			Post (() => { try { action (); done.SetResult (true); } catch (Exception e) { done.SetException (e); } });
+			done.Task.GetAwaiter ().GetResult ();
+		}
+
+		/// <summary>Waits until nothing is queued or delayed on the main thread, at most the timeout.</summary>
+		public static bool WaitIdle (TimeSpan timeout)
+		{
+			var end = DateTime.UtcNow + timeout;
+			while (Volatile.Read (ref pending) > 0) {
+				if (DateTime.UtcNow > end) return false;
+				Thread.Sleep (10);
+			}
+			return true;
+		}
+
+		/// <summary>The activities started and not finished, the top one last.</summary>
+		public static IReadOnlyList<Activity> Activities { get { lock (stack) return stack.ToArray (); } }
+		public static Activity Top { get { lock (stack) return stack.Count == 0 ? null : stack [stack.Count - 1]; } }
+
+		/// <summary>Intents that name no activity of the app (a web page, the dialer, a share sheet...).</summary>
+		public static IReadOnlyList<Intent> ExternalIntents { get { lock (external) return external.ToArray (); } }
+
+		/// <summary>Starts the activity the intent names: creates it and takes it to resumed.</summary>
+		public static void StartActivity (Activity from, Intent intent, int requestCode)
+		{
+			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
+				lock (external) external.Add (intent);
+				return;
+			}
+			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
+			activity.Intent = intent;
+			activity.caller = from;
+			activity.requestCode = requestCode;
+
+			var previous = Top;
+			if (intent.Flags.HasFlag (ActivityFlags.ClearTask)) {
+				foreach (var a in Activities) {
+					lock (stack) stack.Remove (a);
+					a.IsFinishing = true;
+					if (a.IsResumed) a.PerformPause ();
+					a.PerformStop ();
+					a.PerformDestroy ();
+				}
+				previous = null;
+			} else if (previous != null && previous.IsResumed) {
+				previous.PerformPause ();
+			}
+
+			lock (stack) stack.Add (activity);
+			activity.PerformCreate ();
+			if (activity.IsFinishing)
+				return;
+			activity.PerformStart ();
+			activity.PerformResume ();
+
+			if (previous != null && !previous.IsFinishing) {
+				previous.PerformStop ();
+				var attr = previous.GetType ().GetCustomAttributes (typeof (ActivityAttribute), true).FirstOrDefault () as ActivityAttribute;
+				if (attr != null && attr.NoHistory)
+					Finish (previous);
+			}
+		}
+
+		/// <summary>Finishes the activity; the one below it, if it was on top, comes back.</summary>
+		public static void Finish (Activity activity)
+		{
+			if (activity.IsFinishing && activity.IsDestroyed)
+				return;
+			activity.IsFinishing = true;
+			bool wasTop;
+			lock (stack) {
+				if (!stack.Contains (activity))
+					return;
+				wasTop = stack [stack.Count - 1] == activity;
+				stack.Remove (activity);
+			}
+			if (activity.IsResumed)
+				activity.PerformPause ();
+			if (wasTop) {
+				var top = Top;
+				if (top != null) {
+					if (activity.caller == top && activity.requestCode >= 0)
+						top.PerformActivityResult (activity.requestCode, activity.resultCode, activity.resultData);
+					top.PerformRestart ();
+					top.PerformStart ();
+					top.PerformResume ();
+				}
+			}
+			activity.PerformStop ();
+			activity.PerformDestroy ();
+		}
+
+		public static void FinishAll ()
+		{
+			foreach (var a in Activities.Reverse ())
+				Finish (a);
+		}
+	}
+
+	/// <summary>A dialog window: shows its content view while showing.</summary>
+	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	{
+		static readonly List<Dialog> showing = new List<Dialog> ();
+		/// <summary>The dialogs showing now, the top one last.</summary>
+		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.ToArray (); } }
+
+		public Dialog (Context context) { Context = context; }
+		public Dialog (Context context, int themeResId) { Context = context; }
+
+		public Context Context { get; }
+		public Window Window { get; } = new Window ();
+		public bool IsShowing { get; private set; }
+		public bool Cancelable { get; private set; } = true;
+		public event EventHandler DismissEvent;
+		public event EventHandler CancelEvent;
+		public event EventHandler ShowEvent;
+		IDialogInterfaceOnDismissListener dismissListener;
+
+		public virtual void SetContentView (View view) { Window.DecorView.RemoveAllViews (); Window.DecorView.AddView (view); }
+		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.From (Context).Inflate (layoutResID, null));
+		public T FindViewById<T> (int id) where T : View => Window.DecorView.FindViewById<T> (id);
+		public View FindViewById (int id) => Window.DecorView.FindViewById (id);
+		public virtual void SetCancelable (bool flag) => Cancelable = flag;
+		public virtual void SetCanceledOnTouchOutside (bool cancel) { }
+		public virtual void SetTitle (string title) { }
+		public void SetOnDismissListener (IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
+		public virtual void Create () => OnCreate (null);
+		protected virtual void OnCreate (Bundle savedInstanceState) { }
+
+		public virtual void Show ()
+		{
+			if (IsShowing) return;
+			IsShowing = true;
+			lock (showing) showing.Add (this);
+			OnStart ();
+			ShowEvent?.Invoke (this, EventArgs.Empty);
+		}
+
+		protected virtual void OnStart () { }
+		protected virtual void OnStop () { }
+
+		public virtual void Dismiss ()
+		{
+			if (!IsShowing) return;
+			IsShowing = false;
+			lock (showing) showing.Remove (this);
+			OnStop ();
+			DismissEvent?.Invoke (this, EventArgs.Empty);
+			dismissListener?.OnDismiss (this);
+		}
+
+		public virtual void Cancel ()
+		{
+			CancelEvent?.Invoke (this, EventArgs.Empty);
+			Dismiss ();
+		}
+
+		public virtual void Hide () { }
+		public virtual void OnBackPressed () { if (Cancelable) Cancel (); }
+	}
+
+	public partial class AlertDialog : Dialog
+	{
+		internal TextViewHolder parts;
+
+		public AlertDialog (Context context) : base (context) { }
+
+		internal class TextViewHolder
+		{
+			public Android.Widget.TextView Title, Message;
+			public Android.Widget.LinearLayout Root, CustomPanel;
+			public Android.Widget.Button[] Buttons = new Android.Widget.Button [3];
+		}
+
+		public Android.Widget.Button GetButton (int whichButton) => parts?.Buttons [whichButton == -1 ? 0 : whichButton == -2 ? 1 : 2];
+		public void SetMessage (string message) { if (parts != null) parts.Message.Text = message; }
+		public override void SetTitle (string title) { if (parts != null) parts.Title.Text = title; }
+
+		public partial class Builder : Java.Lang.Object
+		{
+			readonly Context context;
+			string title, message;
+			View view;
+			bool cancelable = true;
+			readonly (string text, Action<AlertDialog, int> click)[] buttons = new (string, Action<AlertDialog, int>)[3];
+
+			public Builder (Context context) { this.context = context; }
+			public Builder (Context context, int themeResId) { this.context = context; }
+
+			public Builder SetTitle (string title) { this.title = title; return this; }
+			public Builder SetTitle (int titleId) { title = context.GetString (titleId); return this; }
+			public Builder SetMessage (string message) { this.message = message; return this; }
+			public Builder SetMessage (Java.Lang.ICharSequence message) { this.message = message?.ToString (); return this; }
+			public Builder SetView (View view) { this.view = view; return this; }
+			public Builder SetView (int layoutResId) { view = LayoutInflater.From (context).Inflate (layoutResId, null); return this; }
+			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
+			Builder Button (int index, string text, Action<AlertDialog, int> click) { buttons [index] = (text, click); return this; }
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (0, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (1, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
+			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (2, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
+			public Builder SetPositiveButton (string text, IDialogInterfaceOnClickListener listener) => Button (0, text, (d, w) => listener?.OnClick (d, w));
+			public Builder SetNegativeButton (string text, IDialogInterfaceOnClickListener listener) => Button (1, text, (d, w) => listener?.OnClick (d, w));
+
+			public AlertDialog Create ()
+			{
+				var dialog = new AlertDialog (context);
+				var p = dialog.parts = new TextViewHolder ();
+				p.Root = new Android.Widget.LinearLayout (context) { Orientation = Android.Widget.Orientation.Vertical };
+				p.Title = new Android.Widget.TextView (context) { Id = Android.Resource.Id.Title, Text = title, Visibility = title == null ? ViewStates.Gone : ViewStates.Visible };
+				p.Message = new Android.Widget.TextView (context) { Id = Android.Resource.Id.Message, Text = message, Visibility = message == null ? ViewStates.Gone : ViewStates.Visible };
+				p.Root.AddView (p.Title);
+				p.Root.AddView (p.Message);
+				if (view != null) {
+					(view.Parent as ViewGroup)?.RemoveView (view);
+					p.Root.AddView (view);
+				}
+				int[] ids = { Android.Resource.Id.Button1, Android.Resource.Id.Button2, Android.Resource.Id.Button3 };
+				int[] which = { -1, -2, -3 };
+				for (int i = 0; i < 3; i++) {
+					var (text, click) = buttons [i];
+					var b = new Android.Widget.Button (context) { Id = ids [i], Text = text, Visibility = text == null ? ViewStates.Gone : ViewStates.Visible };
+					int w = which [i];
+					b.Click += (s, e) => { click?.Invoke (dialog, w); dialog.Dismiss (); };
+					p.Buttons [i] = b;
+					p.Root.AddView (b);
+				}
+				dialog.SetCancelable (cancelable);
+				dialog.SetContentView (p.Root);
+				return dialog;
+			}
+
+			public AlertDialog Show ()
+			{
+				var d = Create ();
+				d.Show ();
+				return d;
+			}
+		}
+	}
+
+	public partial class DatePickerDialog : AlertDialog
+	{
+		public DatePickerDialog (Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base (context)
+		{
+			DatePicker = new Android.Widget.DatePicker (context);
+			DatePicker.UpdateDate (year, monthOfYear, dayOfMonth);
+			if (callBack != null) DateSet += callBack;
+		}
+
+		public DatePickerDialog (Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : this (context, (EventHandler<DateSetEventArgs>) null, year, month, dayOfMonth)
+		{
+			this.listener = listener;
+		}
+
+		readonly IOnDateSetListener listener;
+		public Android.Widget.DatePicker DatePicker { get; }
+		public event EventHandler<DateSetEventArgs> DateSet;
+
+		public override void Show ()
+		{
+			var root = new Android.Widget.LinearLayout (Context);
+			root.AddView (DatePicker);
+			var ok = new Android.Widget.Button (Context) { Id = Android.Resource.Id.Button1, Text = "OK" };
+			ok.Click += (s, e) => {
+				DateSet?.Invoke (this, new DateSetEventArgs (DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth));
+				listener?.OnDateSet (DatePicker, DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth);
+				Dismiss ();
+			};
+			root.AddView (ok);
+			SetContentView (root);
+			base.Show ();
+		}
+
+		public partial interface IOnDateSetListener : IJavaObject
+		{
+			void OnDateSet (Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
+		}
+
+		public class DateSetEventArgs : EventArgs
+		{
+			public DateSetEventArgs (int year, int monthOfYear, int dayOfMonth) { Date = new DateTime (year, monthOfYear + 1, dayOfMonth); Year = year; MonthOfYear = monthOfYear; DayOfMonth = dayOfMonth; }
+			public DateTime Date { get; }
+			public int Year { get; }
+			public int MonthOfYear { get; }
+			public int DayOfMonth { get; }
+		}
+	}
+
+	public partial class NotificationManager : Java.Lang.Object
+	{
+		public const int ImportanceDefault = 3;
+		public const int ImportanceHigh = 4;
+		public void CreateNotificationChannel (NotificationChannel channel) { }
+		public void Notify (int id, Notification notification) { }
+		public void Cancel (int id) { }
+		public bool AreNotificationsEnabled () => true;
+	}
+
+	public enum NotificationImportance { Default = 3, High = 4, Low = 2 }
+
+	public partial class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel (string id, string name, NotificationImportance importance) { Id = id; Name = name; }
+		public NotificationChannel (string id, Java.Lang.ICharSequence name, NotificationImportance importance) { Id = id; Name = name?.ToString (); }
+		public string Id { get; }
+		public string Name { get; }
+		public string Description { get; set; }
+	}
+
+	public partial class Notification : Java.Lang.Object { }
+
+	[Flags] public enum PendingIntentFlags { UpdateCurrent = 0x08000000, OneShot = 0x40000000, Immutable = 0x04000000, Mutable = 0x02000000, CancelCurrent = 0x10000000 }
+
+	public partial class PendingIntent : Java.Lang.Object
+	{
+		public Intent Intent { get; private set; }
+		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
+	}
+
+	public partial class DownloadManager : Java.Lang.Object
+	{
+		public long Enqueue (Request request) => 0;
+		public partial class Request : Java.Lang.Object
+		{
+			public Request (Android.Net.Uri uri) { Uri = uri; }
+			public Android.Net.Uri Uri { get; }
+			public Request SetMimeType (string mimeType) => this;
+			public Request AddRequestHeader (string header, string value) => this;
+			public Request SetDescription (string description) => this;
+			public Request SetTitle (string title) => this;
+			public Request SetNotificationVisibility (DownloadVisibility visibility) => this;
+			public Request SetDestinationInExternalPublicDir (string dirType, string subPath) => this;
+			public void AllowScanningByMediaScanner () { }
+		}
+	}
+
+	public enum DownloadVisibility { Visible = 0, VisibleNotifyCompleted = 1, Hidden = 2 }
+
+	public partial class Service : ContextWrapper { }
+
+	public partial class KeyguardManager : Java.Lang.Object
+	{
+		public bool IsKeyguardSecure => false;
+		public bool IsDeviceSecure => false;
+	}
+}

@@ -1,0 +1,541 @@
+// Stand-in for AndroidX Fragment, Activity and AppCompat: fragment activities, fragments taken
+// through their lifecycle by fragment transactions (run when committed), dialog fragments shown
+// as dialogs, the back stack.
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace AndroidX.Core.App
+{
+	public partial class ComponentActivity : Android.App.Activity
+	{
+		public ComponentActivity () { }
+		protected ComponentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace AndroidX.Activity
+{
+	public partial class ComponentActivity : AndroidX.Core.App.ComponentActivity
+	{
+		public ComponentActivity () { }
+		protected ComponentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace AndroidX.Activity.Result
+{
+	public partial interface IActivityResultCallback : IJavaObject
+	{
+		void OnActivityResult (Java.Lang.Object result);
+	}
+
+	public abstract partial class ActivityResultLauncher : Java.Lang.Object
+	{
+		public abstract void Launch (Java.Lang.Object input);
+		public abstract void Unregister ();
+	}
+}
+
+namespace AndroidX.Fragment.App
+{
+	public partial class FragmentActivity : AndroidX.Activity.ComponentActivity
+	{
+		FragmentManager manager;
+		internal readonly Dictionary<int, Fragment> resultFragments = new Dictionary<int, Fragment> ();
+
+		public FragmentActivity () { }
+		protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public FragmentManager SupportFragmentManager => manager ??= new FragmentManager (this, null);
+
+		protected override void OnCreate (Bundle savedInstanceState) { base.OnCreate (savedInstanceState); SupportFragmentManager.DispatchState (FragmentState.Created); }
+		protected override void OnStart () { base.OnStart (); SupportFragmentManager.DispatchState (FragmentState.Started); }
+		protected override void OnResume () { base.OnResume (); SupportFragmentManager.DispatchState (FragmentState.Resumed); }
+		protected override void OnPause () { SupportFragmentManager.DispatchState (FragmentState.Started); base.OnPause (); }
+		protected override void OnStop () { SupportFragmentManager.DispatchState (FragmentState.Created); base.OnStop (); }
+		protected override void OnDestroy () { SupportFragmentManager.DispatchState (FragmentState.None); base.OnDestroy (); }
+
+		protected override void OnActivityResult (int requestCode, Android.App.Result resultCode, Intent data)
+		{
+			base.OnActivityResult (requestCode, resultCode, data);
+			if (resultFragments.Remove (requestCode, out var fragment))
+				fragment.OnActivityResult (requestCode, (int) resultCode, data);
+		}
+
+		public override void OnBackPressed ()
+		{
+			if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStack ();
+			else base.OnBackPressed ();
+		}
+	}
+
+	internal enum FragmentState { None = 0, Created = 1, Started = 2, Resumed = 3 }
+
+	public partial class Fragment : Java.Lang.Object
+	{
+		internal FragmentState state;
+		internal int containerId;
+		internal FragmentManager childManager;
+
+		public Fragment () { }
+		protected Fragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public FragmentActivity Activity => FragmentManager?.HostActivity;
+		public Context Context => Activity;
+		public Android.Content.Res.Resources Resources => Context?.Resources ?? Android.Content.Res.Resources.System;
+		public View View { get; internal set; }
+		public Bundle Arguments { get; set; }
+		public string Tag { get; internal set; }
+		public int Id => containerId;
+		public FragmentManager FragmentManager { get; internal set; }
+		public FragmentManager ParentFragmentManager => FragmentManager;
+		public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager (null, this);
+		public Fragment ParentFragment => FragmentManager?.ParentFragment;
+		public bool IsAdded => FragmentManager != null && !IsRemoving;
+		public bool IsRemoving { get; internal set; }
+		public bool IsDetached => false;
+		public bool IsHidden { get; internal set; }
+		public bool IsVisible => IsAdded && !IsHidden && View != null && View.IsShown;
+		public bool IsResumed => state == FragmentState.Resumed;
+		public bool IsStateSaved => false;
+		public bool RetainInstance { get; set; }
+		public bool UserVisibleHint { get; set; } = true;
+		public virtual LayoutInflater LayoutInflater => LayoutInflater.From (Context);
+
+		public FragmentActivity RequireActivity () => Activity ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to an activity.");
+		public Context RequireContext () => Context ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to a context.");
+		public View RequireView () => View ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} did not return a View from onCreateView()");
+		public Bundle RequireArguments () => Arguments ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} does not have any arguments.");
+		public string GetString (int resId) => Resources.GetString (resId);
+		public void SetHasOptionsMenu (bool hasMenu) { }
+
+		public virtual void OnAttach (Context context) { }
+		public virtual void OnCreate (Bundle savedInstanceState) { }
+		public virtual View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+		public virtual void OnViewCreated (View view, Bundle savedInstanceState) { }
+		public virtual void OnActivityCreated (Bundle savedInstanceState) { }
+		public virtual void OnStart () { }
+		public virtual void OnResume () { }
+		public virtual void OnPause () { }
+		public virtual void OnStop () { }
+		public virtual void OnDestroyView () { }
+		public virtual void OnDestroy () { }
+		public virtual void OnDetach () { }
+		public virtual void OnHiddenChanged (bool hidden) { }
+		public virtual void OnSaveInstanceState (Bundle outState) { }
+		public virtual void OnActivityResult (int requestCode, int resultCode, Intent data) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
+
+		public void StartActivity (Intent intent) => RequireActivity ().StartActivity (intent);
+		public void StartActivityForResult (Intent intent, int requestCode)
+		{
+			var activity = RequireActivity ();
+			activity.resultFragments [requestCode] = this;
+			activity.StartActivityForResult (intent, requestCode);
+		}
+		public void RequestPermissions (string[] permissions, int requestCode)
+		{
+			var results = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
+			Android.App.ActivityThread.Post (() => OnRequestPermissionsResult (requestCode, permissions, results));
+		}
+		public bool ShouldShowRequestPermissionRationale (string permission) => false;
+
+		/// <summary>Creates the view and runs the callbacks that go with it.</summary>
+		internal virtual void PerformCreateView (ViewGroup container)
+		{
+			View = OnCreateView (LayoutInflater, container, null);
+			if (View != null) {
+				container?.AddView (View);
+				OnViewCreated (View, null);
+			}
+			OnActivityCreated (null);
+		}
+
+		internal virtual void PerformDestroyView ()
+		{
+			OnDestroyView ();
+			if (View?.Parent is ViewGroup parent) parent.RemoveView (View);
+			View = null;
+		}
+
+		internal virtual void PerformStart () => OnStart ();
+		internal virtual void PerformStop () => OnStop ();
+	}
+
+	public partial class FragmentManager : Java.Lang.Object
+	{
+		readonly List<Fragment> added = new List<Fragment> ();
+		readonly List<FragmentTransaction> backStack = new List<FragmentTransaction> ();
+		readonly FragmentActivity activity;
+		FragmentState state;
+
+		internal FragmentManager (FragmentActivity activity, Fragment parent)
+		{
+			this.activity = activity;
+			ParentFragment = parent;
+			if (parent != null) state = parent.state;
+		}
+
+		internal Fragment ParentFragment { get; }
+		internal FragmentActivity HostActivity => activity ?? ParentFragment?.Activity;
+		public IList<Fragment> Fragments => added.ToList ();
+		public int BackStackEntryCount => backStack.Count;
+		public bool IsDestroyed => state == FragmentState.None && HostActivity?.IsDestroyed == true;
+		public bool IsStateSaved => false;
+
+		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
+		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
+		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.containerId == id);
+		public bool ExecutePendingTransactions () => true;
+
+		public void PopBackStack ()
+		{
+			if (backStack.Count == 0) return;
+			var t = backStack [backStack.Count - 1];
+			backStack.RemoveAt (backStack.Count - 1);
+			t.Reverse ();
+		}
+		public bool PopBackStackImmediate () { var any = backStack.Count > 0; PopBackStack (); return any; }
+		public void PopBackStack (string name, int flags) { while (backStack.Count > 0) { var top = backStack [backStack.Count - 1]; PopBackStack (); if (top.Name == name && flags == 0) break; } }
+
+		internal void AddToBackStack (FragmentTransaction t) => backStack.Add (t);
+
+		ViewGroup Container (int id)
+		{
+			if (id == 0) return null;
+			var v = ParentFragment != null ? ParentFragment.View?.FindViewById (id) : activity?.FindViewById (id);
+			return v as ViewGroup ?? throw new Java.Lang.IllegalArgumentException ($"No view found for id 0x{id:x8} ({Android.Content.Res.ResourceTable.NameOf (id)}) for fragment");
+		}
+
+		internal void Add (Fragment f, int containerId, string tag)
+		{
+			f.FragmentManager = this;
+			f.containerId = containerId;
+			f.Tag = tag ?? f.Tag;
+			f.IsRemoving = false;
+			f.IsHidden = false;
+			added.Add (f);
+			MoveTo (f, state);
+		}
+
+		internal void Remove (Fragment f)
+		{
+			if (!added.Remove (f)) return;
+			f.IsRemoving = true;
+			MoveTo (f, FragmentState.None);
+			f.FragmentManager = null;
+			f.IsRemoving = false;
+		}
+
+		internal void SetHidden (Fragment f, bool hidden)
+		{
+			if (f.IsHidden == hidden) return;
+			f.IsHidden = hidden;
+			if (f.View != null) f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
+			f.OnHiddenChanged (hidden);
+		}
+
+		internal void DispatchState (FragmentState target)
+		{
+			state = target;
+			foreach (var f in added.ToArray ()) MoveTo (f, target);
+		}
+
+		void MoveTo (Fragment f, FragmentState target)
+		{
+			while (f.state < target) {
+				switch (f.state) {
+				case FragmentState.None:
+					f.OnAttach (HostActivity);
+					f.OnCreate (f.Arguments == null ? null : null);
+					f.state = FragmentState.Created;
+					f.PerformCreateView (Container (f.containerId));
+					f.childManager?.DispatchState (FragmentState.Created);
+					break;
+				case FragmentState.Created:
+					f.PerformStart ();
+					f.state = FragmentState.Started;
+					f.childManager?.DispatchState (FragmentState.Started);
+					break;
+				case FragmentState.Started:
+					f.OnResume ();
+					f.state = FragmentState.Resumed;
+					f.childManager?.DispatchState (FragmentState.Resumed);
+					break;
+				}
+			}
+			while (f.state > target) {
+				switch (f.state) {
+				case FragmentState.Resumed:
+					f.childManager?.DispatchState (FragmentState.Started);
+					f.OnPause ();
+					f.state = FragmentState.Started;
+					break;
+				case FragmentState.Started:
+					f.childManager?.DispatchState (FragmentState.Created);
+					f.PerformStop ();
+					f.state = FragmentState.Created;
+					break;
+				case FragmentState.Created:
+					f.childManager?.DispatchState (FragmentState.None);
+					f.PerformDestroyView ();
+					f.OnDestroy ();
+					f.OnDetach ();
+					f.state = FragmentState.None;
+					break;
+				}
+			}
+		}
+	}
+
+	/// <summary>Operations on fragments, run in order when committed.</summary>
+	public partial class FragmentTransaction : Java.Lang.Object
+	{
+		readonly FragmentManager manager;
+		readonly List<(string op, Fragment fragment, int container, string tag)> ops = new List<(string, Fragment, int, string)> ();
+		readonly List<(Fragment fragment, int container, string tag)> replaced = new List<(Fragment, int, string)> ();
+		bool toBackStack;
+		internal string Name { get; private set; }
+
+		internal FragmentTransaction (FragmentManager manager) { this.manager = manager; }
+
+		FragmentTransaction Op (string op, Fragment f, int container = 0, string tag = null) { ops.Add ((op, f, container, tag)); return this; }
+		public FragmentTransaction Add (Fragment fragment, string tag) => Op ("add", fragment, 0, tag);
+		public FragmentTransaction Add (int containerViewId, Fragment fragment) => Op ("add", fragment, containerViewId);
+		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) => Op ("add", fragment, containerViewId, tag);
+		public FragmentTransaction Replace (int containerViewId, Fragment fragment) => Op ("replace", fragment, containerViewId);
+		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag) => Op ("replace", fragment, containerViewId, tag);
+		public FragmentTransaction Remove (Fragment fragment) => Op ("remove", fragment);
+		public FragmentTransaction Show (Fragment fragment) => Op ("show", fragment);
+		public FragmentTransaction Hide (Fragment fragment) => Op ("hide", fragment);
+		public FragmentTransaction Detach (Fragment fragment) => Op ("remove", fragment);
+		public FragmentTransaction Attach (Fragment fragment) => Op ("add", fragment, fragment.containerId, fragment.Tag);
+		public FragmentTransaction AddToBackStack (string name) { toBackStack = true; Name = name; return this; }
+		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
+		public FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) => this;
+		public FragmentTransaction SetTransition (int transit) => this;
+		public FragmentTransaction SetReorderingAllowed (bool reorderingAllowed) => this;
+		public FragmentTransaction DisallowAddToBackStack () => this;
+		public bool IsEmpty => ops.Count == 0;
+
+		public int Commit () { Run (); return toBackStack ? manager.BackStackEntryCount : -1; }
+		public int CommitAllowingStateLoss () => Commit ();
+		public void CommitNow () => Run ();
+		public void CommitNowAllowingStateLoss () => Run ();
+
+		void Run ()
+		{
+			foreach (var (op, f, container, tag) in ops) {
+				switch (op) {
+				case "add": manager.Add (f, container, tag); break;
+				case "replace":
+					foreach (var old in manager.Fragments.Where (x => x.containerId == container && x != f)) {
+						replaced.Add ((old, old.containerId, old.Tag));
+						manager.Remove (old);
+					}
+					manager.Add (f, container, tag);
+					break;
+				case "remove": manager.Remove (f); break;
+				case "show": manager.SetHidden (f, false); break;
+				case "hide": manager.SetHidden (f, true); break;
+				}
+			}
+			if (toBackStack) manager.AddToBackStack (this);
+		}
+
+		/// <summary>Undoes the transaction (back stack pop).</summary>
+		internal void Reverse ()
+		{
+			for (int i = ops.Count - 1; i >= 0; i--) {
+				var (op, f, container, tag) = ops [i];
+				switch (op) {
+				case "add": manager.Remove (f); break;
+				case "replace":
+					manager.Remove (f);
+					foreach (var (old, c, t) in replaced) manager.Add (old, c, t);
+					break;
+				case "remove": manager.Add (f, f.containerId, f.Tag); break;
+				case "show": manager.SetHidden (f, true); break;
+				case "hide": manager.SetHidden (f, false); break;
+				}
+			}
+		}
+	}
+
+	/// <summary>A fragment shown in its own dialog window.</summary>
+	public partial class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
+	{
+		public const int StyleNormal = 0;
+		public const int StyleNoTitle = 1;
+		public const int StyleNoFrame = 2;
+		public const int StyleNoInput = 3;
+		bool dismissed;
+
+		public DialogFragment () { }
+		protected DialogFragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Android.App.Dialog Dialog { get; private set; }
+		public int Theme { get; private set; }
+		public bool Cancelable { get; set; } = true;
+		public bool ShowsDialog { get; set; } = true;
+
+		public void SetStyle (int style, int theme) => Theme = theme;
+		public virtual Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new Android.App.Dialog (Activity, Theme);
+		public virtual void OnDismiss (IDialogInterface dialog) { if (!dismissed) DismissInternal (); }
+		public virtual void OnCancel (IDialogInterface dialog) { }
+		public Android.App.Dialog RequireDialog () => Dialog ?? throw new Java.Lang.IllegalStateException ("DialogFragment does not have a Dialog.");
+
+		public virtual void Show (FragmentManager manager, string tag)
+		{
+			dismissed = false;
+			manager.BeginTransaction ().Add (this, tag).Commit ();
+		}
+		public virtual int Show (FragmentTransaction transaction, string tag)
+		{
+			dismissed = false;
+			return transaction.Add (this, tag).Commit ();
+		}
+		public void ShowNow (FragmentManager manager, string tag) => Show (manager, tag);
+
+		public virtual void Dismiss () => DismissInternal ();
+		public virtual void DismissAllowingStateLoss () => DismissInternal ();
+
+		void DismissInternal ()
+		{
+			if (dismissed) return;
+			dismissed = true;
+			Dialog?.Dismiss ();
+			FragmentManager?.BeginTransaction ().Remove (this).Commit ();
+		}
+
+		internal override void PerformCreateView (ViewGroup container)
+		{
+			Dialog = OnCreateDialog (null);
+			Dialog.SetCancelable (Cancelable);
+			Dialog.SetOnDismissListener (this);
+			Dialog.CancelEvent += (s, e) => OnCancel (Dialog);
+			View = OnCreateView (LayoutInflater, null, null);
+			if (View != null) {
+				Dialog.SetContentView (View);
+				OnViewCreated (View, null);
+			}
+			OnActivityCreated (null);
+		}
+
+		internal override void PerformStart ()
+		{
+			OnStart ();
+			Dialog?.Show ();
+		}
+
+		internal override void PerformDestroyView ()
+		{
+			OnDestroyView ();
+			if (Dialog != null) {
+				dismissed = true;
+				Dialog.Dismiss ();
+				Dialog = null;
+			}
+			View = null;
+		}
+	}
+}
+
+namespace AndroidX.AppCompat.App
+{
+	public partial class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+	{
+		public AppCompatActivity () { }
+		protected AppCompatActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public ActionBar SupportActionBar { get; private set; }
+		public void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportActionBar = new ActionBar ();
+		public virtual bool OnSupportNavigateUp () { OnBackPressed (); return true; }
+	}
+
+	public partial class ActionBar : Java.Lang.Object
+	{
+		public void Hide () { }
+		public void Show () { }
+		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { }
+		public string Title { get; set; }
+	}
+
+	public partial class AppCompatDialog : Android.App.Dialog
+	{
+		public AppCompatDialog (Context context) : base (context) { }
+		public AppCompatDialog (Context context, int theme) : base (context, theme) { }
+	}
+
+	public partial class AppCompatDialogFragment : AndroidX.Fragment.App.DialogFragment
+	{
+		public override Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new AppCompatDialog (Activity, Theme);
+	}
+
+	public partial class AlertDialog : Android.App.AlertDialog
+	{
+		public AlertDialog (Context context) : base (context) { }
+		public new partial class Builder : Android.App.AlertDialog.Builder
+		{
+			public Builder (Context context) : base (context) { }
+			public Builder (Context context, int themeResId) : base (context, themeResId) { }
+		}
+	}
+
+	public static partial class AppCompatDelegate
+	{
+		public const int ModeNightNo = 1;
+		public const int ModeNightYes = 2;
+		public const int ModeNightFollowSystem = -1;
+		public static int DefaultNightMode { get; set; } = ModeNightNo;
+	}
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+	public partial class Toolbar : Android.Views.ViewGroup
+	{
+		public Toolbar (Context context) : base (context) { }
+		public Toolbar (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+		public string Title { get; set; }
+	}
+
+	public partial class AppCompatTextView : Android.Widget.TextView
+	{
+		public AppCompatTextView (Context context) : base (context) { }
+		public AppCompatTextView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+		public AppCompatTextView (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+	}
+
+	public partial class AppCompatButton : Android.Widget.Button
+	{
+		public AppCompatButton (Context context) : base (context) { }
+		public AppCompatButton (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public partial class AppCompatImageView : Android.Widget.ImageView
+	{
+		public AppCompatImageView (Context context) : base (context) { }
+		public AppCompatImageView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public partial class AppCompatEditText : Android.Widget.EditText
+	{
+		public AppCompatEditText (Context context) : base (context) { }
+		public AppCompatEditText (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public partial class AppCompatSpinner : Android.Widget.Spinner
+	{
+		public AppCompatSpinner (Context context) : base (context) { }
+		public AppCompatSpinner (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public partial class SwitchCompat : Android.Widget.CompoundButton
+	{
+		public SwitchCompat (Context context) : base (context) { }
+		public SwitchCompat (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+	}
+}

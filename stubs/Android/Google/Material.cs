@@ -1,0 +1,112 @@
+// Stand-in for Google's Material components: the tab layout (its tabs are views in a strip; a tap
+// on a tab selects it and raises TabSelected).
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace Google.Android.Material.Tabs
+{
+	public partial class TabLayout : HorizontalScrollView
+	{
+		readonly List<Tab> tabs = new List<Tab> ();
+		readonly LinearLayout strip;
+		Tab selected;
+
+		public TabLayout (Context context) : this (context, null) { }
+		public TabLayout (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+			strip = new LinearLayout (context) { Orientation = Orientation.Horizontal };
+			base.AddView (strip, -1, new FrameLayout.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+		}
+		public TabLayout (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
+		protected TabLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public event EventHandler<TabSelectedEventArgs> TabSelected;
+		public event EventHandler<TabUnselectedEventArgs> TabUnselected;
+		public event EventHandler<TabReselectedEventArgs> TabReselected;
+
+		public int TabCount => tabs.Count;
+		public int SelectedTabPosition => selected?.Position ?? -1;
+		public int TabMode { get; set; }
+		public int TabGravity { get; set; }
+		public bool TabIndicatorFullWidth { get; set; }
+		public Tab NewTab () => new Tab (this);
+		public Tab GetTabAt (int index) => index >= 0 && index < tabs.Count ? tabs [index] : null;
+		public void AddTab (Tab tab) => AddTab (tab, tabs.Count == 0);
+		public void AddTab (Tab tab, bool setSelected)
+		{
+			tabs.Add (tab);
+			strip.AddView (tab.View, -1, new LinearLayout.LayoutParams (0, ViewGroup.LayoutParams.MatchParent, 1));
+			if (setSelected) SelectTab (tab);
+		}
+		public void RemoveAllTabs () { tabs.Clear (); strip.RemoveAllViews (); selected = null; }
+		public void SetSelectedTabIndicatorColor (int color) { }
+		public void SetTabTextColors (int normalColor, int selectedColor) { }
+		public void SetupWithViewPager (AndroidX.ViewPager.Widget.ViewPager viewPager)
+		{
+			RemoveAllTabs ();
+			var adapter = viewPager.Adapter;
+			for (int i = 0; i < (adapter?.Count ?? 0); i++)
+				AddTab (NewTab ().SetText (adapter.GetPageTitleFormatted (i)?.ToString ()), i == viewPager.CurrentItem);
+			TabSelected += (s, e) => viewPager.CurrentItem = e.Tab.Position;
+			viewPager.PageSelected += (s, e) => GetTabAt (e.Position)?.Select ();
+		}
+
+		internal void SelectTab (Tab tab)
+		{
+			if (selected == tab) {
+				TabReselected?.Invoke (this, new TabReselectedEventArgs (tab));
+				return;
+			}
+			var old = selected;
+			selected = tab;
+			if (old != null) { old.View.Selected = false; TabUnselected?.Invoke (this, new TabUnselectedEventArgs (old)); }
+			tab.View.Selected = true;
+			TabSelected?.Invoke (this, new TabSelectedEventArgs (tab));
+		}
+
+		public partial class Tab : Java.Lang.Object
+		{
+			readonly TabLayout parent;
+			internal Tab (TabLayout parent)
+			{
+				this.parent = parent;
+				View = new TabView (parent.Context) { Orientation = Orientation.Vertical, Clickable = true };
+				View.Click += (s, e) => Select ();
+			}
+			public TabView View { get; }
+			public View CustomView { get; private set; }
+			public string Text { get; set; }
+			public string ContentDescription { get; set; }
+			public Java.Lang.Object Tag { get; set; }
+			public int Position => parent.tabs.IndexOf (this);
+			public bool IsSelected => parent.selected == this;
+			public TabLayout Parent => parent;
+			public Tab SetText (string text) { Text = text; if (CustomView == null) { View.RemoveAllViews (); View.AddView (new TextView (View.Context) { Id = global::Android.Resource.Id.Text1, Text = text }); } return this; }
+			public Tab SetText (int resId) => SetText (View.Context?.GetString (resId));
+			public Tab SetIcon (int resId) => this;
+			public Tab SetContentDescription (string description) { ContentDescription = description; return this; }
+			public Tab SetTag (Java.Lang.Object tag) { Tag = tag; return this; }
+			public Tab SetCustomView (View view)
+			{
+				View.RemoveAllViews ();
+				CustomView = view;
+				if (view != null) { (view.Parent as ViewGroup)?.RemoveView (view); View.AddView (view); }
+				return this;
+			}
+			public Tab SetCustomView (int layoutResId) => SetCustomView (LayoutInflater.From (View.Context).Inflate (layoutResId, View, false));
+			public void Select () => parent.SelectTab (this);
+		}
+
+		public partial class TabView : LinearLayout
+		{
+			public TabView (Context context) : base (context) { }
+		}
+
+		public class TabSelectedEventArgs : EventArgs { public TabSelectedEventArgs (Tab tab) { Tab = tab; } public Tab Tab { get; } }
+		public class TabUnselectedEventArgs : EventArgs { public TabUnselectedEventArgs (Tab tab) { Tab = tab; } public Tab Tab { get; } }
+		public class TabReselectedEventArgs : EventArgs { public TabReselectedEventArgs (Tab tab) { Tab = tab; } public Tab Tab { get; } }
+	}
+}
