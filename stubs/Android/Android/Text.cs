@@ -65,7 +65,7 @@ namespace Android.Text
 		public void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags) { spans.RemoveAll (s => s.what == what); spans.Add ((what, start, end)); }
 		public void RemoveSpan (Java.Lang.Object what) => spans.RemoveAll (s => s.what == what);
 		public Java.Lang.Object[] GetSpans (int start, int end, Java.Lang.Class type) =>
-			spans.Where (s => s.start < end && s.end > start || s.start == start).Select (s => s.what).Where (o => type == null || type.IsInstance (o)).ToArray ();
+			spans.Where (s => s.start < end && s.end > start || s.start == start).Select (s => s.what).Where (o => type == null || type.Type.IsInstanceOfType (o)).ToArray ();
 		public int GetSpanStart (Java.Lang.Object tag) => spans.FirstOrDefault (s => s.what == tag).start;
 		public int GetSpanEnd (Java.Lang.Object tag) => spans.FirstOrDefault (s => s.what == tag).end;
 		/// <summary>The spans and where they lie.</summary>
