@@ -231,7 +231,6 @@ namespace Android.Views
 		public bool Post (Java.Lang.IRunnable action) { App.ActivityThread.Post (action.Run); return true; }
 		public bool PostDelayed (Action action, long delayMillis) { App.ActivityThread.PostDelayed (action, delayMillis); return true; }
 		public bool RemoveCallbacks (Java.Lang.IRunnable action) => true;
-		public void PerformAccessibilityAction (Android.Views.Accessibility.Action action, Bundle arguments) { }
 		public bool PerformAccessibilityAction (int action, Bundle arguments) => true;
 		public void SendAccessibilityEvent (Android.Views.Accessibility.EventTypes eventType) { }
 		public void AnnounceForAccessibility (string text) { }
@@ -545,7 +544,6 @@ namespace Android.Views
 namespace Android.Views.Accessibility
 {
 	public enum EventTypes { ViewFocused = 8, ViewAccessibilityFocused = 32768, WindowStateChanged = 32, Announcement = 16384, ViewClicked = 1, ViewSelected = 4 }
-	public enum Action { AccessibilityFocus = 64, ClearAccessibilityFocus = 128, Click = 16 }
 
 	public partial class AccessibilityManager : Java.Lang.Object
 	{

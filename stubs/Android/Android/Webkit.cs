@@ -13,6 +13,10 @@ namespace Android.Webkit
 	public enum CacheModes { Default = -1, NoCache = 2, CacheElseNetwork = 1, CacheOnly = 3 }
 	public enum MixedContentHandling { AlwaysAllow = 0, NeverAllow = 1, CompatibilityMode = 2 }
 
+	/// <summary>Marks a method a page's script may call through AddJavascriptInterface.</summary>
+	[AttributeUsage (AttributeTargets.Method)]
+	public sealed partial class JavascriptInterfaceAttribute : Attribute { }
+
 	public partial class WebSettings : Java.Lang.Object
 	{
 		public bool JavaScriptEnabled { get; set; }

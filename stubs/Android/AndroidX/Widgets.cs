@@ -202,8 +202,10 @@ namespace AndroidX.ViewPager.Widget
 		protected PagerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract int Count { get; }
 		public abstract bool IsViewFromObject (View view, Java.Lang.Object @object);
-		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) => throw new Java.Lang.RuntimeException ("Required method instantiateItem was not overridden");
-		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) => throw new Java.Lang.RuntimeException ("Required method destroyItem was not overridden");
+		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) => InstantiateItem ((View) container, position);
+		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) => DestroyItem ((View) container, position, @object);
+		public virtual Java.Lang.Object InstantiateItem (View container, int position) => InstantiateItem ((ViewGroup) container, position);
+		public virtual void DestroyItem (View container, int position, Java.Lang.Object @object) => DestroyItem ((ViewGroup) container, position, @object);
 		public virtual int GetItemPosition (Java.Lang.Object @object) => PositionUnchanged;
 		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) => null;
 		public virtual float GetPageWidth (int position) => 1f;

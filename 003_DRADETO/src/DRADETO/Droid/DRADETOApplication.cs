@@ -11,7 +11,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using BaseDroid.Services;
 using DRADETO.Droid;
 using BasePresentation.Services;
 using Domain.Services;

@@ -1,5 +1,4 @@
 using DRADETO.Domain.Model.Debts;
-using DRADETO.Droid.Extensions;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Features.Pay;
 using DRADETO.Droid.UI.Features.PayDebtDeatil;

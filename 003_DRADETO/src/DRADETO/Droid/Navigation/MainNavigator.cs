@@ -1,22 +1,17 @@
 using AndroidX.Fragment.App;
 using AndroidX.ViewPager.Widget;
-using DRADETO.Droid.UI.Features.Appointments;
 using DRADETO.Droid.UI.Features.Home;
 using DRADETO.Droid.UI.Features.Login;
 using DRADETO.Droid.UI.Features.Main;
 using DRADETO.Droid.UI.Features.MoreOptions;
 using DRADETO.Droid.UI.Features.MyAppointments;
-using DRADETO.Droid.UI.Features.MyDataOptions;
 using DRADETO.Droid.UI.Features.Pay;
 using DRADETO.Droid.UI.Features.PayMode;
 using DRADETO.Droid.UI.Features.TaxesList;
-using DRADETO.Droid.UI.Features.Xatbot;
 using DRADETO.Droid.UI.Features.OfficeFinder;
 using DRADETO.Domain.Model.Main;
 using DRADETO.Presentation.Navigation;
-using DRADETO.Presentation.UI.Features.Appointments;
 using DRADETO.Presentation.UI.Features.Main;
-using DRADETO.Presentation.UI.Features.Xatbot;
 using DRADETO.Presentation.UI.Features.OfficeFinder;
 using Droid.Navigation;
 
@@ -47,19 +42,19 @@ namespace DRADETO.Droid.Navigation
 
             switch (selectedState)
             {
-                case MainState.Home:
+                case MainState.HOME:
                     fragment = HomeFragment.NewInstance(mainPresenter);
                     break;
-                case MainState.Pay:
+                case MainState.PAY:
                     fragment = PayFragment.NewInstance(mainPresenter);
                     break;
-                case MainState.MyAppointments:
+                case MainState.APPOINTMENT:
                     fragment = MyAppointmentsFragment.NewInstance(mainPresenter);
                     break;
-                case MainState.OfficeFinder:
+                case MainState.OFFICES:
                     fragment = OfficeFinderFragment.NewInstance(mainPresenter, null, default(DRADETO.Presentation.UI.Features.OfficeFinder.Process));
                     break;
-                case MainState.MoreOptions:
+                case MainState.MORE:
                     fragment = MoreOptionsFragment.NewInstance(mainPresenter);
                     break;
             }

@@ -1,6 +1,5 @@
 using DRADETO.Presentation.Navigation;
 using Droid.Navigation;
-using DRADETO.Droid.UI.Features.NewsDetail;
 using DRADETO.Droid.UI.Features.Web;
 using DRADETO.Domain.Model.News;
 

@@ -1,4 +1,3 @@
-using DRADETO.Droid.Activities;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Features.AppointmentDetail;
 using AndroidX.Fragment.App;

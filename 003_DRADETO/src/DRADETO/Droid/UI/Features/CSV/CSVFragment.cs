@@ -1,7 +1,7 @@
 using Android.App;
 using Android.Views;
 using Android.Widget;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;

@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Certificates;
 using DRADETO.Domain.Utils;
@@ -6,8 +6,6 @@ using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.CertificateDetail;
-using DRADETO.Presentation.UI.Features.CertificateDetail.ViewModels;
-using DRADETO.Presentation.UI.Features.PaymentDebt.ViewModels;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;

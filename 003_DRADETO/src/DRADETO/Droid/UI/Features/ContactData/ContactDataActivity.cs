@@ -5,7 +5,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Droid.UI.Base;
 
 namespace DRADETO.Droid.UI.Features.ContactData

@@ -31,7 +31,6 @@ using AndroidX.Core.Text;
 using DRADETO.Droid.Utils;
 using Android.Util;
 using DRADETO.Droid.UI.Features.Main;
-using BaseDomain.DynamicFormData;
 
 namespace DRADETO.Droid.UI.Features.ContactData
 {

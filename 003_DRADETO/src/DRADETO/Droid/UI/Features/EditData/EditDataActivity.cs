@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.Views;
 using AndroidX.Fragment.App;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Droid.UI.Base.Models;
 using DRADETO.Domain.Model.EditData;
 
 namespace DRADETO.Droid.UI.Features.EditData

@@ -24,7 +24,6 @@ using DRADETO.Presentation.UI.Features.Main;
 using DRADETO.Domain.Model.Taxes;
 using DRADETO.Domain.Model.Debts;
 using DRADETO.Domain.Model.News;
-using DRADETO.Domain.Model.Entities.Identity;
 
 namespace DRADETO.Droid.UI.Features.Home
 {

@@ -17,7 +17,6 @@ using DRADETO.Domain.Model.Appointment;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Features.Documents;
 using DRADETO.Droid.Utils;
-using Google.Android.Material.BottomSheet;
 using Object = Java.Lang.Object;
 using String = Java.Lang.String;
 

@@ -9,18 +9,14 @@ using Android.Webkit;
 using Android.Widget;
 using DRADETO.Domain;
 using System.Net.Http;
-using DRADETO.Domain.Entity.Certificados.Identidad;
 using DRADETO.Domain.Model.DigitalCertificates;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
 using DRADETO.Domain.Model.Identity;
 using Presentation.UI.Base;
 using System.Threading.Tasks;
-using Xamarin.Android.Net;
 using System.Linq;
 using Org.Json;
-using Dradeto.Data.Entities.Comun;
-using DRADETO.Core.ServiceLocator;
 using AndroidX.Fragment.App;
 using DRADETO.Domain.Localization;
 

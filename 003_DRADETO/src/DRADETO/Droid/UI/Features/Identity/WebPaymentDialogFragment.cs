@@ -9,17 +9,12 @@ using Android.Webkit;
 using Android.Widget;
 using DRADETO.Domain;
 using System.Net.Http;
-using DRADETO.Domain.Entity.Certificados.Identidad;
 using DRADETO.Domain.Model.DigitalCertificates;
-using DRADETO.Domain.Model.WebPayment;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
 using DRADETO.Domain.Model.Identity;
 using Presentation.UI.Base;
-using Xamarin.Android.Net;
 using Org.Json;
-using Dradeto.Data.Entities.Comun;
-using DRADETO.Core.ServiceLocator;
 using DRADETO.Domain.Localization;
 
 namespace DRADETO.Droid.UI.Features.Identity

@@ -1,11 +1,10 @@
 using Android.Views;
 using Android.Widget;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Utils;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Strings;
 using DRADETO.Droid.Utils;
 using Android.Content;
 using Android.Content.PM;
@@ -15,7 +14,6 @@ using Application = Android.App.Application;
 using Android.Text;
 using Android.Text.Method;
 using Android.Graphics;
-using Google.Android.Material.Snackbar;
 using AndroidX.Core.Text;
 using DRADETO.Presentation.UI.Features.IncomeTaxReturn;
 

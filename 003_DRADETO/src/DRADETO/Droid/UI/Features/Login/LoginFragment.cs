@@ -3,7 +3,6 @@ using Android.Widget;
 using DRADETO.Domain.Localization;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Strings;
 using DRADETO.Droid.Utils;
 using Application = Android.App.Application;
 using DRADETO.Presentation.UI.Features.Login;

@@ -3,7 +3,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using DRADETO.Domain;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Main;
 using DRADETO.Droid.UI.Base;
@@ -23,7 +23,7 @@ public class MainFragment : DRADETOBaseFragment<MainPresenter>, MainUI
     TextView homeText, payText, appointmentText, officesText, moreText;
     MainState stateSelected;
 
-    internal static MainFragment NewInstance(MainState state = MainState.Home)
+    internal static MainFragment NewInstance(MainState state = MainState.HOME)
     {
         return new MainFragment() { stateSelected = state };
     }
@@ -100,28 +100,28 @@ public class MainFragment : DRADETOBaseFragment<MainPresenter>, MainUI
             switch (e.Tab.Position)
             {
                 case 0:
-                    UpdateTabUI(MainState.Home);
-                    presenter.StateClicked(MainState.Home);
+                    UpdateTabUI(MainState.HOME);
+                    presenter.StateClicked(MainState.HOME);
                     break;
 
                 case 1:
-                    UpdateTabUI(MainState.Pay);
-                    presenter.StateClicked(MainState.Pay);
+                    UpdateTabUI(MainState.PAY);
+                    presenter.StateClicked(MainState.PAY);
                     break;
 
                 case 2:
-                    UpdateTabUI(MainState.Appointment);
-                    presenter.StateClicked(MainState.Appointment);
+                    UpdateTabUI(MainState.APPOINTMENT);
+                    presenter.StateClicked(MainState.APPOINTMENT);
                     break;
 
                 case 3:
-                    UpdateTabUI(MainState.Offices);
-                    presenter.StateClicked(MainState.Offices);
+                    UpdateTabUI(MainState.OFFICES);
+                    presenter.StateClicked(MainState.OFFICES);
                     break;
 
                 case 4:
-                    UpdateTabUI(MainState.More);
-                    presenter.StateClicked(MainState.More);
+                    UpdateTabUI(MainState.MORE);
+                    presenter.StateClicked(MainState.MORE);
                     break;
             }
 
@@ -149,33 +149,33 @@ public class MainFragment : DRADETOBaseFragment<MainPresenter>, MainUI
 
         switch (newStateSelected)
         {
-            case MainState.Home:
+            case MainState.HOME:
                 HomeTabSelect();
                 break;
-            case MainState.Pay:
+            case MainState.PAY:
                 PayTabSelect();
                 break;
-            case MainState.Appointment:
+            case MainState.APPOINTMENT:
                 AppointmentTabSelect();
                 break;
-            case MainState.Offices:
+            case MainState.OFFICES:
                 OfficesTabSelect();
                 break;
-            case MainState.More:
+            case MainState.MORE:
                 MoreTabSelect();
                 break;
         }
 
-        homeView.SetBackgroundResource(newStateSelected == MainState.Home ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        homeTab.View.SetBackgroundResource(newStateSelected == MainState.Home ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        payView.SetBackgroundResource(newStateSelected == MainState.Pay ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        payTab.View.SetBackgroundResource(newStateSelected == MainState.Pay ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        appointmentView.SetBackgroundResource(newStateSelected == MainState.Appointment ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        appointmentTab.View.SetBackgroundResource(newStateSelected == MainState.Appointment ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        officesView.SetBackgroundResource(newStateSelected == MainState.Offices ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        officesTab.View.SetBackgroundResource(newStateSelected == MainState.Offices ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        moreView.SetBackgroundResource(newStateSelected == MainState.More ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
-        moreTab.View.SetBackgroundResource(newStateSelected == MainState.More ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        homeView.SetBackgroundResource(newStateSelected == MainState.HOME ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        homeTab.View.SetBackgroundResource(newStateSelected == MainState.HOME ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        payView.SetBackgroundResource(newStateSelected == MainState.PAY ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        payTab.View.SetBackgroundResource(newStateSelected == MainState.PAY ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        appointmentView.SetBackgroundResource(newStateSelected == MainState.APPOINTMENT ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        appointmentTab.View.SetBackgroundResource(newStateSelected == MainState.APPOINTMENT ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        officesView.SetBackgroundResource(newStateSelected == MainState.OFFICES ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        officesTab.View.SetBackgroundResource(newStateSelected == MainState.OFFICES ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        moreView.SetBackgroundResource(newStateSelected == MainState.MORE ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
+        moreTab.View.SetBackgroundResource(newStateSelected == MainState.MORE ? Resource.Drawable.tab_selected : Resource.Drawable.tab_unselected);
 
 
         CurrentViewKey = $"{nameof(MainPresenter)}View.{stateSelected}.Title";
@@ -229,10 +229,10 @@ public class MainFragment : DRADETOBaseFragment<MainPresenter>, MainUI
 
     public void OnBackPressed(Action btnAction)
     {
-        if (stateSelected != MainState.Home)
+        if (stateSelected != MainState.HOME)
         {
-            UpdateTabUI(MainState.Home);
-            presenter.StateClicked(MainState.Home);
+            UpdateTabUI(MainState.HOME);
+            presenter.StateClicked(MainState.HOME);
             return;
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using DRADETO.Data.Constants;
 using DRADETO.Domain.Model.EditData;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;

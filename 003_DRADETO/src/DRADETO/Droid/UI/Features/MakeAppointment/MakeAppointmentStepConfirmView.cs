@@ -13,8 +13,6 @@ using DRADETO.Domain;
 using DRADETO.Domain.Model.Appointment;
 using DRADETO.Domain.Localization;
 using DRADETO.Presentation;
-using DRADETO.Presentation.Constants;
-using BaseDomain.Helpers;
 using HtmlAgilityPack;
 
 namespace DRADETO.Droid.UI.Features.MakeAppointment

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DRADETO.Domain.Enteties;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Appointment;
 using DRADETO.Domain.Model.EditData;
 using DRADETO.Domain.Model.Identity;
-using DRADETO.Presentation.Automation;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -14,7 +12,6 @@ using Android.Views;
 using Android.Widget;
 using BasePresentation;
 using Google.Android.Material.Tabs;
-using RecaptchaAndroidNetBinding;
 
 namespace DRADETO.Droid.UI.Features.MakeAppointment
 {

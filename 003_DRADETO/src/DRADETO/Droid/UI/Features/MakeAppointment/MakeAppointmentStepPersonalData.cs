@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using Android.Locations;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
@@ -9,7 +8,6 @@ using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
 using Java.Interop;
 
-using DRADETO.Domain.Enums;
 
 using AndroidX.AppCompat.App;
 using AndroidX.Core.App;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DRADETO.Domain.Model.Base;
 using DRADETO.Domain.Model.MoreOptions;
-using DRADETO.Domain.Model.Resources;
 using DRADETO.Droid.UI.Features.Main;
 using DRADETO.Droid.Utils;
 using Android.App;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADETO.Domain;
 using DRADETO.Domain.Model.Base;
-using DRADETO.Domain.Model.Menu;
 using DRADETO.Domain.Model.MoreOptions;
-using DRADETO.Domain.Model.Resources;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
@@ -24,10 +22,6 @@ using AndroidX.Fragment.App;
 using DRADETO.Droid.UI.Features.Manteniment;
 using AndroidX.Core.Text;
 using DRADETO.Domain.Localization;
-using DRADETO.Droid.UI.Features.OnboardingFlow.OnbodingPageContent;
-using DRADETO.Droid.UI.Features.OnboardingFlow.PageContent;
-using DRADETO.Droid.UI.Features.Support;
-using DRADETO.Droid.UI.Features.Welcome;
 
 namespace DRADETO.Droid.UI.Features.MoreOptions
 {

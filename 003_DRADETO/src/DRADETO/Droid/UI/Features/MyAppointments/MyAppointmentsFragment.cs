@@ -4,7 +4,6 @@ using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Appointment;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Droid.UI.Extensions;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.MyAppointments;
 using DRADETO.Presentation.UI.Features.Main;

@@ -3,7 +3,6 @@ using DRADETO.Domain;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.MyData;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Droid.UI.Extensions;
 using DRADETO.Droid.UI.Features.MyData;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.MyData;

@@ -7,7 +7,6 @@ using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Maps;
-using MedusaMessenger.DependencyInjection;
 using System;
 using System.Collections.Generic;
 using System.Linq;

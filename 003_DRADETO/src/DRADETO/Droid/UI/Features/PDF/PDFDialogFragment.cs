@@ -21,8 +21,6 @@ using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using Uri = Android.Net.Uri;
 using File = Java.IO.File;
-using Java.Nio.File;
-using Google.Android.Material.Behavior;
 using Android.App;
 
 namespace DRADETO.Droid.UI.Features.PDF

@@ -1,5 +1,4 @@
 using DRADETO.Droid.Utils;
-using DRADETO.Domain.Localization.Keys;
 using System;
 using System.Collections.Generic;
 using DRADETO.Domain.Model.Debts;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Gms.Maps.Model;
 using Android.OS;
-using Android.Telephony;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.App;
@@ -14,7 +13,6 @@ using DRADETO.Domain.Services;
 using DRADETO.Domain.Utils;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Droid.UI.Features.ContractOffice;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.Home;
 using DRADETO.Presentation.UI.Features.PayMultipleDetails;
@@ -23,8 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AndroidX.RecyclerView.Widget;
-using DRADETO.Presentation.UI.Features.DebtMultiSelection;
-using DRADETO.Domain.Model.BillingContracts;
 using Newtonsoft.Json;
 
 namespace DRADETO.Droid.UI.Features.PayMultipleDetails

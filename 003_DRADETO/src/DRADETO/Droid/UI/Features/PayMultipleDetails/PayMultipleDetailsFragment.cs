@@ -8,12 +8,9 @@ using DRADETO.Domain.Utils;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
-using DRADETO.Presentation.UI.Features.ContractOffice;
-using DRADETO.Presentation.UI.Features.Deliveries;
 using DRADETO.Presentation.UI.Features.PayMultipleDetails;
 using AndroidX.RecyclerView.Widget;
 using Presentation.UI.Base;
-using DRADETO.Presentation.UI.Features.DebtMultiSelection;
 using DRADETO.Domain.Model.Debts;
 
 namespace DRADETO.Droid.UI.Features.PayMultipleDetails

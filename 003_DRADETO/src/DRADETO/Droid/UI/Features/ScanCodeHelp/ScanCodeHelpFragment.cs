@@ -9,7 +9,6 @@ using Android.Widget;
 using AndroidX.Core.Text;
 using global::ZXing;
 using ZXingNet;
-using DRADETO.Domain.Extensions;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.PayDebtHelp;
 using DRADETO.Domain.Model.Payments;

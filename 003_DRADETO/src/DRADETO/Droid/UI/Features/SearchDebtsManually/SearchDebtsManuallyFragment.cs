@@ -14,9 +14,8 @@ using DRADETO.Presentation.UI.Features.SearchDebtsManually;
 using DRADETO.Domain.Utils;
 using DRADETO.Domain;
 using Android.Text.Method;
-using static DRADETO.Droid.Debt.Clarifications.DebtsClarificationsIntents;
 using Android.Provider;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 
 namespace DRADETO.Droid.UI.Features.SearchDebtsManually
 {

@@ -1,4 +1,4 @@
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
@@ -12,10 +12,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using static Android.Icu.Text.CaseMap;
 using System;
-using DRADETO.Domain.Data.Models.Sections;
-using DRADETO.Droid.UI.Features.Settings.Adapters;
 using System.Reflection.Metadata;
 
 namespace DRADETO.Droid.UI.Features.Settings

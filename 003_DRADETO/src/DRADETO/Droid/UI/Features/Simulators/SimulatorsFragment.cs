@@ -1,14 +1,11 @@
 using DRADETO.Domain.Localization;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
-using DRADETO.Presentation.UI.Features.CO2Simulator;
-using DRADETO.Presentation.UI.Features.ITPVehicles;
 using DRADETO.Presentation.UI.Features.Simulators;
 using Presentation.UI.Base;
 using Android.Views;
 using Android.Widget;
 using Android.Content;
-using DRADETO.Presentation.UI.Features.Partner;
 
 namespace DRADETO.Droid.UI.Features.Simulators
 {

@@ -3,20 +3,15 @@ using Android.Content;
 using Android.Graphics;
 using Android.Net;
 using Android.OS;
-using Android.Service.Autofill;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Text;
-using DRADETO.Domain.Model.Transit;
 using DRADETO.Domain.Utils;
-using DRADETO.Droid.Patterns;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Presentation.UI.Features.Main;
 using DRADETO.Presentation.UI.Features.Splash;
-using Com.Piwik.Sdk;
-using DESg.Signing;
 using Google.Android.Material.Tabs;
 
 namespace DRADETO.Droid.UI.Features.Splash

@@ -2,14 +2,12 @@ using Android.App;
 using Android.Content.PM;
 using Android.Views;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Domain.Constants;
 using AndroidX.Fragment.App;
 using DRADETO.Domain.Localization;
 using DRADETO.Presentation.Navigation;
 using Android.Graphics;
 using DRADETO.Presentation.UI.Features.Main;
 using DRADETO.Presentation.UI.Features.Documents;
-using DRADETO.Droid.Patterns;
 
 namespace DRADETO.Droid.UI.Features.TaxesFiledDetail
 {

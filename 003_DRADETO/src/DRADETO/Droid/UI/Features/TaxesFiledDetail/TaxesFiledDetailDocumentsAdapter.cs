@@ -5,7 +5,6 @@ using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Taxes;
 using Java.Lang;
 using System.Collections.Generic;
-using static Android.Icu.Text.CaseMap;
 using String = System.String;
 
 namespace DRADETO.Droid.UI.Features.TaxesFiledDetail

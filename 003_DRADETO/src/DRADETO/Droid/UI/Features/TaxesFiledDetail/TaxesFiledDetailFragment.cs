@@ -1,17 +1,13 @@
-using Android.Accessibilities;
 using Android.Net;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
-using AndroidX.Core.Content.PM;
 using AndroidX.Core.Text;
 using AndroidX.RecyclerView.Widget;
-using DRADETO.Domain.Constants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Taxes;
-using DRADETO.Domain.Model.Tax;
 using DRADETO.Domain.Utils;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.Utils;
@@ -22,7 +18,6 @@ using Google.Android.Material.Tabs;
 using Java.Lang;
 using Log = Android.Util.Log;
 using static Android.Provider.OpenableColumns;
-using DRADETO.Droid.Patterns;
 
 namespace DRADETO.Droid.UI.Features.TaxesFiledDetail
 {

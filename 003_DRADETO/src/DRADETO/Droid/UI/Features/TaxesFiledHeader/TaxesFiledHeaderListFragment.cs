@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Icu.Text;
 using Android.OS;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
 
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.EditData;
 using DRADETO.Domain.Model.Taxes;

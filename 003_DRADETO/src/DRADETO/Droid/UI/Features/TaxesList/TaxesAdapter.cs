@@ -9,7 +9,6 @@ using Android.Text.Method;
 using System;
 using System.Collections.Generic;
 using static AndroidX.RecyclerView.Widget.RecyclerView;
-using DRADETO.Domain.Model.CO2;
 using static Android.App.AlertDialog;
 using DRADETO.Domain.Model.Taxes;
 using DRADETO.Domain.Localization;

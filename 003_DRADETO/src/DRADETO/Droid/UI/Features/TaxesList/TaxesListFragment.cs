@@ -8,10 +8,9 @@ using DRADETO.Droid.UI.Controls;
 
 namespace DRADETO.Droid.UI.Features.TaxesList
 {
-    using Android.Icu.Util;
     using Android.Views.InputMethods;
     using AndroidX.RecyclerView.Widget;
-    using Domain.DomainConstants;
+    using static DRADETO.Domain.DomainConstants;
     using Domain.Localization;
     using Domain.Model.Taxes;
     using Google.Android.Material.Tabs;

@@ -1,7 +1,6 @@
 using Android.App;
 using AndroidX.Fragment.App;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Droid.UI.Features.CO2;
 
 namespace DRADETO.Droid.UI.Features.Telephone012
 {

@@ -7,16 +7,12 @@ using AndroidX.Core.Text;
 using DRADETO.Domain;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Droid.UI.Features.CO2.CO2DialogStep3;
-using DRADETO.Droid.UI.Features.Dialogs;
 using DRADETO.Droid.Utils;
 using DRADETO.Domain.Localization;
-using DRADETO.Presentation.UI.Features.CO2.CO2DialogStep3;
 using DRADETO.Presentation.UI.Features.Telephone012;
 using Presentation.UI.Base;
 using static DRADETO.Domain.DomainConstants;
 using Android.Text;
-using DRADETO.Droid.UI.Features.CO2.CO2ManualPayment;
 
 namespace DRADETO.Droid.UI.Features.Telephone012
 {

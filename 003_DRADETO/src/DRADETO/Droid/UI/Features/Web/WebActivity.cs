@@ -3,7 +3,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.Webkit;
 using Android.Views;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Messages;
 using DRADETO.Domain.Services;

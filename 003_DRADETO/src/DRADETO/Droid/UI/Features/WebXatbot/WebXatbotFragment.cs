@@ -9,7 +9,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Domain.DomainConstants;
+using static DRADETO.Domain.DomainConstants;
 using DRADETO.Presentation.UI.Features.WebXatbot;
 using Presentation.UI.Base;
 using DRADETO.Domain.Localization;
