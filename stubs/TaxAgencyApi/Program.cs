@@ -279,7 +279,7 @@ app.MapGet("/area-privada/mobil/meva-situacio/autoliquidacio/{id}", (HttpContext
         noSubjecta = "N", complementariValidat = "N", presentador = Person(t), subjectePassiu = new[] { Person(t) },
         documentsRelacionats = f.Items("docs").Select(d => new
         {
-            dataGeneracio = d.Str("dataGeneracio"), nomDocument = d.Str("nomDocument"), idGestorPadoc = "PADOC", idPadoc = d.Str("idPadoc"),
+            dataGeneracio = d.Str("dataGeneracio"), nomDocument = d.Str("nomDocument"), idGestorPadoc = d.Str("idPadoc"), idPadoc = d.Str("idPadoc"),
             codTipusDocument = d.Str("codTipusDocument"), tipusDocument = d.Str("tipusDocument"), dataAlta = d.Str("dataGeneracio"), dataModificacio = d.Str("dataGeneracio")
         })
     });

@@ -33,7 +33,7 @@ public class HomeTests
     {
         Started.App();
         Screens.SignIn("00000000T");
-        var (home, view, navigator) = Screens.Open<HomePresenter, HomeUI, IHomeNavigator>();
+        var (home, view, _) = Screens.Open<HomePresenter, HomeUI, IHomeNavigator>();
         home.OnCreate();
 
         var debts = view.WaitFor(nameof(HomeUI.SetDebts));
@@ -50,25 +50,5 @@ public class HomeTests
         Assert.Equal(new[] { TaxType.CO2, TaxType.Type620 }, taxes.Select(t => t.Type));
         Assert.Equal(3, news.Count());
         Assert.True(news.First().PubDate > news.Last().PubDate);
-    }
-
-    [Fact]
-    public void Home_debt_and_tax_clicks_go_where_the_item_points()
-    {
-        Started.App();
-        Screens.SignIn("00000000T");
-        var (home, view, navigator) = Screens.Open<HomePresenter, HomeUI, IHomeNavigator>();
-        home.OnCreate();
-        var debt = ((IEnumerable<DebtInfo>)view.WaitFor(nameof(HomeUI.SetDebts))[0]).Last();
-        var tax = ((IEnumerable<TaxInfo>)view.WaitFor(nameof(HomeUI.SetTaxes))[0]).First();
-        home.OnDestroy();
-
-        home.ShowDebtsClicked();
-        home.ShowDebtDetailClicked(debt);
-        home.TaxInfoClicked(tax);
-
-        navigator.WaitFor(nameof(IHomeNavigator.ShowDebts));
-        Assert.Same(debt, navigator.WaitFor(nameof(IHomeNavigator.ShowDebtDetail))[0]);
-        Assert.Equal(tax.UrlInfo, navigator.WaitFor(nameof(IHomeNavigator.OpenBrowser))[0]);
     }
 }

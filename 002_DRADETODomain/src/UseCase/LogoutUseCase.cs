@@ -10,6 +10,7 @@ public class LogoutUseCase
 
     public LogoutUseCase()
     {
+        logoutRepository = ServiceLocator.Locator.Current.GetService<ILogoutRepository>();
     }
 
     public async Task<TaskGenericResponse<string>> Execute()

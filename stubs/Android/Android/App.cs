@@ -373,6 +373,17 @@ namespace Android.App
 		public event EventHandler DismissEvent;
 		public event EventHandler CancelEvent;
 		public event EventHandler ShowEvent;
+		public event EventHandler<DialogKeyEventArgs> KeyPress;
+
+		/// <summary>A key pressed while the dialog shows (the back key): its KeyPress handlers first, else it is cancelled.</summary>
+		public bool DispatchKey (Keycode keyCode)
+		{
+			var args = new DialogKeyEventArgs (false, keyCode, new KeyEvent (KeyEventActions.Up, keyCode));
+			KeyPress?.Invoke (this, args);
+			if (args.Handled) return true;
+			if (keyCode == Keycode.Back) OnBackPressed ();
+			return true;
+		}
 		IDialogInterfaceOnDismissListener dismissListener;
 
 		public virtual void SetContentView (View view) { Window.DecorView.RemoveAllViews (); Window.DecorView.AddView (view); }
@@ -416,6 +427,14 @@ namespace Android.App
 
 		public virtual void Hide () { }
 		public virtual void OnBackPressed () { if (Cancelable) Cancel (); }
+	}
+
+	public class DialogKeyEventArgs : EventArgs
+	{
+		public DialogKeyEventArgs (bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
+		public bool Handled { get; set; }
+		public Keycode KeyCode { get; }
+		public KeyEvent Event { get; }
 	}
 
 	public partial class AlertDialog : Dialog

@@ -109,6 +109,7 @@ namespace Android.Views
 		public int AccessibilityTraversalBefore { get; set; }
 		public int LabelFor { get; set; }
 		public bool ScreenReaderFocusable { get; set; }
+		public bool FocusedByDefault { get; set; }
 		public bool HapticFeedbackEnabled { get; set; }
 		public float Alpha { get; set; } = 1;
 		public float Elevation { get; set; }

@@ -251,6 +251,15 @@ namespace Android.Webkit
 		public int CurrentIndex => items.Count - 1;
 	}
 
+	public partial class CookieSyncManager : Java.Lang.Object
+	{
+		public static CookieSyncManager Instance { get; private set; }
+		public static CookieSyncManager CreateInstance (Context context) => Instance ??= new CookieSyncManager ();
+		public void Sync () { }
+		public void StartSync () { }
+		public void StopSync () { }
+	}
+
 	public partial class CookieManager : Java.Lang.Object
 	{
 		readonly Dictionary<string, List<string>> cookies = new Dictionary<string, List<string>> ();

@@ -49,6 +49,7 @@ namespace AndroidX.RecyclerView.Widget
 		public ViewHolder FindViewHolderForAdapterPosition (int position) => position >= 0 && position < holders.Count ? holders [position] : null;
 		public ViewHolder FindViewHolderForLayoutPosition (int position) => FindViewHolderForAdapterPosition (position);
 		public int GetChildAdapterPosition (View child) => holders.FindIndex (h => h.ItemView == child);
+		public int GetChildLayoutPosition (View child) => GetChildAdapterPosition (child);
 		public ViewHolder GetChildViewHolder (View child) => holders.FirstOrDefault (h => h.ItemView == child);
 
 		/// <summary>Builds a holder for each position and binds it.</summary>
@@ -96,6 +97,8 @@ namespace AndroidX.RecyclerView.Widget
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public virtual void OnBindViewHolder (ViewHolder holder, int position, IList<Java.Lang.Object> payloads) { }
 			public virtual int GetItemViewType (int position) => 0;
+			public ViewHolder CreateViewHolder (ViewGroup parent, int viewType) => OnCreateViewHolder (parent, viewType);
+			public void BindViewHolder (ViewHolder holder, int position) => OnBindViewHolder (holder, position);
 			public virtual long GetItemId (int position) => NoPosition;
 			public bool HasStableIds { get; set; }
 			public void NotifyDataSetChanged () { foreach (var r in Observers.ToArray ()) r.Rebuild (); }

@@ -163,6 +163,7 @@ namespace Android.Gms.Maps.Model
 		public MarkerOptions SetSnippet (string snippet) { Snippet = snippet; return this; }
 		public MarkerOptions SetIcon (BitmapDescriptor icon) => this;
 		public MarkerOptions Anchor (float u, float v) => this;
+		public MarkerOptions InvokeZIndex (float zIndex) => this;
 	}
 
 	public sealed partial class Marker : Java.Lang.Object

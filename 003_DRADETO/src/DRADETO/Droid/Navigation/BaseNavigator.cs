@@ -1,9 +1,11 @@
 /*
  * Base of every navigator: activity is the activity current at the moment it is read (the
  * application registers it in the locator), so a navigator always starts screens from the one
- * showing.
+ * showing; dialog is the dialog fragment showing on top of it.
  */
+using System.Linq;
 using Android.App;
+using AndroidX.Fragment.App;
 using Presentation.Navigation.Base;
 using ServiceLocator;
 
@@ -12,5 +14,7 @@ namespace Droid.Navigation
     public abstract class BaseNavigator : IBaseNavigator
     {
         protected Activity activity => Locator.Current.GetService<Activity>();
+
+        protected DialogFragment dialog => (activity as FragmentActivity)?.SupportFragmentManager.Fragments.OfType<DialogFragment>().LastOrDefault();
     }
 }

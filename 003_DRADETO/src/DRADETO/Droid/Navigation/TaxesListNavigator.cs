@@ -2,6 +2,7 @@ using Android.Content;
 using DRADETO.Domain.Model.Taxes;
 using DRADETO.Droid.UI.Features.Identity;
 using DRADETO.Presentation.Navigation;
+using DRADETO.Presentation.UI.Features.Identity;
 using Droid.Navigation;
 using System.Collections.Generic;
 using Newtonsoft.Json;

@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 using Android.Util;
 using Java.Net;
 using ServiceLocator;
+using Microsoft.Maui.ApplicationModel;
 
 namespace DRADETO.Droid.Services;
 

@@ -9,6 +9,7 @@ using System;
 using Android.Content;
 using Android.OS;
 using Android.Views;
+using Android.Views.InputMethods;
 using Android.Widget;
 using AndroidX.Fragment.App;
 using BasePresentation.Services;
@@ -28,7 +29,10 @@ namespace DRADETO.Droid.UI.Base
         /// <summary>The title key of the screen that opened this one, if it passed it.</summary>
         public string PreviousViewKey { get; private set; }
 
-        public virtual string ViewKey => $"{typeof(TPresenter).Name}View.Title";
+        /// <summary>Set by a screen whose title changes with its state (the main tabs).</summary>
+        protected string CurrentViewKey { get; set; }
+
+        public virtual string ViewKey => CurrentViewKey ?? $"{typeof(TPresenter).Name}View.Title";
 
         protected DRADETOBaseFragment()
         {
@@ -84,6 +88,22 @@ namespace DRADETO.Droid.UI.Base
         {
             ((dynamic)presenter)?.OnDestroy();
             base.OnDestroy();
+        }
+
+        protected string GetLocalizedString(string key)
+        {
+            return key.GetLocalizedString();
+        }
+
+        protected static void CreateAndShowSimpleDialog(Fragment fragment, string title, string description, string btnTitle, Action btnAction, DomainConstants.DialogType type, Action btnCloseAction = null, bool openLinkOnWebview = false, string btnActionAccessibilityLabel = null)
+        {
+            fragment.CreateAndShowSimpleDialog(title, description, btnTitle, btnAction, type, btnCloseAction, openLinkOnWebview, btnActionAccessibilityLabel);
+        }
+
+        protected void HideKeyboard()
+        {
+            var inputMethodManager = (InputMethodManager)Activity?.GetSystemService(Android.Content.Context.InputMethodService);
+            inputMethodManager?.HideSoftInputFromWindow(View?.WindowToken, HideSoftInputFlags.None);
         }
 
         public void ShowLoading(int type = 0)

@@ -74,7 +74,7 @@ namespace DRADETO.Droid.UI.Features.AppointmentDetail
 
         Button showDocumentBtn;
         Button goBackBtn;
-        AppointmentDetail appointmentDetail;
+        Domain.Model.Appointment.AppointmentDetail appointmentDetail;
         AppointmentInfo appointmentInfo;
 
         public static AppointmentDetailFragment NewInstance(AppointmentInfo info)
@@ -254,7 +254,7 @@ namespace DRADETO.Droid.UI.Features.AppointmentDetail
             goBackBtn.Text = "AppointmentDetail.GoBackBtn.Text".GetLocalizedString();
         }
 
-        public void SetAppointmentDetail(AppointmentDetail data)
+        public void SetAppointmentDetail(Domain.Model.Appointment.AppointmentDetail data)
         {
             appointmentDetail = data;
             nifText.Text = data.Nif;

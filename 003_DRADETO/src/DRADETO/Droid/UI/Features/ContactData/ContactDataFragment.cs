@@ -1027,7 +1027,7 @@ namespace DRADETO.Droid.UI.Features.ContactData
         /// title, it rewrites the links the same way and delegates to CreateAndShowSimpleDialog
         /// along with the actions and type.
         /// </summary>
-        public void ShowInfoDialog(string title, string description, string btnTitle = null, Action btnAction = null, DomainConstants.DialogType type = DomainConstants.DialogType.INFORMATION, Action btnCloseAction = null, Action<string> urlAction = null)
+        public void ShowInfoDialog(string title, string description, string btnTitle = null, Action btnAction = null, DomainConstants.DialogType type = DomainConstants.DialogType.Info, Action btnCloseAction = null, Action<string> urlAction = null)
         {
             if (btnTitle == null)
             {

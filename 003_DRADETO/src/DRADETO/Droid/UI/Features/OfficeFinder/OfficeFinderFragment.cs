@@ -97,7 +97,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
         public event EventHandler OnReturnButtonPressed;
         public event EventHandler<OfficeData> OnOfficeSelected;
 
-        internal static OfficeFinderFragment NewInstance(MainPresenter mainPresenter = null, Context context = null, Process process = Process.RESERVE)
+        internal static OfficeFinderFragment NewInstance(MainPresenter mainPresenter = null, Context context = null, Process process = Process.Office)
         {
             var dialog = new OfficeFinderFragment { mainPresenter = mainPresenter, context = context, process = process };
             return dialog;
@@ -167,7 +167,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
             noResultsFoundLayout.Visibility = ViewStates.Gone;
             noResultsFoundMapLayout.Visibility = ViewStates.Gone;
-            title.Visibility = process == Process.RESERVE ? ViewStates.Visible : ViewStates.Gone;
+            title.Visibility = process == Process.Office ? ViewStates.Visible : ViewStates.Gone;
             title.SetAccessibilityHeadingApi(true);
             title.Focusable = true;
             title.FocusedByDefault = true;
@@ -417,7 +417,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
         private void OfficeSelected(OfficeData officeData)
         {
-            if (process == Process.RESERVE)
+            if (process == Process.Office)
             {
                 presenter.OptionSelected(officeData);
             }

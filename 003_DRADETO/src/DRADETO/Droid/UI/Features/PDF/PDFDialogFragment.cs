@@ -83,9 +83,9 @@ namespace DRADETO.Droid.UI.Features.PDF
         {
             base.ApplyTranslates();
 
-            btSave.ContentDescription = Localization.GetLocalizedString("Documents.SaveButton.AccesibilityText");
-            btClose.ContentDescription = Localization.GetLocalizedString(this.PreviousViewKey) + " " + Localization.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
-            btShare.ContentDescription = Localization.GetLocalizedString("Documents.ShareButton.AccesibilityText");
+            btSave.ContentDescription = LocalizationExtension.GetLocalizedString("Documents.SaveButton.AccesibilityText");
+            btClose.ContentDescription = LocalizationExtension.GetLocalizedString(this.PreviousViewKey) + " " + LocalizationExtension.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
+            btShare.ContentDescription = LocalizationExtension.GetLocalizedString("Documents.ShareButton.AccesibilityText");
         }
 
         private void SetData(String data, Boolean isOnlyView)
@@ -130,12 +130,12 @@ namespace DRADETO.Droid.UI.Features.PDF
             {
                 dialog.Dismiss();
             };
-            title.Text = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName");
-            title.ContentDescription = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
-            input.ContentDescription = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
-            btnMain.Text = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.Button.Text");
-            btnLeft.Text = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.Button.Cancel.Text");
-            input.ContentDescription = Localization.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
+            title.Text = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName");
+            title.ContentDescription = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
+            input.ContentDescription = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
+            btnMain.Text = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.Button.Text");
+            btnLeft.Text = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.Button.Cancel.Text");
+            input.ContentDescription = LocalizationExtension.GetLocalizedString("MyDocuments.SaveDocumentDialog.DocumentName.AccessibilityText");
 
             dialog.SetContent(view);
             var transaction = FragmentManager.BeginTransaction();

@@ -125,7 +125,7 @@ namespace DRADETO.Droid.UI.Features.PayDebtDeatil
         public void SetDebt(DebtInfo data)
         {
             debt = data;
-            detailType = PayDebtDetailPresenter.DetailType.Debt;
+            detailType = PayDebtDetailPresenter.DetailType.DebtDetail;
         }
 
         public void SetPaymentLetter(PaymentLetter data)
@@ -229,7 +229,7 @@ namespace DRADETO.Droid.UI.Features.PayDebtDeatil
             debtFooterDownloadButton = view.FindViewById<Button>(Resource.Id.b_debt_more_info_download);
             debtFooterFractionButton = view.FindViewById<Button>(Resource.Id.b_debt_more_info_fraction);
 
-            if (detailType == PayDebtDetailPresenter.DetailType.Debt)
+            if (detailType == PayDebtDetailPresenter.DetailType.DebtDetail)
             {
                 SetData(debt);
             }

@@ -55,7 +55,7 @@ namespace DRADETO.Droid.UI.Features.PayMultipleDetails
             viewHolder = holder as PayMultipleDetailsViewHolder;
 
             viewHolder.taxNameText.Text = data.ElementAt(position).ConcepteTributari;
-            viewHolder.totalAmountText.Text = Localization.GetLocalizedString("DebtItem.PendingTotalAmount.Text");
+            viewHolder.totalAmountText.Text = LocalizationExtension.GetLocalizedString("DebtItem.PendingTotalAmount.Text");
             viewHolder.amountNumberText.Text = DRADETO.Domain.Utils.Utils.ToCurrencyString(data.ElementAt(position).ImportPendent);
         }
 

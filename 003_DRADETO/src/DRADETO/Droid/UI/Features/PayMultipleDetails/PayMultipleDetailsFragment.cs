@@ -93,15 +93,15 @@ namespace DRADETO.Droid.UI.Features.PayMultipleDetails
         {
             base.ApplyTranslates();
 
-            titleText.Text = Localization.GetLocalizedString("MyData.MultiplePaymentDetail.Title");
-            groupedPaymentText.Text = Localization.GetLocalizedString("MyData.MultiplePaymentGroupedDebts.Text");
-            totalDebtNumberText.Text = Localization.GetLocalizedString("MyData.MultiplePaymenDetailtDebtNumber.Text");
-            totalAmountText.Text = Localization.GetLocalizedString("MyData.MultiplePaymentDetailTotalPayment.Text");
-            backText.Text = Localization.GetLocalizedString("MyData.MultiplePaymentDetailBackButton.Text");
-            nextText.Text = Localization.GetLocalizedString("MyData.MultiplePaymentDetailNextButton.Text");
-            back.ContentDescription = Localization.GetLocalizedString("DebtsListPresenterView.Title") + " " + Localization.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
-            backText.ContentDescription = Localization.GetLocalizedString("DebtsListPresenterView.Title") + " " + Localization.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
-            nextText.ContentDescription = Localization.GetLocalizedString("MyData.MultiplePaymentDetailNextButton.AccesibilityText");
+            titleText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentDetail.Title");
+            groupedPaymentText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentGroupedDebts.Text");
+            totalDebtNumberText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymenDetailtDebtNumber.Text");
+            totalAmountText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentDetailTotalPayment.Text");
+            backText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentDetailBackButton.Text");
+            nextText.Text = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentDetailNextButton.Text");
+            back.ContentDescription = LocalizationExtension.GetLocalizedString("DebtsListPresenterView.Title") + " " + LocalizationExtension.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
+            backText.ContentDescription = LocalizationExtension.GetLocalizedString("DebtsListPresenterView.Title") + " " + LocalizationExtension.GetLocalizedString("ACCESSIBILITY_BACK_BUTTON");
+            nextText.ContentDescription = LocalizationExtension.GetLocalizedString("MyData.MultiplePaymentDetailNextButton.AccesibilityText");
         }
 
         public void ShowDialog(string title, string description, string btnTitle, Action btnAction,

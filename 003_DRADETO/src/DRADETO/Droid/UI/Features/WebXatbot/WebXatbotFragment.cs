@@ -9,7 +9,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using static DRADETO.Domain.DomainConstants;
+using DRADETO.Domain;
 using DRADETO.Presentation.UI.Features.WebXatbot;
 using Presentation.UI.Base;
 using DRADETO.Domain.Localization;
