@@ -34,10 +34,10 @@ public class CsvTests
             var (csv, view, nav) = Screens.Open<CSVPresenter, CSVUI, ICSVNavigator>();
             csv.OnCreate();
             csv.GetCSV(document.Csv.ToLowerInvariant());
-            var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)nav.WaitFor(nameof(ICSVNavigator.ShowCSV))[0]));
+            var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)nav.WaitFor("ShowCSV")[0]));
             Assert.Contains($"CSV: {document.Csv}", pdf);
             Assert.Contains($"Referència: {reference}", pdf);
-            view.WaitFor(nameof(CSVUI.HideLoading));
+            view.WaitFor("HideLoading");
         }
     }
 
@@ -54,7 +54,7 @@ public class CsvTests
             csv.GetCSV("CSV0000000000000000");
             var dialog = view.WaitFor("ShowDialog");
             Assert.Equal((title, message), (dialog[0], dialog[1]));
-            Assert.False(nav.Called(nameof(ICSVNavigator.ShowCSV)));
+            Assert.False(nav.Called("ShowCSV"));
         }
         finally
         {

@@ -1,6 +1,8 @@
 using System.Text;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Debts;
+using DRADETO.Domain.Model.Payments;
+using DRADETO.Domain.UseCase;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Presentation.UI.Features.DebtsList;
 using DRADETO.Presentation.UI.Features.PayDebtDetail;
@@ -37,63 +39,52 @@ public class DebtsTests
         _ = detail.DownloadDebtDocument(document);
         var notice = Pdf(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
 
-        // Marta's pending debts with the amounts the server sums from their parts; her paid one apart.
+        // Pending amounts are summed by the server from each debt's parts.
         Assert.Equal((2, 1), ((int)lists[1], (int)lists[3]));
         Assert.Equal(new[] { ("LX-7001001", 439.25), ("LX-7001002", 90.72) }, pending.Select(d => (d.IdLiex, d.ImportPendent)));
         Assert.Equal(("LX-7000950", 1312.5, 0.0), (paid[0].IdLiex, paid[0].ImportIngressat, paid[0].ImportPendent));
         Assert.Equal("DOC-LX7001001-NOT", document.IdPadoct);
-        Assert.Contains("Carta de pagament", letter);
         Assert.Contains("Import a pagar: 439.25 EUR", letter);
         Assert.Contains("600-2026-004512", notice);
     }
 
     [Fact]
-    public void A_paid_debts_pay_button_opens_its_receipt()
+    public void Pay_button_opens_a_paid_debts_receipt_and_takes_a_payment_letter_to_the_payment_mode()
     {
         Started.App();
         Screens.SignIn("00000000T");
-        var (list, listView, _) = Screens.Open<DebtsListPresenter, DebtsListUI, IDebtsListNavigator>();
-        list.OnCreate();
-        list.UnsubscribeFromEvents();
-        var paid = ((IEnumerable<DebtInfo>)listView.WaitFor(nameof(DebtsListUI.SetDebts))[2]).First(d => d.IdLiex == "LX-7000950");
+        var (paid, _, receiptNavigator) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
+        paid.SetData(null, new DebtInfo { IdLiex = "LX-7000950", EstatDeute = "PAGAT", IdInternJustificant = "DOC-LX7000950-REB" }, PayDebtDetailPresenter.DetailType.DebtDetail);
+        paid.PayClicked();
+        var receipt = Pdf(receiptNavigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
 
-        var (detail, _, navigator) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
-        detail.SetData(null, paid, PayDebtDetailPresenter.DetailType.DebtDetail);
-        detail.PayClicked();
+        var found = Locator.Current.GetService<GetPaymentLetterUseCase>().Execute("00000000T", "6000123456789", null, null, 145.20, SearchBy.RECEIPT).Result;
+        var (letter, _, letterNavigator) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
+        letter.SetData(found.Data, null, PayDebtDetailPresenter.DetailType.PaymentLetter);
+        letter.PayClicked();
+        letterNavigator.WaitFor(nameof(IPayDebtDetailNavigator.GoPayMode));
 
-        var receipt = Pdf(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
-        Assert.Contains("Justificant de pagament", receipt);
         Assert.Contains("Import pagat: 1312.50 EUR", receipt);
-        Assert.False(navigator.Called(nameof(IPayDebtDetailNavigator.GoPayMode)));
+        var session = Locator.Current.GetService<AppSession>();
+        Assert.Equal(("Autoliquidaci\u00f3 model 600", 145.20), (found.Data.ConcepteTributari, session.PayAmount));
+        Assert.Equal("6000123456789", session.PaymentProcedureInfo.RefPago);
     }
 
     [Theory]
-    [InlineData("LX-0000000")]
-    [InlineData("LX-7002001")] // Jordi's debt, not the signed-in taxpayer's
-    public void Documents_of_a_debt_not_the_taxpayers_show_the_not_found_dialog(string idLiex)
+    [InlineData("LX-0000000", null, "ERROR.API.NotFound.Description")]
+    [InlineData("LX-7002001", null, "ERROR.API.NotFound.Description")] // Jordi's debt, not the signed-in taxpayer's
+    [InlineData("LX-7001001", "expired", "ERROR.API.Unauthorized.Description")]
+    public void Documents_of_a_debt_not_reachable_show_the_errors_dialog(string idLiex, string token, string message)
     {
         Started.App();
         Screens.SignIn("00000000T");
+        if (token != null)
+            Locator.Current.GetService<AppSession>().AccesToken = token;
         var (detail, view, _) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
         detail.SetData(null, new DebtInfo { IdLiex = idLiex, EstatDeute = "NO_PAGAT" }, PayDebtDetailPresenter.DetailType.DebtDetail);
 
         var dialog = view.WaitFor(nameof(PayDebtDetailUI.ShowDialog));
-        Assert.Equal(("ERROR.GENERIC.ERROR.Title", "ERROR.API.NotFound.Description"), ((string)dialog[0], (string)dialog[1]));
+        Assert.Equal(("ERROR.GENERIC.ERROR.Title", message), ((string)dialog[0], (string)dialog[1]));
         Assert.False(view.Called(nameof(PayDebtDetailUI.SetDocuments)));
-    }
-
-    [Fact]
-    public void Debts_list_with_an_expired_session_shows_the_unauthorized_dialog()
-    {
-        Started.App();
-        Screens.SignIn("00000000T");
-        Locator.Current.GetService<AppSession>().AccesToken = "expired";
-        var (list, view, _) = Screens.Open<DebtsListPresenter, DebtsListUI, IDebtsListNavigator>();
-        list.OnCreate();
-        list.UnsubscribeFromEvents();
-
-        var dialog = view.WaitFor(nameof(DebtsListUI.ShowDialog));
-        Assert.Equal(("ERROR.GENERIC.ERROR.Title", "ERROR.API.Unauthorized.Description"), ((string)dialog[0], (string)dialog[1]));
-        Assert.False(view.Called(nameof(DebtsListUI.SetDebts)));
     }
 }

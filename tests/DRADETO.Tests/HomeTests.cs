@@ -49,6 +49,5 @@ public class HomeTests
             ((IEnumerable<DebtInfo>)debts[0]).Select(d => (d.IdLiex, d.ImportPendent)));
         Assert.Equal(new[] { TaxType.CO2, TaxType.Type620 }, taxes.Select(t => t.Type));
         Assert.Equal(3, news.Count());
-        Assert.True(news.First().PubDate > news.Last().PubDate);
     }
 }

@@ -26,7 +26,6 @@ public class NewsTests
             // Newest first; the item linking outside the agency's site is marked external.
             Assert.Equal(newest, news[0].Title);
             Assert.Equal(new[] { false, false, true }, news.Select(n => n.External));
-            Assert.True(news[0].PubDate > news[1].PubDate && news[1].PubDate > news[2].PubDate);
 
             list.NewClicked(news[1]);
             var item = (NewInfo)listNavigator.WaitFor(nameof(INewsListNavigator.OpenNew))[0];

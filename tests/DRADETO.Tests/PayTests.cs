@@ -9,7 +9,6 @@ using DRADETO.Domain.Model.Payments;
 using DRADETO.Domain.UseCase;
 using DRADETO.Presentation.Navigation;
 using DRADETO.Presentation.UI.Features.CurrentAccount;
-using DRADETO.Presentation.UI.Features.Pay;
 using DRADETO.Presentation.UI.Features.PayConfirmation;
 using DRADETO.Presentation.UI.Features.PayDebtDetail;
 using DRADETO.Presentation.UI.Features.PayMode;
@@ -24,16 +23,14 @@ namespace DRADETO.Tests;
 [Collection("app")]
 public class PayTests
 {
-    /// <summary>A view double that also answers a getter (what the user typed or chose).</summary>
+    /// <summary>A view double that also answers getters by name (what the user typed or chose).</summary>
     public class Answering : Recorder
     {
-        private string name;
-        private Func<object> answer;
+        private Func<string, object> answer;
 
-        public static T For<T>(string name, Func<object> answer) where T : class
+        public static T For<T>(Func<string, object> answer) where T : class
         {
             var view = DispatchProxy.Create<T, Answering>();
-            ((Answering)(object)view).name = name;
             ((Answering)(object)view).answer = answer;
             return view;
         }
@@ -41,7 +38,7 @@ public class PayTests
         protected override object Invoke(MethodInfo method, object[] args)
         {
             var result = base.Invoke(method, args);
-            return method.Name == name ? answer() : result;
+            return answer(method.Name) ?? result;
         }
     }
 
@@ -60,7 +57,7 @@ public class PayTests
         multiple.SetDebts(debts);
         multiple.OnCreate();
         multiple.NextBtnClicked();
-        nav.WaitFor(nameof(IPayMultipleDetailsNavigator.GoPayMode));
+        nav.WaitFor("GoPayMode");
     }
 
     private static string Pdf(string base64) => Encoding.Latin1.GetString(Convert.FromBase64String(base64));
@@ -70,23 +67,23 @@ public class PayTests
     {
         Session.LoginType = LoginType.Anonymous;
         var (search, _, searchNav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
-        search.View = Answering.For<SearchDebtsManuallyUI>("GetDebtInfo", () => Receipt("12345678Z", "6500987654321", 88.00));
+        search.View = Answering.For<SearchDebtsManuallyUI>(n => n == "GetDebtInfo" ? Receipt("12345678Z", "6500987654321", 88.00) : null);
         search.OnCreate();
         Assert.True(search.CheckFields());
         await search.NextBtnClicked();
-        var letter = (PaymentLetter)searchNav.WaitFor(nameof(ISearchDebtsManuallyNavigator.ShowPaymentLetter))[0];
+        var letter = (PaymentLetter)searchNav.WaitFor("ShowPaymentLetter")[0];
         Assert.Equal(("Autoliquidació model 651", "6500987654321", 88.00), (letter.ConcepteTributari, letter.Referencia, letter.ImportCobrament));
 
         var (detail, _, detailNav) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
         detail.OnCreate();
         detail.SetData(letter, null, PayDebtDetailPresenter.DetailType.PaymentLetter);
         detail.PayClicked();
-        detailNav.WaitFor(nameof(IPayDebtDetailNavigator.GoPayMode));
+        detailNav.WaitFor("GoPayMode");
         Assert.Equal(("6500987654321", 88.00), (Session.PaymentProcedureInfo.RefPago, Session.PayAmount));
 
         var (mode, modeView, _) = Screens.Open<PayModePresenter, PayModeUI, IPayModeNavigator>();
         mode.OnCreate();
-        Assert.Equal([PaymentMethods.CARD, PaymentMethods.BIZUM], (IEnumerable<PaymentMethods>)modeView.WaitFor(nameof(PayModeUI.SetAllowedMethods))[0]);
+        Assert.Equal([PaymentMethods.CARD, PaymentMethods.BIZUM], (IEnumerable<PaymentMethods>)modeView.WaitFor("SetAllowedMethods")[0]);
     }
 
     [Fact]
@@ -96,9 +93,9 @@ public class PayTests
         var (scan, view, nav) = Screens.Open<ScanCodeHelpPresenter, ScanCodeHelpUI, IScanCodeHelpNavigator>();
         scan.OnCreate();
         scan.ScanClicked();
-        view.WaitFor(nameof(ScanCodeHelpUI.CaptureCode));
+        view.WaitFor("CaptureCode");
         await scan.CodeCaptured(null, null, "25081234", "RF00004711", 59.90, SearchBy.REFERENCE);
-        var letter = (PaymentLetter)nav.WaitFor(nameof(IScanCodeHelpNavigator.ShowPaymentLetter))[0];
+        var letter = (PaymentLetter)nav.WaitFor("ShowPaymentLetter")[0];
         Assert.Equal(("Taxa per serveis administratius", 59.90, "25081234"), (letter.ConcepteTributari, letter.ImportCobrament, letter.RequestInfo.Identificador));
     }
 
@@ -111,11 +108,11 @@ public class PayTests
         var (search, _, nav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
         var info = by == SearchBy.RECEIPT ? Receipt(id, number, amount)
             : new SearchDebtInfo { searchBy = by, Identification = id, Reference = number, ReferenceAmount = amount };
-        search.View = Answering.For<SearchDebtsManuallyUI>("GetDebtInfo", () => info);
+        search.View = Answering.For<SearchDebtsManuallyUI>(n => n == "GetDebtInfo" ? info : null);
         await search.NextBtnClicked();
         var dialog = Recorder.Of(search.View).WaitFor("ShowDialog");
         Assert.Equal(("SearchDebtsManually.GetPaymentLetterError.Title.Text", "ERROR.API.NotFound.Description"), (dialog[0], dialog[1]));
-        Assert.False(nav.Called(nameof(ISearchDebtsManuallyNavigator.ShowPaymentLetter)));
+        Assert.False(nav.Called("ShowPaymentLetter"));
     }
 
     [Theory]
@@ -135,27 +132,27 @@ public class PayTests
 
         var (mode, modeView, modeNav) = Screens.Open<PayModePresenter, PayModeUI, IPayModeNavigator>();
         mode.OnCreate();
-        Assert.Equal([PaymentMethods.CARD, PaymentMethods.ACCOUNT, PaymentMethods.BIZUM], (IEnumerable<PaymentMethods>)modeView.WaitFor(nameof(PayModeUI.SetAllowedMethods))[0]);
+        Assert.Equal([PaymentMethods.CARD, PaymentMethods.ACCOUNT, PaymentMethods.BIZUM], (IEnumerable<PaymentMethods>)modeView.WaitFor("SetAllowedMethods")[0]);
         mode.NextBtnClicked(PayType.CARD);
-        var open = modeNav.WaitFor(nameof(IPayModeNavigator.OpenWebPayment));
+        var open = modeNav.WaitFor("OpenWebPayment");
 
         // The WebView loads the gateway (which pays) and then its return link, which WebPayment catches.
         var (web, webView, _) = Screens.Open<WebPaymentPresenter, WebPaymentUI, IWebPaymentNavigator>();
         web.SetDataPresenter((string)open[0], (IWebPaymentReceiver)open[1]);
         web.OnCreate();
         using var http = new HttpClient();
-        var page = await http.GetStringAsync((string)webView.WaitFor(nameof(WebPaymentUI.OpenUrl))[0]);
+        var page = await http.GetStringAsync((string)webView.WaitFor("OpenUrl")[0]);
         Assert.False(web.NavigateTo(Regex.Match(page, "id=\"tornar\" href=\"([^\"]+)\"").Groups[1].Value));
-        modeNav.WaitFor(nameof(IPayModeNavigator.GoFinishPayment), 15000);
+        modeNav.WaitFor("GoFinishPayment", 15000);
 
         var (confirmation, view, nav) = Screens.Open<PayConfirmationPresenter, PayConfirmationUI, IPayConfirmationNavigator>();
         confirmation.OnCreate();
         confirmation.GetInfo();
-        var paid = (PaymentStateInfo)view.WaitFor(nameof(PayConfirmationUI.SetData))[0];
+        var paid = (PaymentStateInfo)view.WaitFor("SetData")[0];
         var total = debts.Sum(d => d.ImportPendent).ToString("0.00", CultureInfo.InvariantCulture);
         Assert.Equal((PaymentStates.PAGAMENT_CORRECTE, total, "12345678Z"), (paid.PaymentSate, paid.Importe, paid.SubjectePassiu));
         await confirmation.DownloadReceipt();
-        var receipt = Pdf((string)nav.WaitFor(nameof(IPayConfirmationNavigator.OpenReceipt))[0]);
+        var receipt = Pdf((string)nav.WaitFor("OpenReceipt")[0]);
         Assert.Contains($"Import pagat: {total} EUR", receipt);
         Assert.Contains("Targeta", receipt);
         Assert.DoesNotContain(Pending(10), d => debts.Any(p => p.IdLiex == d.IdLiex));
@@ -171,18 +168,18 @@ public class PayTests
         string iban = "ES00 1234";
         HolderInfo owner = null;
         var (account, _, nav) = Screens.Open<CurrentAccountPresenter, CurrentAccountUI, ICurrentAccountNavigator>();
-        account.View = Answering.For<CurrentAccountUI>(("GetIBAN", () => iban), ("GetOwner", () => owner));
+        account.View = Answering.For<CurrentAccountUI>(n => n == "GetIBAN" ? iban : n == "GetOwner" ? owner : null);
         var view = Recorder.Of(account.View);
         account.OnCreate();
-        Assert.Equal(debts[0].ImportPendent, (double)view.WaitFor(nameof(CurrentAccountUI.SetTotalAmount))[0]);
-        owner = ((IEnumerable<HolderInfo>)view.WaitFor(nameof(CurrentAccountUI.SetOwners))[0]).Single();
+        Assert.Equal(debts[0].ImportPendent, (double)view.WaitFor("SetTotalAmount")[0]);
+        owner = ((IEnumerable<HolderInfo>)view.WaitFor("SetOwners")[0]).Single();
         Assert.Equal(("12345678Z", "Jordi Vidal Roca"), (owner.Id, owner.Label));
 
         account.NextBtnClicked();
         Assert.Equal("ERROR.API.BadRequest.Description", view.WaitFor("ShowDialog")[1]);
         iban = "es91 2100 0418 4502 0005 1332";
         account.NextBtnClicked();
-        nav.WaitFor(nameof(ICurrentAccountNavigator.GoFinishPayment), 15000);
+        nav.WaitFor("GoFinishPayment", 15000);
         Assert.Equal((PaymentStates.PAGAMENT_CORRECTE, debts[0].ImportPendent.ToString("0.00", CultureInfo.InvariantCulture)),
             (Session.PaymentStateInfo.PaymentSate, Session.PaymentStateInfo.Importe));
     }
@@ -206,13 +203,13 @@ public class PayTests
         var (mode, _, modeNav) = Screens.Open<PayModePresenter, PayModeUI, IPayModeNavigator>();
         mode.OnCreate();
         mode.NextBtnClicked(type);
-        var open = modeNav.WaitFor(nameof(IPayModeNavigator.OpenWebPayment));
+        var open = modeNav.WaitFor("OpenWebPayment");
         Assert.Contains(gateway + letter.Data.IdPagament, (string)open[0]);
 
         var (web, _, webNav) = Screens.Open<WebPaymentPresenter, WebPaymentUI, IWebPaymentNavigator>();
         web.SetDataPresenter((string)open[0], (IWebPaymentReceiver)open[1]);
         web.CloseClicked();
-        webNav.WaitFor(nameof(IWebPaymentNavigator.Close));
+        webNav.WaitFor("Close");
         var state = Locator.Current.GetService<GetPaymentStateUseCase>();
         for (int i = 0; i < 50 && state.Execute(letter.Data.IdBBDD).Result.Data.PaymentSate != PaymentStates.PAGAMENT_CANCELLAT; i++)
             Thread.Sleep(100);

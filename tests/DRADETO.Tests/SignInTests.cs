@@ -1,5 +1,13 @@
+using System.Text.RegularExpressions;
+using DRADETO.Domain;
 using DRADETO.Domain.Model;
+using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
+using DRADETO.Presentation.Navigation;
+using DRADETO.Presentation.UI.Features.Identity;
+using DRADETO.Presentation.UI.Features.Login;
+using DRADETO.Presentation.UI.Features.Main;
+using DRADETO.Presentation.UI.Features.MoreOptions;
 using ServiceLocator;
 
 namespace DRADETO.Tests;
@@ -15,5 +23,63 @@ public class SignInTests
         var session = Locator.Current.GetService<AppSession>();
         Assert.Equal(LoginType.Logged, session.LoginType);
         Assert.Equal("12345678Z", Locator.Current.GetService<GetUserUseCase>().Execute().NIF);
+    }
+
+    [Fact]
+    public void Identity_web_flow_signs_the_taxpayer_in_and_goes_to_main()
+    {
+        StartTests.Start(firstTime: false);
+        var (login, _, loginNavigator) = Screens.Open<LoginPresenter, LoginUI, ILoginNavigator>();
+        login.OnCreate();
+        login.AccessClicked(false, false);
+        Assert.False((bool)loginNavigator.WaitFor(nameof(ILoginNavigator.OpenIdentity))[1]);
+
+        var (identity, view, identityNavigator) = Screens.Open<IdentityPresenter, IdentityUI, IIdentityNavigator>();
+        identity.SetParentPresenter(login, false);
+        identity.OnCreate();
+        var url = (string)view.WaitFor(nameof(IdentityUI.OpenUrl))[0];
+        Assert.Equal(DomainConstants.IdentityUrl, url);
+        // The identity page the web view shows once the taxpayer (Jordi, contact data confirmed lately) identifies.
+        var page = new HttpClient().GetStringAsync($"{url}?nif=12345678Z").Result;
+        identity.SetLoginInfo(System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<pre>(.*?)</pre>", RegexOptions.Singleline).Groups[1].Value));
+
+        identityNavigator.WaitFor(nameof(IIdentityNavigator.Close));
+        loginNavigator.WaitFor(nameof(ILoginNavigator.GoMain));
+        var session = Locator.Current.GetService<AppSession>();
+        Assert.Equal(LoginType.Logged, session.LoginType);
+        Assert.Equal("Jordi", session.User.Nombre);
+        Assert.False(session.SimulatedUser);
+    }
+
+    [Fact]
+    public async Task Sign_out_ends_the_session_on_the_server_and_in_the_app()
+    {
+        Screens.SignIn("00000000T");
+        var (main, mainView, mainNavigator) = Screens.Open<MainPresenter, MainUI, IMainNavigator>();
+        main.OnCreate();
+        var logout = Locator.Current.GetService<LogoutUseCase>();
+        try
+        {
+            Assert.Equal("OK", (await logout.Execute()).Data);
+            // The token is gone on the server: a session call answers 401 and Main shows the no-session dialog.
+            Assert.Equal(401, (await logout.Execute()).ErrorCode);
+            var dialog = mainView.WaitFor(nameof(MainUI.ShowDialog));
+            Assert.Equal("General.NoSessionTitle.Text", dialog[0]);
+            ((Action)dialog[3])();
+            mainNavigator.WaitFor(nameof(IMainNavigator.ForceClose));
+        }
+        finally
+        {
+            main.OnDestroy();
+        }
+
+        Locator.CurrentMutable.RegisterConstant(Recorder.For<IBiometricService>());
+        var (more, moreView, _) = Screens.Open<MoreOptionsPresenter, MoreOptionsUI, IMoreOptionsNavigator>();
+        more.OnResume();
+        Assert.Equal(new object[] { true, "Marta" }, moreView.WaitFor(nameof(MoreOptionsUI.SetHeaderInfo)));
+        more.HeaderActionBtnClicked();
+        more.OnDestroy();
+        Assert.Equal(LoginType.Anonymous, Locator.Current.GetService<AppSession>().LoginType);
+        Assert.Equal(new object[] { false, "" }, moreView.Calls.Last(c => c.Name == nameof(MoreOptionsUI.SetHeaderInfo)).Args);
     }
 }

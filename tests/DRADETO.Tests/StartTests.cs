@@ -55,7 +55,7 @@ public class StartTests
             splash.OnCreate();
             splash.OnResume();
             var args = navigator.WaitFor(route);
-            Assert.Equal(mandatory, (bool?)args[0] is bool b ? b : null);
+            Assert.Equal(mandatory, args[0] as bool?);
             Assert.False(navigator.Called(nameof(ISplashNavigator.GoPrivacyPolicy)));
         }
         if (mandatory == null)

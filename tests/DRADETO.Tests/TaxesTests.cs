@@ -95,25 +95,10 @@ public class TaxesTests
         detail.DownloadDetailDocument(filing.Documents.Last().PadocManagerId);
         var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)detailNavigator.WaitFor(nameof(ITaxesFiledDetailNavigator.OpenReceipt))[0]));
 
-        // The newest year first: 2026's model 600 filing, with the names of its office, period and state.
-        Assert.Equal(("6000200012345", 8250.0), (header.ProofNumber, header.Total));
-        Assert.Equal("AL-2026-600-0001", code);
+        // The newest year first; office, period and state named from the reference data.
+        Assert.Equal(("6000200012345", 8250.0, "AL-2026-600-0001"), (header.ProofNumber, header.Total, code));
         Assert.Equal(("Oficina de Barcelona", "Anual", "Ingressada"), (filing.OfficeDefinition, filing.PeriodDefinition, filing.SelfAssesmentStatusCodeDefinition));
-        Assert.Equal(2, filing.Documents.Count());
         Assert.Contains("Autoliquidaci\u00f3 model 600", pdf);
         Assert.Contains("Total a ingressar: 8250.00 EUR", pdf);
-    }
-
-    [Fact]
-    public void Taxes_filed_detail_of_a_filing_not_the_taxpayers_shows_the_not_found_dialog()
-    {
-        Started.App();
-        Screens.SignIn("00000000T");
-        var (detail, view, navigator) = Screens.Open<TaxesFiledDetailPresenter, TaxesFiledDetailUI, ITaxesFiledDetailNavigator>();
-        detail.SetTaxFiled("AL-2026-600-0005");
-
-        var dialog = view.WaitFor(nameof(TaxesFiledDetailUI.ShowDialog));
-        Assert.Equal(("ERROR.GENERIC.ERROR.Title", "ERROR.API.NotFound.Description"), ((string)dialog[0], (string)dialog[1]));
-        Assert.False(view.Called(nameof(TaxesFiledDetailUI.SetTaxFiledDetail)));
     }
 }

@@ -102,6 +102,7 @@ namespace Android.Content
 		public const string ActionOpenDocument = "android.intent.action.OPEN_DOCUMENT";
 		public const string ActionCreateDocument = "android.intent.action.CREATE_DOCUMENT";
 		public const string ActionMain = "android.intent.action.MAIN";
+		public const string ActionEdit = "android.intent.action.EDIT";
 		public const string CategoryOpenable = "android.intent.category.OPENABLE";
 		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 		public const string CategoryLauncher = "android.intent.category.LAUNCHER";

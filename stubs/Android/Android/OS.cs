@@ -138,13 +138,14 @@ namespace Android.OS
 
 namespace Android.Net
 {
-	public partial class Uri : Java.Lang.Object
+	public partial class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		readonly string text;
 		Uri (string text) { this.text = text; }
 		public static Uri Parse (string uriString) => uriString == null ? null : new Uri (uriString);
 		public static Uri FromFile (Java.IO.File file) => new Uri ("file://" + file.AbsolutePath);
 		public static Uri Empty { get; } = new Uri ("");
+		public static Uri FromParts (string scheme, string ssp, string fragment) => new Uri (scheme + ":" + ssp + (fragment == null ? "" : "#" + fragment));
 		public static string Encode (string s) => System.Uri.EscapeDataString (s ?? "");
 		System.Uri Sys => System.Uri.TryCreate (text, UriKind.Absolute, out var u) ? u : null;
 		public string Scheme => Sys?.Scheme ?? (text.Contains (':') ? text.Substring (0, text.IndexOf (':')) : null);
