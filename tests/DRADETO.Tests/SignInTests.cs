@@ -28,27 +28,24 @@ public class SignInTests
     [Fact]
     public void Identity_web_flow_signs_the_taxpayer_in_and_goes_to_main()
     {
-        StartTests.Start(firstTime: false);
+        StartTests.Start(false);
         var (login, _, loginNavigator) = Screens.Open<LoginPresenter, LoginUI, ILoginNavigator>();
         login.OnCreate();
         login.AccessClicked(false, false);
-        Assert.False((bool)loginNavigator.WaitFor(nameof(ILoginNavigator.OpenIdentity))[1]);
-
+        Assert.False((bool)loginNavigator.WaitFor("OpenIdentity")[1]);
         var (identity, view, identityNavigator) = Screens.Open<IdentityPresenter, IdentityUI, IIdentityNavigator>();
         identity.SetParentPresenter(login, false);
         identity.OnCreate();
-        var url = (string)view.WaitFor(nameof(IdentityUI.OpenUrl))[0];
+        var url = (string)view.WaitFor("OpenUrl")[0];
         Assert.Equal(DomainConstants.IdentityUrl, url);
-        // The identity page the web view shows once the taxpayer (Jordi, contact data confirmed lately) identifies.
+        // The page the web view shows once Jordi (contact data confirmed lately) identifies.
         var page = new HttpClient().GetStringAsync($"{url}?nif=12345678Z").Result;
-        identity.SetLoginInfo(System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<pre>(.*?)</pre>", RegexOptions.Singleline).Groups[1].Value));
+        identity.SetLoginInfo(System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<pre>(.*?)</pre>").Groups[1].Value));
 
-        identityNavigator.WaitFor(nameof(IIdentityNavigator.Close));
-        loginNavigator.WaitFor(nameof(ILoginNavigator.GoMain));
+        identityNavigator.WaitFor("Close");
+        loginNavigator.WaitFor("GoMain");
         var session = Locator.Current.GetService<AppSession>();
-        Assert.Equal(LoginType.Logged, session.LoginType);
-        Assert.Equal("Jordi", session.User.Nombre);
-        Assert.False(session.SimulatedUser);
+        Assert.Equal((LoginType.Logged, "Jordi", false), (session.LoginType, session.User.Nombre, session.SimulatedUser));
     }
 
     [Fact]
@@ -58,28 +55,22 @@ public class SignInTests
         var (main, mainView, mainNavigator) = Screens.Open<MainPresenter, MainUI, IMainNavigator>();
         main.OnCreate();
         var logout = Locator.Current.GetService<LogoutUseCase>();
-        try
-        {
-            Assert.Equal("OK", (await logout.Execute()).Data);
-            // The token is gone on the server: a session call answers 401 and Main shows the no-session dialog.
-            Assert.Equal(401, (await logout.Execute()).ErrorCode);
-            var dialog = mainView.WaitFor(nameof(MainUI.ShowDialog));
-            Assert.Equal("General.NoSessionTitle.Text", dialog[0]);
-            ((Action)dialog[3])();
-            mainNavigator.WaitFor(nameof(IMainNavigator.ForceClose));
-        }
-        finally
-        {
-            main.OnDestroy();
-        }
+        Assert.Equal("OK", (await logout.Execute()).Data);
+        // The token is gone on the server: a session call answers 401 and Main shows the no-session dialog.
+        Assert.Equal(401, (await logout.Execute()).ErrorCode);
+        main.OnDestroy();
+        var dialog = mainView.WaitFor("ShowDialog");
+        Assert.Equal("General.NoSessionTitle.Text", dialog[0]);
+        ((Action)dialog[3])();
+        mainNavigator.WaitFor("ForceClose");
 
         Locator.CurrentMutable.RegisterConstant(Recorder.For<IBiometricService>());
         var (more, moreView, _) = Screens.Open<MoreOptionsPresenter, MoreOptionsUI, IMoreOptionsNavigator>();
         more.OnResume();
-        Assert.Equal(new object[] { true, "Marta" }, moreView.WaitFor(nameof(MoreOptionsUI.SetHeaderInfo)));
+        Assert.Equal(new object[] { true, "Marta" }, moreView.WaitFor("SetHeaderInfo"));
         more.HeaderActionBtnClicked();
         more.OnDestroy();
         Assert.Equal(LoginType.Anonymous, Locator.Current.GetService<AppSession>().LoginType);
-        Assert.Equal(new object[] { false, "" }, moreView.Calls.Last(c => c.Name == nameof(MoreOptionsUI.SetHeaderInfo)).Args);
+        Assert.Equal(new object[] { false, "" }, moreView.Calls.Last(c => c.Name == "SetHeaderInfo").Args);
     }
 }

@@ -23,7 +23,7 @@ public class CertificateDetailNavigator : BaseNavigator, ICertificateDetailNavig
 	public void GoToOfficeFinder()
 	{
 		var intent = new Android.Content.Intent(activity, typeof(MainActivity));
-		intent.PutExtra("state", JsonConvert.SerializeObject(MainState.OFFICE_FINDER));
+		intent.PutExtra("state", JsonConvert.SerializeObject(MainState.OFFICES));
 
 		activity.StartActivity(intent);
 	}

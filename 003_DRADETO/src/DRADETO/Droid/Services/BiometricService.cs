@@ -45,19 +45,19 @@ public class BiometricService : IBiometricService
 		{
 			case BiometricManager.BiometricSuccess:
 				// Indicating that the user can use biometric authentication methods
-				return BiometryType.Available;
+				return BiometryType.ALLOWED;
 			case BiometricManager.BiometricErrorNoHardware:
 				// Indicating that no biometric hardware is available
-				return BiometryType.NoHardware;
+				return BiometryType.NONE;
 			case BiometricManager.BiometricErrorHwUnavailable:
 				// Indicating that the biometric hardware is currently unavailable
-				return BiometryType.NoHardware;
+				return BiometryType.NONE;
 			case BiometricManager.BiometricErrorNoneEnrolled:
 				// Indicating that the user hasn't enrolled any biometrics
-				return BiometryType.NotEnrolled;
+				return BiometryType.NOT_ENROLLED;
 			default:
 				// Unknown state, or if biometric authentication is not supported
-				return BiometryType.NoHardware;
+				return BiometryType.NONE;
 		}
 	}
 

@@ -35,6 +35,6 @@ public class VersionService : IVersionService
 
 	public VersionType GetVersionType()
 	{
-		return VersionType.Release;
+		return VersionType.Android;
 	}
 }

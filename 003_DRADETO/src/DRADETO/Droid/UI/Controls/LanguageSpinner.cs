@@ -39,8 +39,8 @@ namespace DRADETO.Droid.UI.Controls
         /// </summary>
         Language[] languages =
         {
-            Language.Spanish,
-            Language.Catalan
+            Language.LanguageES,
+            Language.LanguageCA
         };
 
         List<string> languagesList = new List<string>

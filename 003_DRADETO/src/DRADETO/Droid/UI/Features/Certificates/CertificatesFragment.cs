@@ -108,12 +108,12 @@ namespace DRADETO.Droid.UI.Features.Certificates
 
             certificateTypesText.Click += (o, e) =>
             {
-                ShowOptionDialog(EditDataSpinnerOptions.CERTIFICATE_TYPES, certificateTypesList);
+                ShowOptionDialog(EditDataSpinnerOptions.CertificateType, certificateTypesList);
             };
 
             languageText.Click += (o, e) =>
             {
-                ShowOptionDialog(EditDataSpinnerOptions.CERTIFICATE_LANGUAGE, certificateLanguagesList);
+                ShowOptionDialog(EditDataSpinnerOptions.CertificateLanguage, certificateLanguagesList);
             };
 
             getCertificateBtn.Click += (e, o) =>
@@ -258,11 +258,11 @@ namespace DRADETO.Droid.UI.Features.Certificates
 
                 switch (optionType)
                 {
-                    case EditDataSpinnerOptions.CERTIFICATE_TYPES:
+                    case EditDataSpinnerOptions.CertificateType:
                         selectedCertificateType = o;
                         certificateTypesText.Text = selectedCertificateType.Value;
                         break;
-                    case EditDataSpinnerOptions.CERTIFICATE_LANGUAGE:
+                    case EditDataSpinnerOptions.CertificateLanguage:
                         selectedCertificateLanguage = o;
                         languageText.Text = selectedCertificateLanguage.Value;
                         break;

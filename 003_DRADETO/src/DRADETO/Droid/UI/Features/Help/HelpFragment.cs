@@ -84,7 +84,7 @@ namespace DRADETO.Droid.UI.Features.Help
             };
             DigitalCertificatesBtn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.DigitalCertificates);
+                presenter.OptionSelected(HelpOption.DIGITAL_CERTIFICATES);
             };
             FAQBtn.Click += (e, o) =>
             {
@@ -92,23 +92,23 @@ namespace DRADETO.Droid.UI.Features.Help
             };
             EnquiryFormBtn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.Enquiry);
+                presenter.OptionSelected(HelpOption.ENQUIRY_FORM);
             };
             TechnologicalIncidentsBtn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.TechnologicalIncident);
+                presenter.OptionSelected(HelpOption.TECHNOLOGICAL_INCIDENTS);
             };
             DRADETOCallYouBtn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.CallYou);
+                presenter.OptionSelected(HelpOption.DRADETO_CALL_YOU);
             };
             Telephone012Btn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.Call012);
+                presenter.OptionSelected(HelpOption.TELEPHONE_012);
             };
             FirstStepsGuideBtn.Click += (e, o) =>
             {
-                presenter.OptionSelected(HelpOption.Guide);
+                presenter.OptionSelected(HelpOption.FIRST_STEPS_GUIDE);
             };
 
             title.SetAccessibilityHeadingApi(true);

@@ -91,7 +91,7 @@ public class LoginFragment : DRADETOBaseFragment<LoginPresenter>, LoginUI
 
         dradetoLogo.ContentDescription = "Login.DRADETOLogo.AccessibilityText".GetLocalizedString();
         var selectedLang = LocalizationExtension.GetSelectedLang();
-        languageSpinner.ContentDescription = selectedLang != Language.CA
+        languageSpinner.ContentDescription = selectedLang != Language.LanguageCA
             ? "Control.LanguageSpinner.AccesibilityText".GetLocalizedString("Control.LanguageES.Text".GetLocalizedString())
             : "Control.LanguageSpinner.AccesibilityText".GetLocalizedString("Control.LanguageCA.Text".GetLocalizedString());
         ApplyAccesibilityToLoginOptions();

@@ -94,7 +94,7 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
             dialog.Dismiss();
             switch (optionType)
             {
-                case EditDataSpinnerOptions.province:
+                case EditDataSpinnerOptions.Province:
                     if (o.Key != "-1")
                     {
                         presenter.ProvinceSelected(o.Key);
@@ -102,10 +102,10 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
                     
                     stepDataForm.SetProvince(o);
                     break;
-                case EditDataSpinnerOptions.municipality:
+                case EditDataSpinnerOptions.Municipality:
                     stepDataForm.SetMunicipality(o);
                     break;
-                case EditDataSpinnerOptions.notary:
+                case EditDataSpinnerOptions.Notary:
                     stepDataForm.SetNotary(o);
                     break;
             }
@@ -118,25 +118,25 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
     {
         switch (step)
         {
-            case AppointmentStepEnum.StepProcedure:
+            case AppointmentStepEnum.ProcedureType:
                 ShowProcedureView();
                 break;
-            case AppointmentStepEnum.StepDone:
+            case AppointmentStepEnum.Channel:
                 ShowChannelView();
                 break;
-            case AppointmentStepEnum.MapView:
+            case AppointmentStepEnum.Office:
                 ShowOfficeView();
                 break;
-            case AppointmentStepEnum.StepDate:
+            case AppointmentStepEnum.SelectDate:
                 ShowDateView();
                 break;
-            case AppointmentStepEnum.StepDataAccess:
+            case AppointmentStepEnum.PersonalData:
                 ShowPersonalDataView();
                 break;
-            case AppointmentStepEnum.StepDataForm:
+            case AppointmentStepEnum.DataForm:
                 ShowDataFormView();
                 break;
-            case AppointmentStepEnum.StepConfirm:
+            case AppointmentStepEnum.Confirm:
                 ShowConfirmationAppointmentView();
                 break;
         }
@@ -146,25 +146,25 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
     {
         switch (step)
         {
-            case AppointmentStepEnum.StepProcedure:
+            case AppointmentStepEnum.ProcedureType:
                 contentAppointment.RemoveView(stepOneView);
                 break;
-            case AppointmentStepEnum.StepDone:
+            case AppointmentStepEnum.Channel:
                 contentAppointment.RemoveView(stepTwoView);
                 break;
-            case AppointmentStepEnum.MapView:
+            case AppointmentStepEnum.Office:
                 stepOfficeView.Hide();
                 break;
-            case AppointmentStepEnum.StepDate:
+            case AppointmentStepEnum.SelectDate:
                 contentAppointment.RemoveView(stepDateView);
                 break;
-            case AppointmentStepEnum.StepDataAccess:
+            case AppointmentStepEnum.PersonalData:
                 contentAppointment.RemoveView(stepPersonalData);
                 break;
-            case AppointmentStepEnum.StepDataForm:
+            case AppointmentStepEnum.DataForm:
                 contentAppointment.RemoveView(stepDataForm);
                 break;
-            case AppointmentStepEnum.StepConfirm:
+            case AppointmentStepEnum.Confirm:
                 contentAppointment.RemoveView(stepConfirm);
                 break;
         }
@@ -371,7 +371,7 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
     public bool CheckBackButton()
     {
         var isMainStep = false;
-        if (presenter.CurrentStep == AppointmentStepEnum.StepProcedure)
+        if (presenter.CurrentStep == AppointmentStepEnum.ProcedureType)
         {
             isMainStep = true;
         }

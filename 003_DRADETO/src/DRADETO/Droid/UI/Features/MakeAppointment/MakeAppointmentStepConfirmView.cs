@@ -213,7 +213,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
 				mailLinear.Visibility = ViewStates.Gone;
 			}
 
-			if (_appointment.AppointmentTypeSelected == AppointmentTypeEnum.Office)
+			if (_appointment.AppointmentTypeSelected == AppointmentTypeEnum.FaceToFace)
 			{
 				channelTitle.Text = "MakeAppointment.StepConfirm.ChannelTitleOffice.Text".GetLocalizedString();
 				var address = _appointment.OfficeName + " " + _appointment.OfficeAddress;

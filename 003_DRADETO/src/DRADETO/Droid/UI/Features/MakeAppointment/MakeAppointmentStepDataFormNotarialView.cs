@@ -120,15 +120,15 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
             };
             provinceTextField.Click += (o, e) =>
             {
-                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.ProvincesList, provincesList);
+                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.NotarialProvince, provincesList);
             };
             municipalityTextField.Click += (o, e) =>
             {
-                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.MunicipalityList, municipalitiesList);
+                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.NotarialMunicipality, municipalitiesList);
             };
             notaryTextField.Click += (o, e) =>
             {
-                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.NotariesList, notariesList);
+                this.parentFragment.ShowOptionDialog(EditDataSpinnerOptions.Notary, notariesList);
             };
 
             // Establir valors per defecte de UI

@@ -421,12 +421,12 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
         private bool Check()
         {
             CheckField(nifText, nifErrorLayout, nifErrorText, PersonalData.Field.NIF, nifEdited);
-            CheckField(nameText, nameErrorLayout, nameErrorText, PersonalData.Field.NAME, nameEdited);
-            CheckField(surnameText, surnameErrorLayout, surnameErrorText, PersonalData.Field.SURNAME, surnameEdited);
-            CheckField(phoneText, phoneErrorLayout, phoneErrorText, PersonalData.Field.PHONE, phoneEdited);
-            CheckField(verifyPhoneText, verifyPhoneErrorLayout, verifyPhoneErrorText, PersonalData.Field.PHONE, verifyPhoneEdited, phoneText);
-            CheckField(mailText, mailErrorLayout, mailErrorText, PersonalData.Field.MAIL, isMailMandatory && mailEdited);
-            CheckField(verifyMailText, verifyMailErrorLayout, verifyMailErrorText, PersonalData.Field.MAIL, isMailMandatory && verifyMailEdited, mailText);
+            CheckField(nameText, nameErrorLayout, nameErrorText, PersonalData.Field.Name, nameEdited);
+            CheckField(surnameText, surnameErrorLayout, surnameErrorText, PersonalData.Field.Surname, surnameEdited);
+            CheckField(phoneText, phoneErrorLayout, phoneErrorText, PersonalData.Field.Phone, phoneEdited);
+            CheckField(verifyPhoneText, verifyPhoneErrorLayout, verifyPhoneErrorText, PersonalData.Field.Phone, verifyPhoneEdited, phoneText);
+            CheckField(mailText, mailErrorLayout, mailErrorText, PersonalData.Field.Mail, isMailMandatory && mailEdited);
+            CheckField(verifyMailText, verifyMailErrorLayout, verifyMailErrorText, PersonalData.Field.Mail, isMailMandatory && verifyMailEdited, mailText);
             bool mailCheckValid = !isMailMandatory || (!string.IsNullOrEmpty(mailText.Text) && !string.IsNullOrEmpty(verifyMailText.Text));
             btnNext.Enabled = isSwitchOn ? makeAppointmentStepDataFormNotarialView.CheckNotarialViewFields() && userPersonalData.IsCompleteAndValid() && mailCheckValid : userPersonalData.IsCompleteAndValid() && mailCheckValid;
             return btnNext.Enabled;

@@ -196,7 +196,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
                 infoBtn.Visibility = ViewStates.Gone;
                 btnBack.ContentDescription = "MakeAppointmentStepTwoView.Title".GetLocalizedString() + " " + "ACCESSIBILITY_BACK_BUTTON".GetLocalizedString();
 
-                if(appointment.AppointmentTypeSelected == Domain.Model.Appointment.AppointmentTypeEnum.Office)
+                if(appointment.AppointmentTypeSelected == Domain.Model.Appointment.AppointmentTypeEnum.FaceToFace)
                 {
                     btnBack.ContentDescription = "MakeAppointmentStepDateView.SelectOffice.Text".GetLocalizedString() + " " + "ACCESSIBILITY_BACK_BUTTON".GetLocalizedString();
                 }
@@ -208,16 +208,16 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
                 var titlesChannel = new Dictionary<Domain.Model.Appointment.AppointmentTypeEnum, string>
                 {
 
-                    {Domain.Model.Appointment.AppointmentTypeEnum.Call, "MakeAppointment.StepTwoPhoneButton.Text".GetLocalizedString()},
+                    {Domain.Model.Appointment.AppointmentTypeEnum.Phone, "MakeAppointment.StepTwoPhoneButton.Text".GetLocalizedString()},
                     {Domain.Model.Appointment.AppointmentTypeEnum.Video, "MakeAppointment.StepTwoVideoButton.Text".GetLocalizedString()},
-                    {Domain.Model.Appointment.AppointmentTypeEnum.Office, "MakeAppointment.StepTwoFaceToFaceButton.Text".GetLocalizedString()}
+                    {Domain.Model.Appointment.AppointmentTypeEnum.FaceToFace, "MakeAppointment.StepTwoFaceToFaceButton.Text".GetLocalizedString()}
                 };
 
                 title = string.Format("MakeAppointment.StepDate.ChannelDialog.Title.Text".GetLocalizedString(), titlesChannel[appointment.AppointmentTypeSelected]);
                 subtitle = string.Format("MakeAppointment.Offices.Info.Text".GetLocalizedString(), descriptionProcedure);
             }
 
-            if(appointment.AppointmentTypeSelected != Domain.Model.Appointment.AppointmentTypeEnum.Office)
+            if(appointment.AppointmentTypeSelected != Domain.Model.Appointment.AppointmentTypeEnum.FaceToFace)
             {
                 officesSpinner.Visibility = ViewStates.Gone;
                 officeLabel.Visibility = ViewStates.Gone;

@@ -105,7 +105,7 @@ namespace DRADETO.Droid.UI.Features.NoInternet
 			dradetoLogo.ContentDescription = LocalizationExtension.GetLocalizedString("NoInternet.DRADETOLogo.AccessibilityText");
 
 			var lang = LocalizationExtension.GetSelectedLang();
-			languageSpinner.ContentDescription = string.Format(LocalizationExtension.GetLocalizedString("Control.LanguageSpinner.AccesibilityText"), lang == Language.Ca ? LocalizationExtension.GetLocalizedString("Control.LanguageCA.Text") : LocalizationExtension.GetLocalizedString("Control.LanguageES.Text"));
+			languageSpinner.ContentDescription = string.Format(LocalizationExtension.GetLocalizedString("Control.LanguageSpinner.AccesibilityText"), lang == Language.LanguageCA ? LocalizationExtension.GetLocalizedString("Control.LanguageCA.Text") : LocalizationExtension.GetLocalizedString("Control.LanguageES.Text"));
 		}
 
 		#endregion "Lifecycle"

@@ -247,14 +247,14 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
             backToMap.Click += (o, e) =>
             {
-                if (process == Process.MAKE_APPOINTMENT)
+                if (process == Process.Appointment)
                     mapBackBtn.Visibility = ViewStates.Visible;
                 if (options == Options.LIST)
                     editSearchList.Text = "";
                 presenter.FilterOffices("");
             };
 
-            if (process == Process.MAKE_APPOINTMENT)
+            if (process == Process.Appointment)
             {
                 mapBackBtn.Click += (e, o) =>
                 {
@@ -305,7 +305,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             searchListBtn.ContentDescription = "SearchOffice.SearchButton.AccesibilityText".GetLocalizedString();
             gpsBtn.ContentDescription = "SearchOffice.LocationButton.AccesibilityText".GetLocalizedString();
 
-            if (process == Process.MAKE_APPOINTMENT)
+            if (process == Process.Appointment)
             {
                 mapBackBtn.Text = listBackBtn.Text = "MakeAppointment.ButtonBack.Text".GetLocalizedString();
                 mapBackBtn.ContentDescription = listBackBtn.ContentDescription = "MakeAppointmentStepTwoView.Title".GetLocalizedString() + " " + "ACCESSIBILITY_BACK_BUTTON".GetLocalizedString();
@@ -338,9 +338,9 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
         {
             listLayout.Visibility = options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
             mapLayout.Visibility = options == Options.MAP ? ViewStates.Visible : ViewStates.Gone;
-            appointmentLayout.Visibility = process == Process.MAKE_APPOINTMENT ? ViewStates.Visible : ViewStates.Gone;
-            mapsButtonsLayout.Visibility = process == Process.MAKE_APPOINTMENT && options == Options.MAP ? ViewStates.Visible : ViewStates.Gone;
-            listButtonsLayout.Visibility = process == Process.MAKE_APPOINTMENT && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
+            appointmentLayout.Visibility = process == Process.Appointment ? ViewStates.Visible : ViewStates.Gone;
+            mapsButtonsLayout.Visibility = process == Process.Appointment && options == Options.MAP ? ViewStates.Visible : ViewStates.Gone;
+            listButtonsLayout.Visibility = process == Process.Appointment && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
             editSearchList.Text = "";
             editSearch.Text = "";
             if (presenter.View != null)
@@ -374,7 +374,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
                     noResultsFoundMapLayout.Visibility = ViewStates.Gone;
                     mapFragment.View.Visibility = ViewStates.Visible;
 
-                    if (process == Process.MAKE_APPOINTMENT)
+                    if (process == Process.Appointment)
                         mapBackBtn.Visibility = ViewStates.Visible;
                 }
             }
@@ -382,7 +382,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             {
                 noResultsFoundMapLayout.Visibility = ViewStates.Visible;
                 mapFragment.View.Visibility = ViewStates.Gone;
-                if (process == Process.MAKE_APPOINTMENT)
+                if (process == Process.Appointment)
                     mapBackBtn.Visibility = ViewStates.Gone;
             }
         }
@@ -455,7 +455,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             {
                 listResultsContainer.Visibility = ViewStates.Visible;
                 noResultsFoundLayout.Visibility = ViewStates.Gone;
-                listButtonsLayout.Visibility = process == Process.MAKE_APPOINTMENT && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
+                listButtonsLayout.Visibility = process == Process.Appointment && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
 
 
                 centralAdapter = new OfficeFinderAdapter(data);

@@ -61,7 +61,7 @@ namespace DRADETO.Droid.UI.Features.Pay
 
         public void SetDebtButton(LoginType logged)
         {
-            debtsButton.Text = logged == LoginType.ANONYMOUS
+            debtsButton.Text = logged == LoginType.Anonymous
                 ? "Pay.DebtsButtonIdentify.Text".GetLocalizedString()
                 : "Pay.DebtsButton.Text".GetLocalizedString();
         }

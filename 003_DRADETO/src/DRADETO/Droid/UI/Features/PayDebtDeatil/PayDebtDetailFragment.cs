@@ -534,11 +534,11 @@ namespace DRADETO.Droid.UI.Features.PayDebtDeatil
             textTitle.Text = "PaymentDetail.PaymentLetter.Title".GetLocalizedString();
             taxTitle.Text = "PaymentDetail.PaymentLetter.Title".GetLocalizedString();
 
-            if (paymentLetter.RequestInfo.SearchBy == SearchBy.Reference)
+            if (paymentLetter.RequestInfo.SearchBy == SearchBy.REFERENCE)
             {
                 codeTitle.Text = "PaymentDetail.Reference.Text".GetLocalizedString();
             }
-            else if (paymentLetter.RequestInfo.SearchBy == SearchBy.Receipt)
+            else if (paymentLetter.RequestInfo.SearchBy == SearchBy.RECEIPT)
             {
                 codeTitle.Text = "PaymentDetail.Receipt.Text".GetLocalizedString();
             }

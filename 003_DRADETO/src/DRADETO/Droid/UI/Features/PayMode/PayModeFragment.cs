@@ -70,7 +70,7 @@ namespace DRADETO.Droid.UI.Features.PayMode
             buttonAccount.SetBackgroundResource(Resource.Drawable.btn_survey_answer);
             buttonBizum.SetBackgroundResource(Resource.Drawable.btn_survey_answer_selected);
 
-            selectedPayMode = PayType.Bizum;
+            selectedPayMode = PayType.BIZUM;
             buttonNext.Enabled = true;
 
             UpdatePayBtnsAccessibility();
@@ -82,7 +82,7 @@ namespace DRADETO.Droid.UI.Features.PayMode
             buttonAccount.SetBackgroundResource(Resource.Drawable.btn_survey_answer_selected);
             buttonBizum.SetBackgroundResource(Resource.Drawable.btn_survey_answer);
 
-            selectedPayMode = PayType.Account;
+            selectedPayMode = PayType.ACCOUNT;
             buttonNext.Enabled = true;
 
             UpdatePayBtnsAccessibility();
@@ -94,7 +94,7 @@ namespace DRADETO.Droid.UI.Features.PayMode
             buttonAccount.SetBackgroundResource(Resource.Drawable.btn_survey_answer);
             buttonBizum.SetBackgroundResource(Resource.Drawable.btn_survey_answer);
 
-            selectedPayMode = PayType.Card;
+            selectedPayMode = PayType.CARD;
             buttonNext.Enabled = true;
 
             UpdatePayBtnsAccessibility();
@@ -137,13 +137,13 @@ namespace DRADETO.Droid.UI.Features.PayMode
             {
                 switch (method)
                 {
-                    case PaymentMethods.account:
+                    case PaymentMethods.ACCOUNT:
                         buttonAccount.Visibility = ViewStates.Visible;
                         break;
-                    case PaymentMethods.card:
+                    case PaymentMethods.CARD:
                         buttonCard.Visibility = ViewStates.Visible;
                         break;
-                    case PaymentMethods.bizum:
+                    case PaymentMethods.BIZUM:
                         buttonBizum.Visibility = ViewStates.Visible;
                         break;
                 }
@@ -166,18 +166,18 @@ namespace DRADETO.Droid.UI.Features.PayMode
 
             if (buttonCard.Visibility == ViewStates.Visible)
             {
-                buttonCard.ContentDescription = string.Format((selectedPayMode == PayType.Card ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonCard.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
+                buttonCard.ContentDescription = string.Format((selectedPayMode == PayType.CARD ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonCard.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
                 buttonIndex++;
             }
 
             if (buttonAccount.Visibility == ViewStates.Visible)
             {
-                buttonAccount.ContentDescription = string.Format((selectedPayMode == PayType.Account ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonAccount.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
+                buttonAccount.ContentDescription = string.Format((selectedPayMode == PayType.ACCOUNT ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonAccount.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
                 buttonIndex++;
             }
 
             if (buttonBizum.Visibility == ViewStates.Visible)
-                buttonBizum.ContentDescription = string.Format((selectedPayMode == PayType.Bizum ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonBizum.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
+                buttonBizum.ContentDescription = string.Format((selectedPayMode == PayType.BIZUM ? "PayMode.ButtonSelected.AccesibilityText" : "PayMode.ButtonNotSelected.AccesibilityText").GetLocalizedString(), "PayMode.ButtonBizum.Text".GetLocalizedString(), buttonIndex.ToString(), buttonsCount.ToString());
         }
     }
 }

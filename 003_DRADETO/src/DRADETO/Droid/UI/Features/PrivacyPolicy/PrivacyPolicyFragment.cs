@@ -85,7 +85,7 @@ namespace DRADETO.Droid.UI.Features.PrivacyPolicy
             title.Text = "PrivacyPolicy.TitleHtml.Text".GetLocalizedString();
             consentButton.Text = fromMenu ? "PrivacyPolicy.ConsentButton.Return.Text".GetLocalizedString() : "PrivacyPolicy.ConsentButton.Text".GetLocalizedString();
             consentButton.ContentDescription = fromMenu ? "PrivacyPolicy.ConsentButton.Return.AccesibilityText".GetLocalizedString() : "PrivacyPolicy.ConsentButton.AccesibilityText".GetLocalizedString();
-            languageSpinner.ContentDescription = LocalizationExtension.GetSelectedLang() == Language.CA ? string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageES.Text".GetLocalizedString()) : string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageCA.Text".GetLocalizedString());
+            languageSpinner.ContentDescription = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageES.Text".GetLocalizedString()) : string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageCA.Text".GetLocalizedString());
             dradetoLogo.ContentDescription = "PrivacyPolicy.DRADETOLogo.AccessibilityText".GetLocalizedString();
             SetContent();
         }

@@ -44,10 +44,10 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
             switch (type)
             {
                 case "Scan":
-                    payHelpType = PayDebtType.ScanCode;
+                    payHelpType = PayDebtType.ScanMode;
                     break;
                 case "Manual":
-                    payHelpType = PayDebtType.ManualReference;
+                    payHelpType = PayDebtType.ManualMode;
                     break;
             }
         }
@@ -81,13 +81,13 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
             
             switch (payHelpType)
             {
-                case PayDebtType.ScanCode:
+                case PayDebtType.ScanMode:
                     helpImage1.SetImageResource(Resource.Drawable.payment_scan_letter_1);
                     helpImage1.ContentDescription = "ScanCodeHelp.ManualMode.HelpLetter1.AccessibilityText".GetLocalizedString();
                     helpImage2.SetImageResource(Resource.Drawable.payment_scan_letter_2);
                     helpImage2.ContentDescription = "ScanCodeHelp.ManualMode.HelpLetter2.AccessibilityText".GetLocalizedString();
                     break;
-                case PayDebtType.ManualReference:
+                case PayDebtType.ManualMode:
                     helpImage1.SetImageResource(Resource.Drawable.payment_search_reference_1);
                     helpImage1.ContentDescription = "ScanCodeHelp.ManualMode.HelpReference1.AccessibilityText".GetLocalizedString();
                     helpImage2.SetImageResource(Resource.Drawable.payment_search_reference_2);
@@ -101,10 +101,10 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
             {
                 switch (payHelpType)
                 {
-                    case PayDebtType.ScanCode:
+                    case PayDebtType.ScanMode:
                         presenter.ScanClicked();
                         break;
-                    case PayDebtType.ManualReference:
+                    case PayDebtType.ManualMode:
                         presenter.SearchClicked();
                         break;
                 }
@@ -119,7 +119,7 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
 
             switch (payHelpType)
             {
-                case PayDebtType.ScanCode:
+                case PayDebtType.ScanMode:
                     title.Text = "ScanCodeHelp.Title".GetLocalizedString();
                     barCodeDescription.TextFormatted = (Java.Lang.ICharSequence)HtmlCompat.FromHtml(
                     "ScanCodeHelp.BarCode.Text".GetLocalizedString(), HtmlCompat.FromHtmlModeCompact);
@@ -129,7 +129,7 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
                     buttonScan.ContentDescription = "ScanCodeHelp.ScanBtn.AccesibilityText".GetLocalizedString();
                     buttonBack.ContentDescription = PreviousViewKey.GetLocalizedString() + " " + "ACCESSIBILITY_BACK_BUTTON".GetLocalizedString();
                     break;
-                case PayDebtType.ManualReference:
+                case PayDebtType.ManualMode:
                     title.Text = "ManualMode.Title".GetLocalizedString();
                     barCodeDescription.TextFormatted = (Java.Lang.ICharSequence)HtmlCompat.FromHtml(
                     "ManualMode.ManualReference.Text".GetLocalizedString(), HtmlCompat.FromHtmlModeCompact);
@@ -171,10 +171,10 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
 
             switch (payHelpType)
             {
-                case PayDebtType.ScanCode:
+                case PayDebtType.ScanMode:
                     overlayTitle.Text = "ScanCodeHelp.Title".GetLocalizedString();
                     break;
-                case PayDebtType.ManualReference:
+                case PayDebtType.ManualMode:
                     overlayTitle.Text = "ManualMode.Title".GetLocalizedString();
                     break;
             }

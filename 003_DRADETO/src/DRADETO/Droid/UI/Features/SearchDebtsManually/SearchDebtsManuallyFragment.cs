@@ -77,7 +77,7 @@ namespace DRADETO.Droid.UI.Features.SearchDebtsManually
 
         private List<RadioButton> radioBtns = new List<RadioButton>();
 
-        private SearchBy searchBy = SearchBy.None;
+        private SearchBy searchBy = SearchBy.NONE;
 
         internal static SearchDebtsManuallyFragment NewInstance() => new SearchDebtsManuallyFragment();
 
@@ -139,8 +139,8 @@ namespace DRADETO.Droid.UI.Features.SearchDebtsManually
             this.backBtn.Click += delegate { presenter.GoBack(); };
             this.helpButton.Click += delegate { this.presenter.HelpClicked(); };
             this.searchBtn.Click += delegate { this.presenter.NextBtnClicked(); };
-            this.referenceBtn.Click += delegate { this.ChangeSearchMode(SearchBy.Reference); };
-            this.receiptBtn.Click += delegate { this.ChangeSearchMode(SearchBy.Receipt); };
+            this.referenceBtn.Click += delegate { this.ChangeSearchMode(SearchBy.REFERENCE); };
+            this.receiptBtn.Click += delegate { this.ChangeSearchMode(SearchBy.RECEIPT); };
             referenceEditText.TextChanged += (o, e) => { ReferenceEditTextValidation();};
             idEditText.TextChanged += (o, e) => { IdEditTextValidation(); };
             importReferenceEditText.TextChanged += (o, e) => { ImportReferenceEditTextValidation(); };
@@ -317,8 +317,8 @@ namespace DRADETO.Droid.UI.Features.SearchDebtsManually
         private void ChangeSearchMode(SearchBy searchBySelected)
         {
             searchBy = searchBySelected;
-            referenceLayout.Visibility = searchBy == SearchBy.Reference ? ViewStates.Visible : ViewStates.Gone;
-            receiptLayout.Visibility = searchBy == SearchBy.Receipt ? ViewStates.Visible : ViewStates.Gone;
+            referenceLayout.Visibility = searchBy == SearchBy.REFERENCE ? ViewStates.Visible : ViewStates.Gone;
+            receiptLayout.Visibility = searchBy == SearchBy.RECEIPT ? ViewStates.Visible : ViewStates.Gone;
             this.CheckFields();
         }
 

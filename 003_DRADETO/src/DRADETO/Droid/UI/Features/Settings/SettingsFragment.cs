@@ -159,7 +159,7 @@ namespace DRADETO.Droid.UI.Features.Settings
 			presenter.CheckPushNotifications();
 
             Language currentLanguage = LocalizationExtension.GetSelectedLang();
-            languageSpinner.ContentDescription = currentLanguage == Language.ES ? 
+            languageSpinner.ContentDescription = currentLanguage == Language.LanguageES ? 
 				string.Format(LocalizationExtension.GetLocalizedString("Control.LanguageSpinner.AccesibilityText"), LocalizationExtension.GetLocalizedString("Control.LanguageES.Text")) :
 				string.Format(LocalizationExtension.GetLocalizedString("Control.LanguageSpinner.AccesibilityText"), LocalizationExtension.GetLocalizedString("Control.LanguageCA.Text"));
 		}

@@ -78,7 +78,7 @@ namespace DRADETO.Droid.UI.Features.TaxesFiledHeader
             
             headerTitle.SetAccessibilityHeadingApi(true);
             
-            yearText.Click += (o, e) => ShowOptionDialog(EditDataSpinnerOptions.TaxYears, yearsDialog);
+            yearText.Click += (o, e) => ShowOptionDialog(EditDataSpinnerOptions.TaxesFiledYear, yearsDialog);
             
         }
 
