@@ -28,13 +28,16 @@ public class Recorder : DispatchProxy
     }
 
     /// <summary>Waits for a call by name (the presenters finish their work off the caller's thread).</summary>
-    public object[] WaitFor(string name, int timeoutMs = 10000)
+    public object[] WaitFor(string name, int timeoutMs = 10000) => WaitFor(name, _ => true, timeoutMs);
+
+    /// <summary>Waits for a call by name whose arguments pass the check.</summary>
+    public object[] WaitFor(string name, Func<object[], bool> check, int timeoutMs = 10000)
     {
         var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
         while (DateTime.UtcNow < until)
         {
             foreach (var call in Calls)
-                if (call.Name == name)
+                if (call.Name == name && check(call.Args))
                     return call.Args;
             Thread.Sleep(20);
         }

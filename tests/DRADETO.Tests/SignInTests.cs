@@ -52,25 +52,28 @@ public class SignInTests
     public async Task Sign_out_ends_the_session_on_the_server_and_in_the_app()
     {
         Screens.SignIn("00000000T");
-        var (main, mainView, mainNavigator) = Screens.Open<MainPresenter, MainUI, IMainNavigator>();
-        main.OnCreate();
-        var logout = Locator.Current.GetService<LogoutUseCase>();
-        Assert.Equal("OK", (await logout.Execute()).Data);
-        // The token is gone on the server: a session call answers 401 and Main shows the no-session dialog.
-        Assert.Equal(401, (await logout.Execute()).ErrorCode);
-        main.OnDestroy();
-        var dialog = mainView.WaitFor("ShowDialog");
-        Assert.Equal("General.NoSessionTitle.Text", dialog[0]);
-        ((Action)dialog[3])();
-        mainNavigator.WaitFor("ForceClose");
-
+        var session = Locator.Current.GetService<AppSession>();
+        var (tokenType, token) = (session.TokenType, session.AccesToken);
         Locator.CurrentMutable.RegisterConstant(Recorder.For<IBiometricService>());
         var (more, moreView, _) = Screens.Open<MoreOptionsPresenter, MoreOptionsUI, IMoreOptionsNavigator>();
         more.OnResume();
         Assert.Equal(new object[] { true, "Marta" }, moreView.WaitFor("SetHeaderInfo"));
         more.HeaderActionBtnClicked();
+        moreView.WaitFor("SetHeaderInfo", c => c[0] is false);
         more.OnDestroy();
-        Assert.Equal(LoginType.Anonymous, Locator.Current.GetService<AppSession>().LoginType);
+        Assert.Equal(LoginType.Anonymous, session.LoginType);
         Assert.Equal(new object[] { false, "" }, moreView.Calls.Last(c => c.Name == "SetHeaderInfo").Args);
+
+        // The token is gone on the server too: a call with it answers 401 and Main shows the no-session dialog.
+        var (main, mainView, mainNavigator) = Screens.Open<MainPresenter, MainUI, IMainNavigator>();
+        main.OnCreate();
+        (session.TokenType, session.AccesToken) = (tokenType, token);
+        Assert.Equal(401, (await Locator.Current.GetService<LogoutUseCase>().Execute()).ErrorCode);
+        (session.TokenType, session.AccesToken) = (null, null);
+        main.OnDestroy();
+        var dialog = mainView.WaitFor("ShowDialog");
+        Assert.Equal("General.NoSessionTitle.Text", dialog[0]);
+        ((Action)dialog[3])();
+        mainNavigator.WaitFor("ForceClose");
     }
 }

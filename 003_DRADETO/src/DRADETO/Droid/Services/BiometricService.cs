@@ -269,31 +269,31 @@ public class BiometricService : IBiometricService
 		{
 			base.OnAuthenticationSucceeded(result);
 
-			OnChanged?.Invoke(this, BiometryAuthResult.Success);
+			OnChanged?.Invoke(this, BiometryAuthResult.BIOMETRY_SUCCESS);
 		}
 
 		public override void OnAuthenticationFailed()
 		{
 			base.OnAuthenticationFailed();
 
-			OnChanged?.Invoke(this, BiometryAuthResult.Failure);
+			OnChanged?.Invoke(this, BiometryAuthResult.BIOMETRY_FAILED);
 		}
 
 		public override void OnAuthenticationError(int errorCode, Java.Lang.ICharSequence errString)
 		{
 			base.OnAuthenticationError(errorCode, errString);
 
-			var result = BiometryAuthResult.Failure;
+			var result = BiometryAuthResult.BIOMETRY_FAILED;
 			switch (errorCode)
 			{
 				case BiometricPrompt.ErrorLockout:
-					result = BiometryAuthResult.Error;
+					result = BiometryAuthResult.BIOMETRY_NOT_AVAILABLE;
 					break;
 				case BiometricPrompt.ErrorNegativeButton:
-					result = BiometryAuthResult.Canceled;
+					result = BiometryAuthResult.BIOMETRY_USER_FALLBACK;
 					break;
 				case BiometricPrompt.ErrorUserCanceled:
-					result = BiometryAuthResult.Canceled;
+					result = BiometryAuthResult.BIOMETRY_USER_FALLBACK;
 					break;
 			}
 
@@ -327,7 +327,7 @@ public class BiometricService : IBiometricService
 		{
 			base.OnAuthenticationError(errorCode, errString);
 
-			var result = BiometryStorageResult.Failure;
+			var result = BiometryStorageResult.AuthFailed;
 			switch (errorCode)
 			{
 				case BiometricPrompt.ErrorLockout:

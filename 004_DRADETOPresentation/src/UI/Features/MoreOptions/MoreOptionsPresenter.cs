@@ -122,8 +122,9 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
     }
   }
 
-  private void LogOutClicked()
+  private async void LogOutClicked()
   {
+    await ServiceLocator.Locator.Current.GetService<LogoutUseCase>().Execute();
     this.appSession.LoginType = Domain.Model.LoginType.Anonymous;
     this.appSession.User = null;
     this.appSession.AccesToken = null;

@@ -98,7 +98,7 @@ namespace DRADETO.Droid.UI.Controls
                         selectedLanguage = languages[o.Position];
                         // Loads the language before raising the event, so listeners already read
                         // strings in the new language.
-                        selectedLanguage.Load();
+                        LocalizationExtension.Load(selectedLanguage);
 
                         LanguageChanged?.Invoke(this, EventArgs.Empty);
 

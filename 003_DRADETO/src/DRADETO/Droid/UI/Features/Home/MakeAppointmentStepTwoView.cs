@@ -103,7 +103,7 @@ namespace DRADETO.Droid.UI.Features.Home
         public void SetAppointmentTypesSelected(AppointmentProcedure appointment)
         {
             previousAppointment = appointment;
-            if (LocalizationExtension.GetSelectedLang() == DomainConstants.Language.LanguageCA)
+            if (LocalizationExtension.GetSelectedLang() == Language.LanguageCA)
             {
                 appointmentTypeSelected.TextFormatted = HtmlCompat.FromHtml((LocalizationExtension.GetLocalizedString("MakeAppointment.StepTwoOptionSelected.Text") + "<b>" + appointment.Description + "</b>"), 0);
             }

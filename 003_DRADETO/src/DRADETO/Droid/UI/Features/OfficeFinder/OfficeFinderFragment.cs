@@ -119,7 +119,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
         protected override void AssingViews(View view)
         {
-            options = Options.MAP;
+            options = Options.Map;
             title = view.FindViewById<TextView>(Resource.Id.office_finder_title);
             searchOffficeTitle = view.FindViewById<TextView>(Resource.Id.search_office_title);
             centralOfficeTitle = view.FindViewById<TextView>(Resource.Id.central_offices_title);
@@ -186,11 +186,11 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
                 switch (e.Tab.Position)
                 {
                     case 0:
-                        options = Options.MAP;
+                        options = Options.Map;
                         UIChange();
                         break;
                     case 1:
-                        options = Options.LIST;
+                        options = Options.List;
                         UIChange();
                         break;
                 }
@@ -240,7 +240,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
             backToList.Click += (o, e) =>
             {
-                if (options == Options.LIST)
+                if (options == Options.List)
                     editSearchList.Text = "";
                 presenter.FilterOffices("");
             };
@@ -249,7 +249,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             {
                 if (process == Process.Appointment)
                     mapBackBtn.Visibility = ViewStates.Visible;
-                if (options == Options.LIST)
+                if (options == Options.List)
                     editSearchList.Text = "";
                 presenter.FilterOffices("");
             };
@@ -336,11 +336,11 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
         private void UIChange()
         {
-            listLayout.Visibility = options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
-            mapLayout.Visibility = options == Options.MAP ? ViewStates.Visible : ViewStates.Gone;
+            listLayout.Visibility = options == Options.List ? ViewStates.Visible : ViewStates.Gone;
+            mapLayout.Visibility = options == Options.Map ? ViewStates.Visible : ViewStates.Gone;
             appointmentLayout.Visibility = process == Process.Appointment ? ViewStates.Visible : ViewStates.Gone;
-            mapsButtonsLayout.Visibility = process == Process.Appointment && options == Options.MAP ? ViewStates.Visible : ViewStates.Gone;
-            listButtonsLayout.Visibility = process == Process.Appointment && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
+            mapsButtonsLayout.Visibility = process == Process.Appointment && options == Options.Map ? ViewStates.Visible : ViewStates.Gone;
+            listButtonsLayout.Visibility = process == Process.Appointment && options == Options.List ? ViewStates.Visible : ViewStates.Gone;
             editSearchList.Text = "";
             editSearch.Text = "";
             if (presenter.View != null)
@@ -431,7 +431,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
         {
             this.data = data;
 
-            if (options == Options.MAP)
+            if (options == Options.Map)
             {
                 tabLayout.GetTabAt(0).Select();
                 SetDataOnMap();
@@ -455,7 +455,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             {
                 listResultsContainer.Visibility = ViewStates.Visible;
                 noResultsFoundLayout.Visibility = ViewStates.Gone;
-                listButtonsLayout.Visibility = process == Process.Appointment && options == Options.LIST ? ViewStates.Visible : ViewStates.Gone;
+                listButtonsLayout.Visibility = process == Process.Appointment && options == Options.List ? ViewStates.Visible : ViewStates.Gone;
 
 
                 centralAdapter = new OfficeFinderAdapter(data);
@@ -572,7 +572,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
         private void SetUpAppointmentInfo()
         {
             channelText.TextFormatted = HtmlCompat.FromHtml("MakeAppointment.Offices.Via.Text".GetLocalizedString(), HtmlCompat.FromHtmlModeLegacy);
-            if (DomainConstants.AppLanguages.ca == LocalizationExtension.GetSelectedLang())
+            if (Language.LanguageCA == LocalizationExtension.GetSelectedLang())
             {
                 typeText.TextFormatted = HtmlCompat.FromHtml("MakeAppointment.Offices.Procedure.Text".GetLocalizedString() + "<b>" + appointmentInfo.Description + "</b>", HtmlCompat.FromHtmlModeLegacy);
             }

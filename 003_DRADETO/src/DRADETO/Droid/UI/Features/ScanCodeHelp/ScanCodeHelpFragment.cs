@@ -261,7 +261,7 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
                             var ident = codeCaptured.Substring(5, 17).Trim();
                             var amount = double.Parse(codeCaptured.Substring(22, 12)) / 100.0;
 
-                            presenter.CodeCaptured(num, ident, null, null, amount, SearchBy.IDENTIFICATION);
+                            presenter.CodeCaptured(num, ident, null, null, amount, SearchBy.RECEIPT);
                             scanner.Cancel();
                         }
                     }
