@@ -179,7 +179,17 @@ namespace DRADETO.Domain
             DigitalCertificatesBiometricDoesNotExistDialog,
             DigitalCertificatesBiometricNotEnrolledDialog,
             DigitalCertificatesNoSupportedCertificateDialog,
-            IncomeTaxNewDateDialog
+            IncomeTaxNewDateDialog,
+            // Kinds the Android screens name (their dialogs and BaseErrorDialog's header styles).
+            Urgent, Attention, Explanation, TermsConditions, PurchaseCost, InfoPdf, AdditionalInfo,
+            ProtectionRepaymentInfo, VideoAds, BrokenFeatureDialog, MaintenanceDialog, ExternalWeb,
+            ExternalWebInfo, ExternalWebGuarantees, ExternalWebRequirements, ExternalWebDocumentation,
+            ExternalWebPrivacyPolicy, ExternalWebContainerDeeplink, ExternalWebWaterPdf,
+            ExternalWebElectricityPdf, ExternalWebCleaningPdf, ExternalWebGasPdf,
+            ExternalWebEnergyResiKwh30LightPdf, ExternalWebEnergyResiTri20A30LightPdf, ExternalWebEnergyPdf,
+            Alert, BASE_CAUTION, CustomDialog, CustomDialogButtonsVertical, DIALOG_BUTTON, Document, EMAIL,
+            EXIT, EXTERNAL_URL_WARNING, GREEN, Link, Message, NORMAL_DIALOG, None, Remarked, Text,
+            Type0, Type10, Type11, Type12, WEBVIEWCONFIRM, WHITE
         }
 
         /// <summary>

@@ -279,13 +279,21 @@ namespace Android.App
 		/// <summary>Intents that name no activity of the app (a web page, the dialer, a share sheet...).</summary>
 		public static IReadOnlyList<Intent> ExternalIntents { get { lock (external) return external.ToArray (); } }
 
-		/// <summary>Starts the activity the intent names: creates it and takes it to resumed.</summary>
+		/// <summary>
+		/// Starts the activity the intent names: as on Android, it is created and taken to resumed
+		/// once the caller's current work on the main thread is done.
+		/// </summary>
 		public static void StartActivity (Activity from, Intent intent, int requestCode)
 		{
 			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
 				lock (external) external.Add (intent);
 				return;
 			}
+			Post (() => Launch (from, intent, requestCode));
+		}
+
+		static void Launch (Activity from, Intent intent, int requestCode)
+		{
 			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
 			activity.Intent = intent;
 			activity.caller = from;

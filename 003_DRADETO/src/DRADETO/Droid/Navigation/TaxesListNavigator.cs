@@ -26,7 +26,7 @@ namespace DRADETO.Droid.Navigation
 
         public void OpenBrowser(string urlInfo)
         {
-            Intent intent = new Intent(Intent.ActionView, Uri.Parse(urlInfo));
+            Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(urlInfo));
             activity.StartActivity(intent);
         }
 

@@ -100,6 +100,11 @@ namespace DRADETO.Droid.UI.Base
             fragment.CreateAndShowSimpleDialog(title, description, btnTitle, btnAction, type, btnCloseAction, openLinkOnWebview, btnActionAccessibilityLabel);
         }
 
+        protected void CreateAndShowSimpleDialog(string title, string description, string btnTitle, Action btnAction = null, DomainConstants.DialogType type = DomainConstants.DialogType.Error, Action btnCloseAction = null, bool openLinkOnWebview = false, string btnActionAccessibilityLabel = null)
+        {
+            Extensions.CreateAndShowSimpleDialog(this, title, description, btnTitle, btnAction, type, btnCloseAction, openLinkOnWebview, btnActionAccessibilityLabel);
+        }
+
         protected void HideKeyboard()
         {
             var inputMethodManager = (InputMethodManager)Activity?.GetSystemService(Android.Content.Context.InputMethodService);

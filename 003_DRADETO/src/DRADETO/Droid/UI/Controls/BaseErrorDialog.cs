@@ -129,7 +129,7 @@ namespace DRADETO.Droid.UI.Controls
                     titleContainerBorder.SetBackgroundResource(Resource.Color.mantis_3);
                     topLeftIcon.SetImageResource(Resource.Drawable.icon_diag_ok);
                     break;
-                case DomainConstants.DialogType.Information:
+                case DomainConstants.DialogType.Info:
                     titleContainer.SetBackgroundResource(Resource.Color.topaz_4);
                     titleContainerBorder.SetBackgroundResource(Resource.Color.topaz_3);
                     topLeftIcon.SetImageResource(Resource.Drawable.icon_diag_info);
@@ -202,7 +202,7 @@ namespace DRADETO.Droid.UI.Controls
                 case DomainConstants.DialogType.Success:
                     SetDialogHeaderUI(dialogType);
                     break;
-                case DomainConstants.DialogType.Information:
+                case DomainConstants.DialogType.Info:
                     SetDialogHeaderUI(dialogType);
                     break;
                 case DomainConstants.DialogType.Explanation:
@@ -221,7 +221,7 @@ namespace DRADETO.Droid.UI.Controls
                     SetDialogHeaderUI(DomainConstants.DialogType.Urgent);
                     break;
                 case DomainConstants.DialogType.ProtectionRepaymentInfo:
-                    SetDialogHeaderUI(DomainConstants.DialogType.Information);
+                    SetDialogHeaderUI(DomainConstants.DialogType.Info);
                     break;
                 case DomainConstants.DialogType.VideoAds:
                     SetDialogHeaderUI(DomainConstants.DialogType.Urgent);

@@ -8,7 +8,7 @@ using Android.App;
 using Android.Content.PM;
 using AndroidX.Fragment.App;
 
-namespace DRADETO.Droid.UI.Controls
+namespace DRADETO.Droid.Utils
 {
     public class PermissionHelperDialogFragment : Fragment
     {

@@ -1031,7 +1031,7 @@ namespace DRADETO.Droid.UI.Features.ContactData
         {
             if (btnTitle == null)
             {
-                var dialog = new BaseErrorDialog(DomainConstants.DialogType.INFORMATION, title);
+                var dialog = new BaseErrorDialog(DomainConstants.DialogType.Info, title);
                 var view = LayoutInflater.Inflate(Resource.Layout.url_dialog_fragment, null);
 
                 var descriptionextView = view.FindViewById<TextView>(Resource.Id.urlDialogText);
@@ -1074,7 +1074,7 @@ namespace DRADETO.Droid.UI.Features.ContactData
         /// </summary>
         public void ShowInfoParagraphDialog(string title, string description, string btnTitle, Action<string> urlAction = null)
         {
-            var dialog = new BaseErrorDialog(DomainConstants.DialogType.INFORMATION, title);
+            var dialog = new BaseErrorDialog(DomainConstants.DialogType.Info, title);
             var view = LayoutInflater.Inflate(Resource.Layout.text_dialog_fragment, null);
 
             var titleextView = view.FindViewById<TextView>(Resource.Id.textDialogText);

@@ -264,7 +264,7 @@ namespace DRADETO.Droid.UI.Features.DebtsList
 
 		public void ShowInfoDialog(string titleText, string contentText)
 		{
-			var errorDialog = new BaseErrorDialog(DomainConstants.DialogType.Warning, titleText, null, showIcon: false, safeLayout: false);
+			var errorDialog = new BaseErrorDialog(DomainConstants.DialogType.Warning, titleText, null);
 
 			var content = LayoutInflater.Inflate(Resource.Layout.fragment_base_error_content, null);
 

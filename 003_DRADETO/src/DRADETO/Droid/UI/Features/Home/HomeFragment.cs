@@ -110,7 +110,7 @@ namespace DRADETO.Droid.UI.Features.Home
             newsView.ApplyTranslates();
             helpView.ApplyTranslates();
             myDataView.ApplyTranslates();
-            bannerBtn.SetImageResource((LocalizationExtension.GetSelectedLang() == SupportedLanguage.en)? Resource.Drawable.DRADETO_10Years_EN : Resource.Drawable.DRADETO_10Years_ES);
+            bannerBtn.SetImageResource((LocalizationExtension.GetSelectedLang() == Language.LanguageCA)? Resource.Drawable.DRADETO_10Years_EN : Resource.Drawable.DRADETO_10Years_ES);
         }
 
         public void SetIsBannerActive(bool isBannerActive)

@@ -243,7 +243,7 @@ namespace DRADETO.Droid.UI.Features.Identity
                             if (result != null)
                             {
                                 // Access the PrivateKey and CertificateChain from result
-                                request.Proceed(result.PrivateKey, result.CertificateChain);
+                                request.Proceed((Java.Security.IPrivateKey)result.PrivateKey, (Java.Security.Cert.X509Certificate[])result.CertificateChain);
                             }
                             else
                             {

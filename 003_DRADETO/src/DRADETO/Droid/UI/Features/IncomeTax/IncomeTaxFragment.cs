@@ -1,6 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using static DRADETO.Domain.DomainConstants;
+using DRADETO.Domain;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Utils;
 using DRADETO.Droid.UI.Base;

@@ -83,23 +83,23 @@ public class LoginFragment : DRADETOBaseFragment<LoginPresenter>, LoginUI
         content.Text = "Login.Content".GetLocalizedString();
 
         selectUserButton.Text = "Login.SpecificUser.Text".GetLocalizedString();
-        selectUserButton.ContentDescription = "Login.OptionTemplate.AccesibilityText".GetLocalizedString("Login.SpecificUser.Text".GetLocalizedString(), "1", "3");
+        selectUserButton.ContentDescription = string.Format("Login.OptionTemplate.AccesibilityText".GetLocalizedString(), "Login.SpecificUser.Text".GetLocalizedString(), "1", "3");
         anonymousUserButton.Text = "Login.AnonymousUser.Text".GetLocalizedString();
-        anonymousUserButton.ContentDescription = "Login.OptionTemplate.AccesibilityText".GetLocalizedString("Login.AnonymousUser.Text".GetLocalizedString(), "2", "3");
+        anonymousUserButton.ContentDescription = string.Format("Login.OptionTemplate.AccesibilityText".GetLocalizedString(), "Login.AnonymousUser.Text".GetLocalizedString(), "2", "3");
         simulateUserButton.Text = "Login.SimulateUser.Text".GetLocalizedString();
-        simulateUserButton.ContentDescription = "Login.OptionTemplate.AccesibilityText".GetLocalizedString("Login.SimulateUser.Text".GetLocalizedString(), "3", "3");
+        simulateUserButton.ContentDescription = string.Format("Login.OptionTemplate.AccesibilityText".GetLocalizedString(), "Login.SimulateUser.Text".GetLocalizedString(), "3", "3");
 
         dradetoLogo.ContentDescription = "Login.DRADETOLogo.AccessibilityText".GetLocalizedString();
         var selectedLang = LocalizationExtension.GetSelectedLang();
         languageSpinner.ContentDescription = selectedLang != Language.LanguageCA
-            ? "Control.LanguageSpinner.AccesibilityText".GetLocalizedString("Control.LanguageES.Text".GetLocalizedString())
-            : "Control.LanguageSpinner.AccesibilityText".GetLocalizedString("Control.LanguageCA.Text".GetLocalizedString());
+            ? string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageES.Text".GetLocalizedString())
+            : string.Format("Control.LanguageSpinner.AccesibilityText".GetLocalizedString(), "Control.LanguageCA.Text".GetLocalizedString());
         ApplyAccesibilityToLoginOptions();
     }
 
     private void ApplyAccesibilityToLoginOptions()
     {
-        this.selectUserButton.ContentDescription = "Login.SpecificUser.Text".GetLocalizedString() + " " + "Login.OptionTemplate.AccesibilityText".GetLocalizedString("", "1", "2");
-        this.anonymousUserButton.ContentDescription = "Login.AnonymousUser.Text".GetLocalizedString() + " " + "Login.OptionTemplate.AccesibilityText".GetLocalizedString("", "2", "2");
+        this.selectUserButton.ContentDescription = "Login.SpecificUser.Text".GetLocalizedString() + " " + string.Format("Login.OptionTemplate.AccesibilityText".GetLocalizedString(), "", "1", "2");
+        this.anonymousUserButton.ContentDescription = "Login.AnonymousUser.Text".GetLocalizedString() + " " + string.Format("Login.OptionTemplate.AccesibilityText".GetLocalizedString(), "", "2", "2");
     }
 }

@@ -186,7 +186,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
 
         public void SetAppointmentTypesSelected(Domain.Model.Appointment.AppointmentDraft appointment, bool hasMoreThanOneChannel, Domain.Model.Appointment.AppointmentProcedure procedure)
         {
-            var descriptionProcedure = LocalizationExtension.GetSelectedLang() == DomainConstants.Lang.EN ? procedure.Description : procedure.ESDescription;
+            var descriptionProcedure = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? procedure.Description : procedure.ESDescription;
             channel.TextFormatted = HtmlCompat.FromHtml(("MakeAppointment.StepDate.Channel" + appointment.AppointmentTypeSelected.ToString() + ".Text").GetLocalizedString() ?? "", HtmlCompat.FromHtmlModeLegacy);
             typeSelected.TextFormatted = HtmlCompat.FromHtml($"{"MakeAppointment.Offices.Procedure.Text".GetLocalizedString()}<b>{descriptionProcedure ?? procedure.Description}</b>", HtmlCompat.FromHtmlModeLegacy);
             infoBtn.Visibility = ViewStates.Visible;

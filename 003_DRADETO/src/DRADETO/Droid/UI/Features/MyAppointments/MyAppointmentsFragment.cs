@@ -158,7 +158,7 @@ public class MyAppointmentsFragment : DRADETOBaseFragment<MyAppointmentsPresente
 
     public void ShowNotLoggedDialog(string titleText, string contentText, string loginBtnText, Action loginAction, string continueBtnText, Action continueAction)
     {
-        BaseErrorDialog dialog = new BaseErrorDialog(DomainConstants.DialogType.INFORMATION, titleText);
+        BaseErrorDialog dialog = new BaseErrorDialog(DomainConstants.DialogType.Info, titleText);
         var vista = LayoutInflater.Inflate(Resource.Layout.dialog_simple, null);
 
         var dialogText = vista.FindViewById<TextView>(Resource.Id.dialog_simple_text);

@@ -76,7 +76,7 @@ namespace DRADETO.Droid.UI.Features.NewsList
 			{
 				if (info.External)
 				{
-					var dialog = new BaseErrorDialog(DomainConstants.DialogType.Warning, "Webview.Dialog.Title.Text", null, showIcon: false, safeLayout: false);
+					var dialog = new BaseErrorDialog(DomainConstants.DialogType.Warning, "Webview.Dialog.Title.Text", null);
 
 					var content = LayoutInflater.Inflate(Resource.Layout.fragment_base_error_content, null);
 

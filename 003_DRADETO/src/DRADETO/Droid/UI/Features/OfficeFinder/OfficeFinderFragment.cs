@@ -540,7 +540,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             }
             else
             {
-                ShowDialog("PermissionDialog.Title".GetLocalizedString(), "PermissionDialog.Location.Description".GetLocalizedString(), "PermissionDialog.Button.Text".GetLocalizedString(), null, DialogType.ERROR);
+                ShowDialog("PermissionDialog.Title".GetLocalizedString(), "PermissionDialog.Location.Description".GetLocalizedString(), "PermissionDialog.Button.Text".GetLocalizedString(), null, DialogType.Error);
             }
         }
 
@@ -591,7 +591,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
 
         public void ShowInfoDialog(string titleText, string contentText)
         {
-            var infoDialog = new BaseErrorDialog(DialogType.ERROR, titleText, null, false, false);
+            var infoDialog = new BaseErrorDialog(DialogType.Error, titleText, null, false, false);
 
             var view = LayoutInflater.Inflate(Resource.Layout.info_alert_dialog_layout, null);
             var textView = view.FindViewById<TextView>(Resource.Id.message);

@@ -105,8 +105,9 @@ namespace DRADETO.Droid.UI.Features.Onboarding
             {
                 var page = pages[position];
                 var view = LayoutInflater.From(container.Context).Inflate(Resource.Layout.onboarding_page_item, container, false);
-                view.FindViewById<TextView>(Resource.Id.onboarding_page_title).Text = page.Title;
-                view.FindViewById<TextView>(Resource.Id.onboarding_page_content).Text = page.Content;
+                view.FindViewById<TextView>(Resource.Id.onboarding_page_title).Text = page.Title.GetLocalizedString();
+                view.FindViewById<TextView>(Resource.Id.onboarding_page_content).Text = page.Content.GetLocalizedString();
+                view.ContentDescription = page.PageNumber;
                 container.AddView(view);
                 return view;
             }

@@ -382,7 +382,7 @@ namespace DRADETO.Droid.UI.Features.PayDebtDeatil
                 ShowDialog("GenericErrorDialog.Title.Text", "GenericErrorDialog.Description.Text", "GenericErrorDialog.Continue.Text", () =>
                {
                    presenter.BackClicked();
-               }, DialogType.ERROR);
+               }, DialogType.Error);
                 return;
             }
 
@@ -519,7 +519,7 @@ namespace DRADETO.Droid.UI.Features.PayDebtDeatil
                 ShowDialog("GenericErrorDialog.Title.Text", "GenericErrorDialog.Description.Text", "GenericErrorDialog.Continue.Text", () =>
                 {
                     presenter.BackClicked();
-                }, DialogType.ERROR);
+                }, DialogType.Error);
                 return;
             }
 

@@ -18,6 +18,12 @@ namespace DRADETO.Droid.UI.Features.TaxesList
 {
     public class TaxesAdapter : Adapter
     {
+        private enum ItemViewType
+        {
+            Header,
+            Data
+        }
+
         private class HeaderViewHolder : RecyclerView.ViewHolder
         {
             public readonly ImageView imageLogo;

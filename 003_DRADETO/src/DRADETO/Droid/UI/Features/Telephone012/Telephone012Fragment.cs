@@ -52,7 +52,7 @@ namespace DRADETO.Droid.UI.Features.Telephone012
 
             call012Btn.Click += (o, e) =>
             {
-                var dialog = new BaseErrorDialog(DialogType.TELEPHONE012, "Telephone012.InfoDialog.Title", null, false, false);
+                var dialog = new BaseErrorDialog(DialogType.Telephone012, "Telephone012.InfoDialog.Title", null, false, false);
                 View viewDialog = LayoutInflater.Inflate(Resource.Layout.fragment_telephone012_calldialog, null); ;
 
                 TextView description = viewDialog.FindViewById<TextView>(Resource.Id.description);

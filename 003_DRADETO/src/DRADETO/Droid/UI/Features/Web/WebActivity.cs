@@ -4,6 +4,7 @@ using Android.Content.PM;
 using Android.Webkit;
 using Android.Views;
 using static DRADETO.Domain.DomainConstants;
+using DRADETO.Domain;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Messages;
 using DRADETO.Domain.Services;
