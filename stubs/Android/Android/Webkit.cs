@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Webkit: a web view that records the page it shows (no
 // browser engine): loading a URL tells its client the page started and finished; scripts run
-// nowhere and hand back "null".
+// nowhere and hand back "null", except that reading the document's HTML gives the page's source.
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -212,9 +212,25 @@ namespace Android.Webkit
 			});
 		}
 
+		static readonly System.Net.Http.HttpClient http = new System.Net.Http.HttpClient ();
+
+		/// <summary>
+		/// No script runs: one that reads the document's HTML gets the page's source (a plain GET of
+		/// the URL shown), as a JavaScript string value; any other gets "null".
+		/// </summary>
 		public void EvaluateJavascript (string script, IValueCallback resultCallback)
 		{
-			if (resultCallback != null) Post (() => resultCallback.OnReceiveValue (new Java.Lang.String ("null")));
+			if (resultCallback == null) return;
+			var url = Url;
+			if (script != null && script.Contains ("return") && script.Contains ("HTML") && url != null && url.StartsWith ("http")) {
+				Task.Run (async () => {
+					string html = null;
+					try { html = await http.GetStringAsync (url); } catch (System.Net.Http.HttpRequestException) { }
+					Post (() => resultCallback.OnReceiveValue (new Java.Lang.String (html == null ? "null" : System.Text.Json.JsonSerializer.Serialize (html, new System.Text.Json.JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }))));
+				});
+				return;
+			}
+			Post (() => resultCallback.OnReceiveValue (new Java.Lang.String ("null")));
 		}
 
 		public bool CanGoBack () => history.Count > 1;
