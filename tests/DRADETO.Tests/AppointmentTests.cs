@@ -9,7 +9,6 @@ using DRADETO.Presentation.UI.Features.AppointmentDetail;
 using DRADETO.Presentation.UI.Features.MakeAppointment;
 using DRADETO.Presentation.UI.Features.MyAppointments;
 using DRADETO.Presentation.UI.Features.OfficeFinder;
-using DRADETO.Presentation.UI.Features.Splash;
 using ServiceLocator;
 using Detail = DRADETO.Domain.Model.Appointment.AppointmentDetail;
 
@@ -18,25 +17,6 @@ namespace DRADETO.Tests;
 /// <summary>Steps the appointment and office tests share.</summary>
 public static class Steps
 {
-    /// <summary>Waits for a call by name whose arguments pass the check (a screen may first get the same call empty).</summary>
-    public static object[] Until(Recorder r, string name, Func<object[], bool> ok)
-    {
-        for (var until = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < until; Thread.Sleep(20))
-            if (r.Calls.FirstOrDefault(c => c.Name == name && ok(c.Args)) is { Name: not null } hit)
-                return hit.Args;
-        throw new Xunit.Sdk.XunitException($"no fitting {name}; calls: {string.Join(", ", r.Calls.Select(c => c.Name))}");
-    }
-
-    /// <summary>The app's start (the Splash), which keeps the remote config that the office list reads.</summary>
-    public static void StartApp()
-    {
-        var (splash, _, nav) = Screens.Open<SplashPresenter, SplashUI, ISplashNavigator>();
-        splash.OnCreate();
-        splash.OnResume();
-        for (var until = DateTime.UtcNow.AddSeconds(15); !nav.Called("GoPrivacyPolicy") && !nav.Called("GoLogin") && DateTime.UtcNow < until;)
-            Thread.Sleep(20);
-    }
-
     /// <summary>Books an hour (else the first free one) as the make-appointment screen submits it.</summary>
     public static AppointmentCreated Book(string nif, string name, string office, string topic, AppointmentHour hour = null)
     {
@@ -65,7 +45,7 @@ public class AppointmentTests
         var (list, listView, listNav) = Screens.Open<MyAppointmentsPresenter, MyAppointmentsUI, IMyAppointmentsNavigator>();
         list.OnCreate();
         list.OnResume();
-        var info = ((List<AppointmentInfo>)Steps.Until(listView, "SetAppointments", a => a[0] != null)[0])
+        var info = ((List<AppointmentInfo>)listView.WaitFor("SetAppointments", a => a[0] != null)[0])
             .Single(a => a.AppointmentId == booked.IdCita);
         Assert.Equal(("Oficina de Girona", booked.IdCarpeta), (info.Office, info.FolderId));
         list.AppointmentClicked(info);
@@ -92,7 +72,7 @@ public class AppointmentTests
     [Fact]
     public async Task Make_appointment_runs_procedure_office_day_hour_personal_data_and_notary_to_the_proof()
     {
-        Steps.StartApp();
+        Started.App();
         Screens.SignIn("12345678Z");
         var (p, view, nav) = Screens.Open<MakeAppointmentPresenter, MakeAppointmentUI, IMakeAppointmentNavigator>();
         p.OnCreate();
@@ -110,7 +90,7 @@ public class AppointmentTests
 
         p.GetOffices();
         await p.GetAppointmentDays();
-        var hours = Steps.Until(view, "SetDayAndHoursAvailables", a => ((IEnumerable<AppointmentHour>)a[1]).Any());
+        var hours = view.WaitFor("SetDayAndHoursAvailables", a => ((IEnumerable<AppointmentHour>)a[1]).Any());
         var hour = ((IEnumerable<AppointmentHour>)hours[1]).ElementAt(1);
         p.NextStep(hour);
         p.NextStep(true);
@@ -152,7 +132,7 @@ public class AppointmentTests
         itp.AppointmentTypeSelected = AppointmentTypeEnum.Video;
         p.NextStep(itp);
         await p.GetAppointmentDays();
-        var hour = ((IEnumerable<AppointmentHour>)Steps.Until(view, "SetDayAndHoursAvailables", a => ((IEnumerable<AppointmentHour>)a[1]).Any())[1]).First();
+        var hour = ((IEnumerable<AppointmentHour>)view.WaitFor("SetDayAndHoursAvailables", a => ((IEnumerable<AppointmentHour>)a[1]).Any())[1]).First();
         p.NextStep(hour);
         p.NextStep(false);
         Assert.Equal(AppointmentStepEnum.DataForm, p.CurrentStep);
@@ -185,7 +165,7 @@ public class AppointmentTests
     {
         var (p, view, _) = await ToDataForm();
         p.NextStep(Someone(phone, verifyPhone, mail));
-        Steps.Until(view, "ShowDialog", a => (string)a[0] == "MakeAppointment.ErrorTitle.Text" && (string)a[1] == "MakeAppointment.ErrorDescription.Text");
+        view.WaitFor("ShowDialog", a => (string)a[0] == "MakeAppointment.ErrorTitle.Text" && (string)a[1] == "MakeAppointment.ErrorDescription.Text");
         Assert.Equal(AppointmentStepEnum.DataForm, p.CurrentStep);
     }
 
@@ -196,7 +176,7 @@ public class AppointmentTests
         Steps.Book("00000000T", "Marta", "P21", "ITP", hour);
         p.NextStep(Someone());
         p.NextStep(false);
-        Steps.Until(view, "ShowDialog", a => (string)a[0] == "MakeAppointment.ErrorTitle.Text" && (string)a[1] == "ERROR.API.Conflict.Description");
+        view.WaitFor("ShowDialog", a => (string)a[0] == "MakeAppointment.ErrorTitle.Text" && (string)a[1] == "ERROR.API.Conflict.Description");
         Assert.False(view.Called("ShowAppointmentCreatedDialog"));
     }
 
@@ -207,7 +187,7 @@ public class AppointmentTests
         var (detail, view, _) = Screens.Open<AppointmentDetailPresenter, AppointmentDetailUI, IAppointmentDetailNavigator>();
         detail.SetData("CT-999999");
         detail.OnCreate();
-        Steps.Until(view, "ShowDialog", a => (string)a[0] == "ERROR.GENERIC.ERROR.Title" && (string)a[1] == "ERROR.API.NotFound.Description");
+        view.WaitFor("ShowDialog", a => (string)a[0] == "ERROR.GENERIC.ERROR.Title" && (string)a[1] == "ERROR.API.NotFound.Description");
         Assert.False(view.Called("SetAppointmentDetail"));
 
         Locator.Current.GetService<AppSession>().LoginType = LoginType.Anonymous;

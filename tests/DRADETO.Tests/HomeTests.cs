@@ -13,12 +13,7 @@ internal static class Started
 {
     private static readonly Lazy<bool> once = new(() =>
     {
-        var (splash, _, navigator) = Screens.Open<SplashPresenter, SplashUI, ISplashNavigator>();
-        splash.OnCreate();
-        splash.OnResume();
-        var until = DateTime.UtcNow.AddSeconds(15);
-        while (!navigator.Called(nameof(ISplashNavigator.GoPrivacyPolicy)) && !navigator.Called(nameof(ISplashNavigator.GoLogin)) && DateTime.UtcNow < until)
-            Thread.Sleep(20);
+        StartTests.Start(false);
         return true;
     });
 

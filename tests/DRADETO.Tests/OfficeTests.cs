@@ -16,7 +16,7 @@ public class OfficeTests
     {
         // As 003's DRADETOApplication registers it; the position comes from the DRADETO_LOCATION setting.
         Locator.CurrentMutable.Register<IGeolocationService>(() => new GeolocationService());
-        Steps.StartApp();
+        Started.App();
         Locator.Current.GetService<AppSession>().LoginType = LoginType.Anonymous;
     }
 
@@ -29,7 +29,7 @@ public class OfficeTests
     }
 
     private static object[] Camera(Recorder view, int nth) =>
-        Steps.Until(view, "UpdateCameraPosition", _ => view.Calls.Count(c => c.Name == "UpdateCameraPosition") >= nth);
+        view.WaitFor("UpdateCameraPosition", _ => view.Calls.Count(c => c.Name == "UpdateCameraPosition") >= nth);
 
     [Fact]
     public async Task Find_an_office_nearby_by_place_and_by_procedure_then_open_its_detail()
@@ -44,7 +44,7 @@ public class OfficeTests
         Assert.Equal(new object[] { 41.1189, 1.2445, 10 }, view.Calls.Where(c => c.Name == "UpdateCameraPosition").Last().Args);
 
         finder.FilterOffices("GIRONA");
-        var girona = ((List<OfficeData>)Steps.Until(view, "SetOfficeData", a => ((List<OfficeData>)a[0]).Count == 1)[0]).Single();
+        var girona = ((List<OfficeData>)view.WaitFor("SetOfficeData", a => ((List<OfficeData>)a[0]).Count == 1)[0]).Single();
         Assert.Equal(("Oficina de Girona", "Carrer de la Gran Via de Jaume I 41", 41.9794), (girona.Name, girona.Address, girona.Latitude));
         Assert.Equal(new[] { "OF-BCN", "OF-TGN", "OF-REU" }, OpenFinder("CO2").Offices.Select(o => o.OfficeId));
 
@@ -79,7 +79,7 @@ public class OfficeTests
         var (finder, view, _) = Screens.Open<OfficeFinderPresenter, OfficeFinderUI, IOfficeFinderNavigator>();
         finder.SetProcedureType("XXX");
         finder.OnCreate();
-        Steps.Until(view, "ShowDialog", a => (string)a[0] == "ERROR.GENERIC.ERROR.Title" && (string)a[1] == "ERROR.API.NotFound.Description");
+        view.WaitFor("ShowDialog", a => (string)a[0] == "ERROR.GENERIC.ERROR.Title" && (string)a[1] == "ERROR.API.NotFound.Description");
         Assert.False(view.Called("SetOfficeData"));
     }
 
