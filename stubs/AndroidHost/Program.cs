@@ -6,6 +6,7 @@
 //                   tab strip with that id, or else the Nth view with that id; counted from 0)
 //   type ID TEXT    sets the text of a text field (its text watchers run)
 //   back            the back key: closes the dialog on top, else goes to the activity's OnBackPressed
+//   scan CODE       the camera of the open barcode scanner reads CODE
 //   show            prints the screen again
 //   quit            ends (so does the end of the input)
 // The screen: a header "== Activity > Fragment ... ==", then one line per visible view with an id,
@@ -97,8 +98,9 @@ try
                 "tap" when parts.Length >= 2 => Tap(parts[1], parts.Length == 3 ? parts[2] : null),
                 "type" when parts.Length >= 2 => Type(parts[1], parts.Length == 3 ? parts[2] : ""),
                 "back" => Back(),
+                "scan" when parts.Length >= 2 => Scan(line.Trim().Substring(4).Trim()),
                 "show" => null,
-                _ => "commands: tap ID [N], type ID TEXT, back, show, quit",
+                _ => "commands: tap ID [N], type ID TEXT, back, scan CODE, show, quit",
             });
         }
         catch (Exception e)
@@ -354,6 +356,14 @@ static string Back()
         ActivityThread.Top.OnBackPressed();
     else
         return "the app is closed";
+    return null;
+}
+
+static string Scan(string code)
+{
+    if (ZXingNet.Droid.MobileBarcodeScanner.Current is not ZXingNet.Droid.MobileBarcodeScanner scanner)
+        return "no scanner is open";
+    scanner.Deliver(code);
     return null;
 }
 

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Android.Webkit: a web view that records the page it shows (no
-// browser engine): loading a URL tells its client the page started and finished; scripts run
+// browser engine): loading a URL tells its client the page started and finished, and a page that
+// refreshes to another address (a meta refresh, fetched with a plain GET) goes on to it; scripts run
 // nowhere and hand back "null", except that reading the document's HTML gives the page's source.
 using Android.Content;
 using Android.Graphics;
@@ -210,6 +211,15 @@ namespace Android.Webkit
 				WebChromeClient?.OnProgressChanged (this, 100);
 				WebViewClient.OnPageFinished (this, url);
 			});
+			// A page that sends the browser on (<meta http-equiv="refresh" content="N;url=...">) is fetched and followed.
+			if (url != null && url.StartsWith ("http"))
+				Task.Run (async () => {
+					string html = null;
+					try { html = await http.GetStringAsync (url); } catch (System.Net.Http.HttpRequestException) { }
+					var next = html == null ? null : System.Text.RegularExpressions.Regex.Match (html, "http-equiv=\"refresh\" content=\"[0-9]*;\\s*url=([^\"]+)\"", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+					if (next is { Success: true })
+						Post (() => { if (Url == url) Navigate (new Uri (new Uri (url), System.Net.WebUtility.HtmlDecode (next.Groups [1].Value)).ToString ()); });
+				});
 		}
 
 		static readonly System.Net.Http.HttpClient http = new System.Net.Http.HttpClient ();

@@ -45,8 +45,8 @@ namespace DRADETO.Droid.UI.Controls
 
         List<string> languagesList = new List<string>
         {
-            "Login.SpinnerCat.Text",
-            "Login.SpinnerEs.Text"
+            "Login.SpinnerEs.Text",
+            "Login.SpinnerCat.Text"
         };
 
         public LanguageSpinner(Context context) : base(context)

@@ -71,7 +71,7 @@ public class LoginFragment : DRADETOBaseFragment<LoginPresenter>, LoginUI
         };
             title.SetAccessibilityHeadingApi(true);
         title.Focusable = true;
-        simulateUserButton.Visibility = ViewStates.Gone;
+        //TMPDBG simulateUserButton.Visibility = ViewStates.Gone;
     }
 
 
