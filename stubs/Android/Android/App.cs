@@ -218,6 +218,8 @@ namespace Android.App
 
 		static void Loop ()
 		{
+			// As on Android, an await begun on the main thread goes on on the main thread.
+			SynchronizationContext.SetSynchronizationContext (new MainContext ());
 			foreach (var action in queue.GetConsumingEnumerable ()) {
 				try {
 					action ();
@@ -231,6 +233,13 @@ namespace Android.App
 		}
 
 		public static bool IsMainThread => Thread.CurrentThread == main;
+
+		sealed class MainContext : SynchronizationContext
+		{
+			public override void Post (SendOrPostCallback d, object state) => ActivityThread.Post (() => d (state));
+			public override void Send (SendOrPostCallback d, object state) => Invoke (() => d (state));
+			public override SynchronizationContext CreateCopy () => this;
+		}
 
 		/// <summary>Queues the action on the main thread.</summary>
 		public static void Post (Action action)

@@ -8,6 +8,13 @@ using Android.Widget;
 
 namespace Google.Android.Material.Tabs
 {
+	/// <summary>A tab declared in the layout XML; TabLayout turns it into a tab.</summary>
+	public partial class TabItem : View
+	{
+		public TabItem (Context context, IAttributeSet attrs) : base (context, attrs) { Text = attrs?.GetAttributeValue ("http://schemas.android.com/apk/res/android", "text"); }
+		public string Text { get; }
+	}
+
 	public partial class TabLayout : HorizontalScrollView
 	{
 		readonly List<Tab> tabs = new List<Tab> ();
@@ -42,6 +49,12 @@ namespace Google.Android.Material.Tabs
 			if (setSelected) SelectTab (tab);
 		}
 		public void RemoveAllTabs () { tabs.Clear (); strip.RemoveAllViews (); selected = null; }
+		// A TabItem written in the layout XML becomes a tab.
+		public override void AddView (View child, int index, ViewGroup.LayoutParams @params)
+		{
+			if (child is TabItem item) AddTab (NewTab ().SetText (item.Text));
+			else base.AddView (child, index, @params);
+		}
 		public void SetSelectedTabIndicatorColor (int color) { }
 		public void SetTabTextColors (int normalColor, int selectedColor) { }
 		public void SetupWithViewPager (AndroidX.ViewPager.Widget.ViewPager viewPager)

@@ -2,7 +2,7 @@
  * Changes the taxpayer's postal address: the country, province, municipality, zip code, road and
  * numbering types come from drop-downs the presenter fills (a province choice loads its
  * municipalities, a municipality its zip codes); the rest is typed. The action button validates
- * the address; CheckAddress shows the normalised address back in the form.
+ * the address; CheckAddress shows the normalised address back in the form, and the button then saves it.
  */
 using System;
 using System.Collections.Generic;
@@ -46,6 +46,7 @@ namespace DRADETO.Droid.UI.Features.EditData
         private List<Pair> zipCodes = new List<Pair>();
         private List<Pair> roadTypes = new List<Pair>();
         private List<Pair> numTypes = new List<Pair>();
+        private bool validated;
 
         internal static EditDataFragment NewInstance(string notificationAddressId)
         {
@@ -82,9 +83,10 @@ namespace DRADETO.Droid.UI.Features.EditData
             actionButton = view.FindViewById<Button>(Resource.Id.edit_data_action_button);
 
             buttonBack.Click += (o, e) => presenter.GoBack();
-            actionButton.Click += async (o, e) => await presenter.ValidateData();
-            provinceSpinner.ItemSelected += async (o, e) => await presenter.GetMunicipalities(provinces[e.Position].Key);
-            municipalitySpinner.ItemSelected += async (o, e) => await presenter.GetZipCodes(municipalities[e.Position].Key);
+            actionButton.Click += async (o, e) => { if (validated) await presenter.SaveAddress(true); else await presenter.ValidateData(); };
+            countrySpinner.ItemSelected += async (o, e) => await presenter.GetProvinces(countries[e.Position].Key);
+            provinceSpinner.ItemSelected += async (o, e) => { if (provinces[e.Position].Key != "-1") await presenter.GetMunicipalities(provinces[e.Position].Key); };
+            municipalitySpinner.ItemSelected += async (o, e) => { if (municipalities[e.Position].Key != "-1") await presenter.GetZipCodes(municipalities[e.Position].Key); };
             floorText.AfterTextChanged += (o, e) => presenter.CheckIfFloorIsValid(floorText.Text);
 
             title.SetAccessibilityHeadingApi(true);
@@ -101,13 +103,14 @@ namespace DRADETO.Droid.UI.Features.EditData
             stairText.Hint = "EditData.Stair.Text".GetLocalizedString();
             floorText.Hint = "EditData.Floor.Text".GetLocalizedString();
             doorText.Hint = "EditData.Door.Text".GetLocalizedString();
+            actionButton.Text = (validated ? "EditData.SaveData.Text" : "EditData.ValidateButton.Text").GetLocalizedString();
             buttonBack.ContentDescription = PreviousViewKey.GetLocalizedString() + " " + "ACCESSIBILITY_BACK_BUTTON".GetLocalizedString();
         }
 
-        private static string Selected(Spinner spinner, List<Pair> list)
+        private static Pair Selected(Spinner spinner, List<Pair> list)
         {
             var position = spinner.SelectedItemPosition;
-            return position >= 0 && position < list.Count ? list[position].Key : null;
+            return position >= 0 && position < list.Count && list[position].Key != "-1" ? list[position] : null;
         }
 
         private void SetOptions(Spinner spinner, List<Pair> list)
@@ -126,12 +129,16 @@ namespace DRADETO.Droid.UI.Features.EditData
         {
             return new Address
             {
-                Country = Selected(countrySpinner, countries),
-                Province = Selected(provinceSpinner, provinces),
-                Municipality = Selected(municipalitySpinner, municipalities),
-                ZipCode = Selected(zipCodeSpinner, zipCodes),
-                StreetType = Selected(roadTypeSpinner, roadTypes),
-                NumerationType = Selected(numTypeSpinner, numTypes),
+                Country = Selected(countrySpinner, countries)?.Value,
+                Province = Selected(provinceSpinner, provinces)?.Value,
+                Municipality = Selected(municipalitySpinner, municipalities)?.Value,
+                ZipCode = Selected(zipCodeSpinner, zipCodes)?.Key,
+                StreetType = Selected(roadTypeSpinner, roadTypes)?.Value,
+                NumerationType = Selected(numTypeSpinner, numTypes)?.Value,
+                codProvinciaHomoge = Selected(provinceSpinner, provinces)?.Key,
+                codMunicipiHomoge = Selected(municipalitySpinner, municipalities)?.Key,
+                codTviaHomoge = Selected(roadTypeSpinner, roadTypes)?.Key,
+                codTnumHomoge = Selected(numTypeSpinner, numTypes)?.Key,
                 StreetName = streetNameText.Text,
                 Number = numberText.Text,
                 Letter = letterText.Text,
@@ -186,14 +193,13 @@ namespace DRADETO.Droid.UI.Features.EditData
             Select(numTypeSpinner, numTypes, address.CodTnumHomoge ?? address.Tnum);
             streetNameText.Text = address.Via;
             numberText.Text = address.Num;
-            letterText.Text = address.Qualnum;
-            stairText.Text = address.Escala;
-            floorText.Text = address.Pis;
-            doorText.Text = address.Porta;
+            validated = true;
+            actionButton.Text = "EditData.SaveData.Text".GetLocalizedString();
         }
 
         public void UpdateViewInfo(string actionBtnTitle, string infoTitle)
         {
+            validated = false;
             actionButton.Text = actionBtnTitle.GetLocalizedString();
             this.infoTitle.Text = infoTitle.GetLocalizedString();
         }

@@ -71,7 +71,7 @@ public class LoginFragment : DRADETOBaseFragment<LoginPresenter>, LoginUI
         };
             title.SetAccessibilityHeadingApi(true);
         title.Focusable = true;
-        //TMPDBG simulateUserButton.Visibility = ViewStates.Gone;
+        simulateUserButton.Visibility = ViewStates.Gone;
     }
 
 
