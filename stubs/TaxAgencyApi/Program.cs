@@ -274,7 +274,7 @@ app.MapGet("/area-privada/mobil/meva-situacio/autoliquidacio/{id}", (HttpContext
         idDetallEntitat = id, numJustificant = f.Str("numJustificante"), numJustificantCompl = (string)null, idDetallEntitatCompl = (string)null,
         dataPresentacio = f.Str("fechaPresentacion"), dataMeritacio = f.Str("fechaMeritacion"), numExpedient = f.Str("numExpedient"), codiPeriode = f.Str("periodo"),
         codiOficinaPresentacio = f.Str("codiOficinaPresentacio"), codiOficinaCompetent = f.Str("codiOficinaCompetent"), codiModelOrig = f.Str("codiImpost"),
-        marcaComplementaria = "N", exercici = f.Str("exercici"), codiEstatAutoliquidacio = f.Str("estado"), codiImpost = f.Str("codiImpost"),
+        marcaComplementaria = "NO", exercici = f.Str("exercici"), codiEstatAutoliquidacio = f.Str("estado"), codiImpost = f.Str("codiImpost"),
         totalIngressar = f.Num("totalIngressar"), codiCanalPresentacio = f.Str("codiCanalPresentacio"), codiTarifa = f.Str("codiTarifa"), codiTarifaOrig = f.Str("codiTarifa"),
         noSubjecta = "N", complementariValidat = "N", presentador = Person(t), subjectePassiu = new[] { Person(t) },
         documentsRelacionats = f.Items("docs").Select(d => new

@@ -23,6 +23,9 @@ namespace Android.Views
 
 		public Context Context => context;
 		public static LayoutInflater From (Context context) => new LayoutInflater (context);
+		// A fragment's inflater: a <fragment> tag in its layout adds to the fragment's child fragments.
+		internal static LayoutInflater From (Context context, AndroidX.Fragment.App.Fragment owner) => new LayoutInflater (context) { owner = owner };
+		AndroidX.Fragment.App.Fragment owner;
 		public LayoutInflater CloneInContext (Context newContext) => new LayoutInflater (newContext);
 
 		public View Inflate (int resource, ViewGroup root) => Inflate (resource, root, root != null);
@@ -65,6 +68,17 @@ namespace Android.Views
 				var id = (string) element.Attribute (android + "id");
 				if (id != null) included.Id = Android.Content.Res.ResourceTable.IdOf ("id", id.Split ('/').Last ());
 				return included;
+			}
+			if (tag == "fragment") {
+				// The fragment the tag names, added to the fragment manager of the inflating fragment (or
+				// activity) with the tag's id; its view goes into a frame that stands where the tag stands.
+				var holder = new Android.Widget.FrameLayout (context);
+				Apply (holder, element);
+				var manager = owner?.ChildFragmentManager ?? (context as AndroidX.Fragment.App.FragmentActivity)?.SupportFragmentManager
+					?? throw new InflateException ("<fragment> outside a fragment or fragment activity");
+				var fragment = manager.FindFragmentById (holder.Id) ?? FragmentType ((string) element.Attribute (android + "name") ?? (string) element.Attribute ("class"));
+				manager.AddInflated (fragment, holder);
+				return holder;
 			}
 			var type = ViewTypes.Find (tag) ?? throw new InflateException ($"Error inflating class {tag}");
 			var attrs = new XmlAttributeSet (element);
@@ -122,6 +136,16 @@ namespace Android.Views
 				cb.Checked = true;
 			if (view is Android.Widget.LinearLayout ll)
 				ll.Orientation = A ("orientation") == "vertical" ? Android.Widget.Orientation.Vertical : Android.Widget.Orientation.Horizontal;
+		}
+
+		static AndroidX.Fragment.App.Fragment FragmentType (string name)
+		{
+			var types = AppDomain.CurrentDomain.GetAssemblies ().SelectMany (a => { try { return a.GetTypes (); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where (t => t != null).ToArray (); } })
+				.Where (t => typeof (AndroidX.Fragment.App.Fragment).IsAssignableFrom (t) && !t.IsAbstract).ToList ();
+			var type = types.FirstOrDefault (t => t.FullName == name || t.GetCustomAttribute<RegisterAttribute> (false)?.Name.Replace ('/', '.') == name)
+				?? types.FirstOrDefault (t => t.Name == name?.Split ('.').Last ())
+				?? throw new InflateException ($"Error inflating class fragment {name}");
+			return (AndroidX.Fragment.App.Fragment) Activator.CreateInstance (type);
 		}
 
 		string Text (string value) =>

@@ -77,6 +77,7 @@ namespace AndroidX.Fragment.App
 	{
 		internal FragmentState state;
 		internal int containerId;
+		internal ViewGroup holder; // the frame a layout's <fragment> tag left for its view
 		internal FragmentManager childManager;
 
 		public Fragment () { }
@@ -102,7 +103,7 @@ namespace AndroidX.Fragment.App
 		public bool IsStateSaved => false;
 		public bool RetainInstance { get; set; }
 		public bool UserVisibleHint { get; set; } = true;
-		public virtual LayoutInflater LayoutInflater => LayoutInflater.From (Context);
+		public virtual LayoutInflater LayoutInflater => LayoutInflater.From (Context, this);
 
 		public FragmentActivity RequireActivity () => Activity ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to an activity.");
 		public Context RequireContext () => Context ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to a context.");
@@ -221,6 +222,13 @@ namespace AndroidX.Fragment.App
 			MoveTo (f, state);
 		}
 
+		internal void AddInflated (Fragment f, ViewGroup holder)
+		{
+			f.holder = holder;
+			if (added.Contains (f)) MoveTo (f, state);
+			else Add (f, holder.Id, null);
+		}
+
 		internal void Remove (Fragment f)
 		{
 			if (!added.Remove (f)) return;
@@ -252,7 +260,7 @@ namespace AndroidX.Fragment.App
 					f.OnAttach (HostActivity);
 					f.OnCreate (f.Arguments == null ? null : null);
 					f.state = FragmentState.Created;
-					f.PerformCreateView (Container (f.containerId));
+					f.PerformCreateView (f.holder ?? Container (f.containerId));
 					f.childManager?.DispatchState (FragmentState.Created);
 					break;
 				case FragmentState.Created:

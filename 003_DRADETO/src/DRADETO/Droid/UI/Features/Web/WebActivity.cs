@@ -51,7 +51,7 @@ namespace DRADETO.Droid.UI.Features.Web
         private void CheckEventsByUrl(string url)
         {
             string helpConsultFormUrl = string.Format(DomainConstants.HelpConsultFormUrl, LocalizationExtension.GetUrlSelectedLang());
-            string urlElectronicChannel = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.ElectronicChannelUrlES : DomainConstants.ElectronicChannelUrlCA;
+            string urlElectronicChannel = LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? DomainConstants.ElectronicChannelUrlCA : DomainConstants.ElectronicChannelUrlES;
 
             if (url.Equals(helpConsultFormUrl))
             {
