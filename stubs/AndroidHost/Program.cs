@@ -3,7 +3,8 @@
 // taps, typing and back key). It starts the stub back end when nothing listens on its port, prints
 // the screen that shows, and reads commands from standard input:
 //   tap ID [N]      a tap on the visible view with that id (N: the Nth item of a list, spinner or
-//                   tab strip with that id, or else the Nth view with that id; counted from 0)
+//                   tab strip with that id, a tap on the info window of a map's Nth marker, or else
+//                   the Nth view with that id; counted from 0). ID#K: the Kth view with that id.
 //   type ID TEXT    sets the text of a text field (its text watchers run)
 //   back            the back key: closes the dialog on top, else goes to the activity's OnBackPressed
 //   scan CODE       the camera of the open barcode scanner reads CODE
@@ -11,7 +12,7 @@
 //   quit            ends (so does the end of the input)
 // The screen: a header "== Activity > Fragment ... ==", then one line per visible view with an id,
 // "id: value" (text; "[x]" for a checked box; "\"text\"" for a text field; "N items" for a list,
-// its items below as "[i]", "*" on the selected one), "- text" for a text without an id, and a
+// its items below as "[i]", "*" on the selected one; a map, its markers as items), "- text" for a text without an id, and a
 // shown dialog after "-- dialog --". Before it, what the app handed to the phone since the last
 // screen ("toast:", "intent:", "open:", "dial:", "map:"); "! ..." for an error.
 using System.Diagnostics;
@@ -255,6 +256,14 @@ static void Views(View v, StringBuilder sb, string indent)
     if (v.Visibility != ViewStates.Visible)
         return;
     var name = Name(v);
+    if (v is Android.Gms.Maps.MapView map)
+    {
+        var at = map.Map.CameraPosition?.Target;
+        sb.AppendLine($"{indent}{name ?? (v.Parent is View p ? Name(p) : null) ?? "map"}: map{(at == null ? "" : $" at {at.Latitude:0.####},{at.Longitude:0.####}")}, {map.Map.Markers.Count} markers");
+        for (int i = 0; i < map.Map.Markers.Count; i++)
+            sb.AppendLine($"{indent}  [{i}] {map.Map.Markers[i].Title}");
+        return;
+    }
     var items = Items(v);
     if (name != null && (v is TextView || items != null || v is Android.Webkit.WebView || v.HasOnClickListeners))
         sb.AppendLine($"{indent}{name}: {Value(v)}{(v.Enabled ? "" : " (disabled)")}");
@@ -297,12 +306,15 @@ static string Value(View v) => v switch
 // The visible views with that id: the dialog on top first, then the activity.
 static List<View> Find(string id)
 {
+    var nth = id.LastIndexOf('#') is int hash && hash > 0 && int.TryParse(id.Substring(hash + 1), out var k) ? k : 0;
+    if (nth > 0)
+        id = id.Substring(0, id.LastIndexOf('#'));
     var roots = Dialog.Showing.Reverse().Select(d => (View)d.Window.DecorView).ToList();
     if (ActivityThread.Top != null)
         roots.Add(ActivityThread.Top.Window.DecorView);
     var all = roots.SelectMany(Shown).Where(v => Name(v) != null).ToList();
     var found = all.Where(v => Name(v) == id).ToList();
-    return found.Count > 0 ? found : all.Where(v => string.Equals(Name(v), id, StringComparison.OrdinalIgnoreCase)).ToList();
+    return (found.Count > 0 ? found : all.Where(v => string.Equals(Name(v), id, StringComparison.OrdinalIgnoreCase))).Skip(nth).ToList();
 }
 
 static string Tap(string id, string n)
@@ -314,6 +326,13 @@ static string Tap(string id, string n)
     if (n != null && !int.TryParse(n, out index))
         return $"not a number: {n}";
     var view = found[0];
+    if (n != null && (view as Android.Gms.Maps.MapView ?? (view as ViewGroup)?.Children.OfType<Android.Gms.Maps.MapView>().FirstOrDefault()) is { } map)
+    {
+        if (index < 0 || index >= map.Map.Markers.Count)
+            return $"{id} has {map.Map.Markers.Count} markers";
+        map.Map.ClickInfoWindow(map.Map.Markers[index]);
+        return null;
+    }
     if (n != null && Items(view) is IReadOnlyList<View>)
     {
         if (view is Spinner s && !s.IsDropDownShowing)

@@ -34,4 +34,17 @@ public class AppStartTests
         Assert.Contains("== MainActivity > MainFragment > HomeFragment ==", screens);
         Assert.DoesNotContain("\n! ", screens);
     }
+
+    [Fact]
+    public void Jobs10_11_a_scanned_payment_letter_is_paid_by_card_through_the_gateway_page()
+    {
+        var screens = Run("tap acceptButton", "tap onboarding_start_button", "tap loginAnonymousButton", "tap tabLayout 1",
+            "tap pay_manual_button", "tap pay_manual_scan_button", "tap buttonScan", "scan 905516500987654321    00000000880012345678Z000000000",
+            "tap b_pay", "tap widget_pay_mode_card_btn", "tap widget_pay_mode_next_btn");
+
+        Assert.Contains("item_pay_debt_detail_code_value: 6500987654321", screens);
+        Assert.Contains("== PayConfirmationActivity > PayConfirmationFragment ==", screens);
+        Assert.Contains("pay_confirmation_amount: 88.00", screens);
+        Assert.DoesNotContain("\n! ", screens);
+    }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Google Play services Maps: a map fragment whose map records its markers and
-// camera; nothing is drawn.
+// camera; nothing is drawn (the fragment's view is a MapView showing that map).
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -91,7 +91,7 @@ namespace Android.Gms.Maps
 		readonly GoogleMap map = new GoogleMap ();
 		public SupportMapFragment () { }
 		public static SupportMapFragment NewInstance () => new SupportMapFragment ();
-		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new Android.Widget.FrameLayout (Context);
+		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new MapView (Context, map);
 		public void GetMapAsync (IOnMapReadyCallback callback) => Android.App.ActivityThread.Post (() => callback.OnMapReady (map));
 	}
 
@@ -100,6 +100,9 @@ namespace Android.Gms.Maps
 		readonly GoogleMap map = new GoogleMap ();
 		public MapView (Context context) : base (context) { }
 		public MapView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		internal MapView (Context context, GoogleMap map) : base (context) { this.map = map; }
+		/// <summary>The map this view shows (for the host, which prints its markers).</summary>
+		public GoogleMap Map => map;
 		public void GetMapAsync (IOnMapReadyCallback callback) => Android.App.ActivityThread.Post (() => callback.OnMapReady (map));
 		public void OnCreate (Bundle savedInstanceState) { }
 		public void OnResume () { }

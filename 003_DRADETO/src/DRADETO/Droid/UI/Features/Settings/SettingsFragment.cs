@@ -111,6 +111,8 @@ namespace DRADETO.Droid.UI.Features.Settings
 
             idiomsList.Add(catalaButton);
             idiomsList.Add(castellanoButton);
+            foreach (RadioButton radioButton in idiomsList)
+                radioButton.Click += (o, e) => ChangeIdiom(o);
 
             pushLayoutBtn.Click += (o, e) =>
 			{
