@@ -296,6 +296,10 @@ namespace Android.App
 		{
 			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
 				lock (external) external.Add (intent);
+				// The document picker hands back the file DRADETO_PICK_FILE names, as a user picking it would.
+				var picked = System.Environment.GetEnvironmentVariable ("DRADETO_PICK_FILE");
+				if (intent.Action == Intent.ActionOpenDocument && requestCode >= 0 && from != null && !string.IsNullOrEmpty (picked))
+					Post (() => from.PerformActivityResult (requestCode, Result.Ok, new Intent ().SetData (Android.Net.Uri.FromFile (new Java.IO.File (System.IO.Path.GetFullPath (picked))))));
 				return;
 			}
 			Post (() => Launch (from, intent, requestCode));

@@ -399,7 +399,7 @@ namespace AndroidX.CardView.Widget
 
 namespace AndroidX.Biometric
 {
-	/// <summary>No biometric hardware on this machine: BiometricManager says so.</summary>
+	/// <summary>A phone with biometrics enrolled: the prompt succeeds at once, as the user's finger would.</summary>
 	public partial class BiometricManager : Java.Lang.Object
 	{
 		public const int BiometricSuccess = 0;
@@ -407,8 +407,8 @@ namespace AndroidX.Biometric
 		public const int BiometricErrorNoneEnrolled = 11;
 		public const int BiometricErrorNoHardware = 12;
 		public static BiometricManager From (Context context) => new BiometricManager ();
-		public int CanAuthenticate () => BiometricErrorNoHardware;
-		public int CanAuthenticate (int authenticators) => BiometricErrorNoHardware;
+		public int CanAuthenticate () => BiometricSuccess;
+		public int CanAuthenticate (int authenticators) => BiometricSuccess;
 
 		public static partial class Authenticators
 		{
@@ -432,8 +432,8 @@ namespace AndroidX.Biometric
 		public BiometricPrompt (AndroidX.Fragment.App.FragmentActivity activity, AuthenticationCallback callback) { this.callback = callback; }
 		public BiometricPrompt (AndroidX.Fragment.App.Fragment fragment, Java.Util.Concurrent.IExecutor executor, AuthenticationCallback callback) { this.callback = callback; }
 
-		public void Authenticate (PromptInfo info) => Android.App.ActivityThread.Post (() => callback.OnAuthenticationError (ErrorHwNotPresent, new Java.Lang.String ("No biometric hardware")));
-		public void Authenticate (PromptInfo info, CryptoObject crypto) => Authenticate (info);
+		public void Authenticate (PromptInfo info) => Authenticate (info, null);
+		public void Authenticate (PromptInfo info, CryptoObject crypto) => Android.App.ActivityThread.Post (() => callback.OnAuthenticationSucceeded (new AuthenticationResult { CryptoObject = crypto }));
 		public void CancelAuthentication () { }
 
 		public abstract partial class AuthenticationCallback : Java.Lang.Object

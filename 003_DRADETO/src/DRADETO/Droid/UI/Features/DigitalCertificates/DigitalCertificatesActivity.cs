@@ -13,5 +13,11 @@ namespace DRADETO.Droid.UI.Features.DigitalCertificates
             fragment.SetPreviousViewKey(Intent);
             return fragment;
         }
+
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            (ServiceLocator.Locator.Current.GetService<DRADETO.Domain.Services.IFilePickerService>() as Services.FilePickerService)?.OnActivityResult(requestCode, resultCode, data);
+        }
     }
 }
