@@ -47,4 +47,16 @@ public class AppStartTests
         Assert.Contains("pay_confirmation_amount: 88.00", screens);
         Assert.DoesNotContain("\n! ", screens);
     }
+
+    [Fact]
+    public void Signing_in_and_out_from_more_options_goes_through_the_identity_page_and_the_sign_out_question()
+    {
+        var screens = Run("tap acceptButton", "tap onboarding_start_button", "tap loginAnonymousButton", "tap tabLayout 4",
+            "tap HEADER_LOGGED_BUTTON", "tap HEADER_LOGGED_BUTTON", "tap ERROR_DIALOG_CONTENT_BUTTON");
+
+        Assert.Contains("HEADER_LOGGED_BUTTON: Marta", screens);
+        Assert.Contains("ERROR_DIALOG_CONTENT_DESCRIPTION: Vols tancar la sessió?", screens);
+        Assert.Contains("HEADER_LOGGED_BUTTON: Més opcions", screens.Split("> tap ERROR_DIALOG_CONTENT_BUTTON")[1]);
+        Assert.DoesNotContain("\n! ", screens);
+    }
 }

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX Fragment, Activity and AppCompat: fragment activities, fragments taken
-// through their lifecycle by fragment transactions (run when committed), dialog fragments shown
-// as dialogs, the back stack.
+// through their lifecycle by fragment transactions (run after the committing work, or at once by
+// CommitNow), dialog fragments shown as dialogs, the back stack.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -329,7 +329,8 @@ namespace AndroidX.Fragment.App
 		public FragmentTransaction DisallowAddToBackStack () => this;
 		public bool IsEmpty => ops.Count == 0;
 
-		public int Commit () { Run (); return toBackStack ? manager.BackStackEntryCount : -1; }
+		// As on Android, a commit runs once the caller's current work on the main thread is done.
+		public int Commit () { Android.App.ActivityThread.Post (Run); return toBackStack ? manager.BackStackEntryCount + 1 : -1; }
 		public int CommitAllowingStateLoss () => Commit ();
 		public void CommitNow () => Run ();
 		public void CommitNowAllowingStateLoss () => Run ();
