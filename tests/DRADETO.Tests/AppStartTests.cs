@@ -59,4 +59,20 @@ public class AppStartTests
         Assert.Contains("HEADER_LOGGED_BUTTON: Més opcions", screens.Split("> tap ERROR_DIALOG_CONTENT_BUTTON")[1]);
         Assert.DoesNotContain("\n! ", screens);
     }
+
+    [Fact]
+    public void Jobs4_8_9_home_debts_and_a_filing_reach_their_detail_screens_with_their_tabs()
+    {
+        var screens = Run("tap acceptButton", "tap onboarding_start_button", "tap loginAnonymousButton", "tap ButtonLogin",
+            "tap imgBtn_show_debts_header", "tap debtSeeDetailButton 0", "tap tab_layout 1", "tap ib_back", "tap buttonBack",
+            "tap ic_right_taxes", "tap tabLayout 1", "tap presentationsRecyclerView 0", "tap taxesHeaderRecycler 0");
+
+        Assert.Contains("home_debts_text: Tens 2 deutes pendents", screens);
+        Assert.DoesNotContain("home_pay_text: Paga els teus deutes", screens.Split("> tap ButtonLogin")[1]);
+        Assert.Contains("debt_documents_csv_label: CSV", screens);
+        Assert.Contains("presentationsRecyclerView: 4 items", screens);
+        Assert.Contains("receiptNumberText: 6000200012345", screens);
+        Assert.Contains("complementText: No", screens);
+        Assert.DoesNotContain("\n! ", screens);
+    }
 }

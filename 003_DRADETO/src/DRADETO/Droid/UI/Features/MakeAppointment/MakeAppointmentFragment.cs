@@ -94,7 +94,7 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
             dialog.Dismiss();
             switch (optionType)
             {
-                case EditDataSpinnerOptions.Province:
+                case EditDataSpinnerOptions.NotarialProvince:
                     if (o.Key != "-1")
                     {
                         presenter.ProvinceSelected(o.Key);
@@ -102,7 +102,7 @@ public class MakeAppointmentFragment : DRADETOBaseFragment<MakeAppointmentPresen
                     
                     stepDataForm.SetProvince(o);
                     break;
-                case EditDataSpinnerOptions.Municipality:
+                case EditDataSpinnerOptions.NotarialMunicipality:
                     stepDataForm.SetMunicipality(o);
                     break;
                 case EditDataSpinnerOptions.Notary:
