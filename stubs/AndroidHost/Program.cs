@@ -265,7 +265,7 @@ static void Views(View v, StringBuilder sb, string indent)
         return;
     }
     var items = Items(v);
-    if (name != null && (v is TextView || items != null || v is Android.Webkit.WebView || v.HasOnClickListeners))
+    if (name != null && (v is TextView || items != null || v is Android.Webkit.WebView || v.HasOnClickListeners || v is ImageView { Drawable: Android.Graphics.Drawables.BitmapDrawable }))
         sb.AppendLine($"{indent}{name}: {Value(v)}{(v.Enabled ? "" : " (disabled)")}");
     else if (name == null && v is TextView tv && Line(tv.Text).Length > 0)
         sb.AppendLine($"{indent}- {Value(v)}");
@@ -299,6 +299,7 @@ static string Value(View v) => v switch
     Spinner s => $"< {(s.IsDropDownShowing ? "open" : Texts(s))} >",
     AdapterView or RecyclerView or TabLayout => $"{Items(v).Count} items",
     Android.Webkit.WebView w => $"web {w.Url}",
+    ImageView { Drawable: Android.Graphics.Drawables.BitmapDrawable b } => $"(image, {b.Bitmap?.Data?.Length ?? 0} bytes)",
     ImageView => "(image)",
     _ => $"({v.GetType().Name})",
 };

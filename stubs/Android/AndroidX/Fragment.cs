@@ -51,7 +51,7 @@ namespace AndroidX.Fragment.App
 		public FragmentManager SupportFragmentManager => manager ??= new FragmentManager (this, null);
 
 		protected override void OnCreate (Bundle savedInstanceState) { base.OnCreate (savedInstanceState); SupportFragmentManager.DispatchState (FragmentState.Created); }
-		protected override void OnStart () { base.OnStart (); SupportFragmentManager.DispatchState (FragmentState.Started); }
+		protected override void OnStart () { base.OnStart (); SupportFragmentManager.ExecutePendingTransactions (); SupportFragmentManager.DispatchState (FragmentState.Started); }
 		protected override void OnResume () { base.OnResume (); SupportFragmentManager.DispatchState (FragmentState.Resumed); }
 		protected override void OnPause () { SupportFragmentManager.DispatchState (FragmentState.Started); base.OnPause (); }
 		protected override void OnStop () { SupportFragmentManager.DispatchState (FragmentState.Created); base.OnStop (); }
@@ -190,7 +190,15 @@ namespace AndroidX.Fragment.App
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
 		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.containerId == id);
-		public bool ExecutePendingTransactions () => true;
+		internal readonly List<FragmentTransaction> pending = new List<FragmentTransaction> ();
+
+		public bool ExecutePendingTransactions ()
+		{
+			var run = pending.ToList ();
+			pending.Clear ();
+			foreach (var t in run) t.Run ();
+			return run.Count > 0;
+		}
 
 		public void PopBackStack ()
 		{
@@ -329,13 +337,14 @@ namespace AndroidX.Fragment.App
 		public FragmentTransaction DisallowAddToBackStack () => this;
 		public bool IsEmpty => ops.Count == 0;
 
-		// As on Android, a commit runs once the caller's current work on the main thread is done.
-		public int Commit () { Android.App.ActivityThread.Post (Run); return toBackStack ? manager.BackStackEntryCount + 1 : -1; }
+		// As on Android, a commit runs once the caller's current work on the main thread is done, or
+		// when its activity starts, whichever comes first.
+		public int Commit () { manager.pending.Add (this); Android.App.ActivityThread.Post (() => manager.ExecutePendingTransactions ()); return toBackStack ? manager.BackStackEntryCount + 1 : -1; }
 		public int CommitAllowingStateLoss () => Commit ();
 		public void CommitNow () => Run ();
 		public void CommitNowAllowingStateLoss () => Run ();
 
-		void Run ()
+		internal void Run ()
 		{
 			foreach (var (op, f, container, tag) in ops) {
 				switch (op) {
