@@ -27,12 +27,17 @@ public class AppStartTests
     public void A_first_run_goes_from_the_privacy_policy_through_onboarding_and_login_to_home()
     {
         var screens = Run("tap acceptButton", "tap onboarding_start_button", "tap loginAnonymousButton");
+        var signedIn = Run("tap acceptButton", "tap onboarding_start_button", "tap loginSpecificButton", "tap contactDataAcceptBtn", "tap btn_close_header");
 
         Assert.Contains("== PrivacyPolicyActivity > PrivacyPolicyFragment ==", screens);
         Assert.Contains("== OnboardingActivity > OnboardingFragment ==", screens);
         Assert.Contains("== LoginActivity > LoginFragment ==", screens);
         Assert.Contains("== MainActivity > MainFragment > HomeFragment ==", screens);
         Assert.DoesNotContain("\n! ", screens);
+        // Signed in from the login screen, through the contact data the back end asks to confirm.
+        Assert.Contains("== MainActivity > MainFragment > HomeFragment ==", signedIn);
+        Assert.Contains("TextHeader: Hola, Marta", signedIn);
+        Assert.DoesNotContain("\n! ", signedIn);
     }
 
     [Fact]
