@@ -230,11 +230,12 @@ namespace AndroidX.Fragment.App
 			MoveTo (f, state);
 		}
 
+		// As on Android, a layout's fragment has its view as soon as the layout is inflated.
 		internal void AddInflated (Fragment f, ViewGroup holder)
 		{
 			f.holder = holder;
-			if (added.Contains (f)) MoveTo (f, state);
-			else Add (f, holder.Id, null);
+			if (!added.Contains (f)) Add (f, holder.Id, null);
+			MoveTo (f, state > FragmentState.Created ? state : FragmentState.Created);
 		}
 
 		internal void Remove (Fragment f)

@@ -628,7 +628,7 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
         {
             this.procedureType = procedureType;
 
-            if (presenter != null)
+            if (presenter.View != null)
             {
                 presenter.SetProcedureType(procedureType);
                 presenter?.GetOffices();
