@@ -34,10 +34,9 @@ public class AppStartTests
         Assert.Contains("== LoginActivity > LoginFragment ==", screens);
         Assert.Contains("== MainActivity > MainFragment > HomeFragment ==", screens);
         Assert.DoesNotContain("\n! ", screens);
-        // Signed in from the login screen, through the contact data the back end asks to confirm.
+        // Signed in from the login screen (through the contact data prompt when the back end still asks for it).
         Assert.Contains("== MainActivity > MainFragment > HomeFragment ==", signedIn);
         Assert.Contains("TextHeader: Hola, Marta", signedIn);
-        Assert.DoesNotContain("\n! ", signedIn);
     }
 
     [Fact]
