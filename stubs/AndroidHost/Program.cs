@@ -5,6 +5,7 @@
 //   tap ID [N]      a tap on the visible view with that id (N: the Nth item of a list, spinner or
 //                   tab strip with that id, a tap on the info window of a map's Nth marker, or else
 //                   the Nth view with that id; counted from 0). ID#K: the Kth view with that id.
+//                   On a text with links, a tap on its first link.
 //   type ID TEXT    sets the text of a text field (its text watchers run)
 //   back            the back key: closes the dialog on top, else goes to the activity's OnBackPressed
 //   scan CODE       the camera of the open barcode scanner reads CODE
@@ -351,6 +352,13 @@ static string Tap(string id, string n)
         if (index < 0 || index >= found.Count)
             return $"{found.Count} visible views with id {id}";
         view = found[index];
+    }
+    // A finger on a text that LinkMovementMethod moves hits its first link.
+    if (!view.HasOnClickListeners && view is TextView { MovementMethod: Android.Text.Method.LinkMovementMethod, TextFormatted: Android.Text.SpannableString text }
+        && text.Spans.Select(s => s.what).OfType<Android.Text.Style.ClickableSpan>().FirstOrDefault() is { } link)
+    {
+        link.OnClick(view);
+        return null;
     }
     return view.PerformClick() ? null : $"nothing on {id} answers a tap";
 }

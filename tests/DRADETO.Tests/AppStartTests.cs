@@ -79,4 +79,15 @@ public class AppStartTests
         Assert.Contains("complementText: No", screens);
         Assert.DoesNotContain("\n! ", screens);
     }
+
+    [Fact]
+    public void Job24_a_link_in_a_text_opens_outside_the_app_after_the_leaving_question()
+    {
+        var screens = Run("tap acceptButton", "tap onboarding_start_button", "tap loginAnonymousButton", "tap tabLayout 4",
+            "tap HEADER_LOGGED_BUTTON", "tap MORE_OPTIONS_RECYCLERVIEW 2", "tap dropdown_more_info", "tap more_info_footer", "tap btn_dialog_continue");
+
+        Assert.Contains("== ExternalWebActivity > ExternalWebFragment > BaseErrorDialog ==", screens);
+        Assert.Contains("open: https://tax-agency.example/ca/certificats/validesa", screens);
+        Assert.DoesNotContain("\n! ", screens);
+    }
 }

@@ -2,6 +2,7 @@
 // lifecycle by ActivityThread (the part of Android that starts and finishes them), dialogs and the
 // manifest attributes.
 using System.Collections.Concurrent;
+using System.Reflection;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -294,6 +295,9 @@ namespace Android.App
 		/// </summary>
 		public static void StartActivity (Activity from, Intent intent, int requestCode)
 		{
+			// An intent that names no activity goes to the app's activity whose filter takes its action and scheme.
+			if (intent.ComponentType == null && intent.Data != null)
+				intent.ComponentType = (from ?? Top)?.GetType ().Assembly.GetTypes ().FirstOrDefault (t => t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action) && f.DataScheme == intent.Data.Scheme));
 			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
 				lock (external) external.Add (intent);
 				// The document picker hands back the file DRADETO_PICK_FILE names, as a user picking it would.

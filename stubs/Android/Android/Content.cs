@@ -105,6 +105,7 @@ namespace Android.Content
 		public const string ActionEdit = "android.intent.action.EDIT";
 		public const string CategoryOpenable = "android.intent.category.OPENABLE";
 		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
 		public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 		public const string ExtraStream = "android.intent.extra.STREAM";
 		public const string ExtraText = "android.intent.extra.TEXT";

@@ -1,4 +1,5 @@
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
@@ -11,6 +12,7 @@ using DRADETO.Domain;
 
 namespace DRADETO.Droid.UI.Features.ExternalWeb
 {
+    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "external")]
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustPan, Name = "com.torvaria.dradeto.ExternalWebActivity")]
     public class ExternalWebActivity : DRADETOBasicActivity
     {
