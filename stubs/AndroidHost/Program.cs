@@ -15,7 +15,7 @@
 // "id: value" (text; "[x]" for a checked box; "\"text\"" for a text field; "N items" for a list,
 // its items below as "[i]", "*" on the selected one; a map, its markers as items), "- text" for a text without an id, and a
 // shown dialog after "-- dialog --". Before it, what the app handed to the phone since the last
-// screen ("toast:", "intent:", "open:", "dial:", "map:"); "! ..." for an error.
+// screen ("intent:", "open:", "dial:", "map:"); "! ..." for an error.
 using System.Diagnostics;
 using System.Net.Sockets;
 using System.Reflection;
@@ -174,7 +174,7 @@ static string Screen()
     return text;
 }
 
-// What the app handed to the rest of the phone since the last screen: toasts, intents to other
+// What the app handed to the rest of the phone since the last screen: intents to other
 // apps, pages, calls and maps opened through MauiEssentials.
 static string News()
 {
@@ -186,8 +186,6 @@ static string News()
             sb.AppendLine($"{kind}: {s}");
         seen = list.Count;
     }
-    lock (Toast.Shown)
-        Add("toast", Toast.Shown.ToList(), ref Seen.Toasts);
     Add("intent", ActivityThread.ExternalIntents.Select(i => $"{i.Action} {i.Data} {i.Type}".Trim()), ref Seen.Intents);
     Add("open", Microsoft.Maui.ApplicationModel.Launcher.Opened.Select(u => u.ToString()), ref Seen.Launched);
     Add("dial", Microsoft.Maui.ApplicationModel.Communication.PhoneDialer.Dialled, ref Seen.Dialled);
@@ -397,7 +395,7 @@ static string Scan(string code)
 
 static class Seen
 {
-    public static int Toasts, Intents, Launched, Dialled, Maps, Timers;
+    public static int Intents, Launched, Dialled, Maps, Timers;
 }
 
 // Counts the HTTP requests the app has out, from HttpClient's diagnostic events.

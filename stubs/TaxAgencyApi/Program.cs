@@ -154,7 +154,7 @@ app.MapGet("/contribuent/mobil/v1/te-avis", (HttpContext c) => Me(c) is not Json
 app.MapGet("/contribuent/dades/te-popup/{minutes:int}", (HttpContext c, int minutes) =>
 {
     if (Me(c) is not JsonNode t) return Err(401);
-    var confirmed = t.Str("contactConfirmed") is string s ? DateTime.Parse(s, Inv) : (DateTime?)null;
+    var confirmed = t.Str("contactConfirmed") is string s ? s.StartsWith('-') ? today.AddDays(int.Parse(s)) : DateTime.Parse(s, Inv) : (DateTime?)null; // "-N": N days ago
     bool due = confirmed == null || DateTime.Now - confirmed.Value > TimeSpan.FromMinutes(minutes);
     return Ok(new { tepopup = due, emails = new[] { t.Str("email") }, mobils = new[] { t.Str("telefono") }, esRecordatori = due && confirmed != null });
 });
@@ -376,7 +376,7 @@ app.MapPost("/cita-previa/cita", async (HttpContext c) =>
         ["descMesa"] = $"Taula {appointments.Count(x => x.Str("idOficina") == o.Str("idOficina")) % 6 + 1}",
         ["descripcionTramite"] = b.Str("descripcionTramite"), ["codiCsv"] = b.Str("codiCsv"), ["numProtocol"] = b.Str("numProtocol"),
         ["dataDocNotarial"] = b.Str("dataDocNotarial"), ["notari"] = b.Str("notari"), ["notariNoCatalunya"] = b.Str("notariNoCatalunya"),
-        ["municipi"] = b.Str("municipi"), ["provincia"] = b.Str("provincia"), ["recaptcha"] = c.Request.Headers["recaptcha"].ToString()
+        ["municipi"] = b.Str("municipi"), ["provincia"] = b.Str("provincia")
     };
     appointments.Add(a);
     return Ok(new { codiError = 0, descMesa = a.Str("descMesa"), idCita = a.Str("idCita"), idCarpeta = a.Str("idCarpeta") });

@@ -66,15 +66,15 @@ public class AppFixture : IDisposable
         server?.Kill(true);
     }
 
-    public class Settings : ISettingsService
+    private class Settings : ISettingsService
     {
-        public readonly Dictionary<string, object> Values = new();
+        private readonly Dictionary<string, object> values = new();
 
-        public T GetValueOrDefault<T>(string key, T defaultValue) => Values.TryGetValue(key, out var value) ? (T)value : defaultValue;
+        public T GetValueOrDefault<T>(string key, T defaultValue) => values.TryGetValue(key, out var value) ? (T)value : defaultValue;
 
         public bool AddOrUpdateValue<T>(string key, T value)
         {
-            Values[key] = value;
+            values[key] = value;
             return true;
         }
     }

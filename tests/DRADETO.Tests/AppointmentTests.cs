@@ -1,4 +1,3 @@
-using System.Text;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Appointment;
 using DRADETO.Domain.Model.EditData;
@@ -60,7 +59,7 @@ public class AppointmentTests
         Assert.StartsWith("iVBORw0KGgo", (string)view.WaitFor("SetAppointmentQR")[0]);
 
         detail.ShowDocument(info.AppointmentId, info.FolderId, shown.Nif);
-        var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)nav.WaitFor("OpenDocument")[0]));
+        var pdf = Screens.PdfText(nav.WaitFor("OpenDocument")[0]);
         Assert.Contains($"Cita: {booked.IdCita}", pdf);
 
         await detail.CancelAppointment();
@@ -112,7 +111,7 @@ public class AppointmentTests
 
         p.NextStep(false);
         ((Action)view.WaitFor("ShowAppointmentCreatedDialog")[4])();
-        var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)nav.WaitFor("OpenDocument")[0]));
+        var pdf = Screens.PdfText(nav.WaitFor("OpenDocument")[0]);
         Assert.Contains($"Dia i hora: {hour.Id}", pdf);
         Assert.Contains($"Persona: {user.Nombre} Tretze", pdf);
 

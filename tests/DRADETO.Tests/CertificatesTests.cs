@@ -22,7 +22,7 @@ public class CertificatesTests
         var session = Locator.Current.GetService<AppSession>();
         var language = session.Language;
         session.Language = "es";
-        var (certificates, view, nav) = DataScreen.Open<CertificatesPresenter, CertificatesUI, ICertificatesNavigator>();
+        var (certificates, view, nav) = Screens.Open<CertificatesPresenter, CertificatesUI, ICertificatesNavigator>();
         certificates.OnCreate();
         var types = (List<CertificateType>)view.WaitFor("SetCertificateTypes")[0];
         var languages = (List<CertificateLanguage>)view.WaitFor("SetCertificateLanguages")[0];
@@ -32,12 +32,12 @@ public class CertificatesTests
         certificates.GoToCertificateDetail("CCO", "ES");
         var chosen = nav.WaitFor("GoToCertificateDetail");
 
-        var (detail, detailView, detailNav) = DataScreen.Open<CertificateDetailPresenter, CertificateDetailUI, ICertificateDetailNavigator>();
+        var (detail, detailView, detailNav) = Screens.Open<CertificateDetailPresenter, CertificateDetailUI, ICertificateDetailNavigator>();
         detail.SetData((string)chosen[0], (string)chosen[1]);
         detail.OnCreate();
         var certificate = (CertificateDetail)detailView.WaitFor("SetCertificateDetail")[0];
         Assert.Equal((529.97, 0), (certificate.ImportTotal, certificate.Resposta));
-        Assert.Contains("(Certificado de estar al corriente de pago)", DataScreen.PdfText(certificate.Document));
+        Assert.Contains("(Certificado de estar al corriente de pago)", Screens.PdfText(certificate.Document));
         detail.OpenDocument(certificate.Document);
         Assert.Equal(certificate.Document, detailNav.WaitFor("OpenDocument")[0]);
         detail.SendDocument("marta.puig@example.cat", new List<string> { certificate.Csv });
@@ -50,7 +50,7 @@ public class CertificatesTests
     public void Certificate_e_mail_is_refused_for_a_bad_address_or_a_document_not_owned(string email, string message)
     {
         Screens.SignIn("00000000T");
-        var (detail, view, _) = DataScreen.Open<CertificateDetailPresenter, CertificateDetailUI, ICertificateDetailNavigator>();
+        var (detail, view, _) = Screens.Open<CertificateDetailPresenter, CertificateDetailUI, ICertificateDetailNavigator>();
         detail.SendDocument(email, new List<string> { "CSV0000000000000000" });
         Assert.Equal(message, view.WaitFor("ShowDialog")[1]);
     }
@@ -74,13 +74,14 @@ public class CertificatesTests
         public Task<string> PickFileAsync() => Task.FromResult(File);
     }
 
-    private static (DigitalCertificatesPresenter, DataScreen) OpenDigitalCertificates(string file, bool accept)
+    private static (DigitalCertificatesPresenter, Recorder) OpenDigitalCertificates(string file, bool accept)
     {
         var device = new Device { File = file };
         Locator.CurrentMutable.RegisterConstant<ICertificatesService>(device);
         Locator.CurrentMutable.RegisterConstant<IBiometricService>(device);
         Locator.CurrentMutable.RegisterConstant<IFilePickerService>(device);
-        var (certificates, view, _) = DataScreen.Open<DigitalCertificatesPresenter, DigitalCertificatesUI, IDigitalCertificatesNavigator>(accept);
+        var (certificates, view, _) = Screens.Open<DigitalCertificatesPresenter, DigitalCertificatesUI, IDigitalCertificatesNavigator>();
+        view.Accept = accept;
         return (certificates, view);
     }
 

@@ -1,4 +1,3 @@
-using System.Text;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Services;
 using DRADETO.Domain.UseCase;
@@ -34,7 +33,7 @@ public class CsvTests
             var (csv, view, nav) = Screens.Open<CSVPresenter, CSVUI, ICSVNavigator>();
             csv.OnCreate();
             csv.GetCSV(document.Csv.ToLowerInvariant());
-            var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)nav.WaitFor("ShowCSV")[0]));
+            var pdf = Screens.PdfText(nav.WaitFor("ShowCSV")[0]);
             Assert.Contains($"CSV: {document.Csv}", pdf);
             Assert.Contains($"Referència: {reference}", pdf);
             view.WaitFor("HideLoading");

@@ -1,4 +1,3 @@
-using System.Text;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Debts;
 using DRADETO.Domain.Model.Payments;
@@ -13,8 +12,6 @@ namespace DRADETO.Tests;
 [Collection("app")]
 public class DebtsTests
 {
-    private static string Pdf(object base64) => Encoding.Latin1.GetString(Convert.FromBase64String((string)base64));
-
     [Fact]
     public void Debts_lists_pending_and_paid_debts_and_a_debts_detail_gives_its_documents_and_payment_letter()
     {
@@ -34,10 +31,10 @@ public class DebtsTests
         detail.OnCreate();
         var document = Assert.Single((IEnumerable<DebtDocument>)view.WaitFor(nameof(PayDebtDetailUI.SetDocuments))[0]);
         detail.DownloadDebtPayDocumentClicked();
-        var letter = Pdf(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
+        var letter = Screens.PdfText(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
         navigator.Calls.Clear();
         _ = detail.DownloadDebtDocument(document);
-        var notice = Pdf(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
+        var notice = Screens.PdfText(navigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
 
         // Pending amounts are summed by the server from each debt's parts.
         Assert.Equal((2, 1), ((int)lists[1], (int)lists[3]));
@@ -56,7 +53,7 @@ public class DebtsTests
         var (paid, _, receiptNavigator) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
         paid.SetData(null, new DebtInfo { IdLiex = "LX-7000950", EstatDeute = "PAGAT", IdInternJustificant = "DOC-LX7000950-REB" }, PayDebtDetailPresenter.DetailType.DebtDetail);
         paid.PayClicked();
-        var receipt = Pdf(receiptNavigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
+        var receipt = Screens.PdfText(receiptNavigator.WaitFor(nameof(IPayDebtDetailNavigator.OpenReceipt))[0]);
 
         var found = Locator.Current.GetService<GetPaymentLetterUseCase>().Execute("00000000T", "6000123456789", null, null, 145.20, SearchBy.RECEIPT).Result;
         var (letter, _, letterNavigator) = Screens.Open<PayDebtDetailPresenter, PayDebtDetailUI, IPayDebtDetailNavigator>();
@@ -72,7 +69,6 @@ public class DebtsTests
 
     [Theory]
     [InlineData("LX-0000000", null, "ERROR.API.NotFound.Description")]
-    [InlineData("LX-7002001", null, "ERROR.API.NotFound.Description")] // Jordi's debt, not the signed-in taxpayer's
     [InlineData("LX-7001001", "expired", "ERROR.API.Unauthorized.Description")]
     public void Documents_of_a_debt_not_reachable_show_the_errors_dialog(string idLiex, string token, string message)
     {

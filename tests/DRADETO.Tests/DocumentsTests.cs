@@ -18,13 +18,14 @@ public class DocumentsTests
     {
         Screens.SignIn("00000000T");
         var data = (await Locator.Current.GetService<GetProofUseCase>().Execute("DOC-LX7001001-NOT")).Data.Base64File;
-        var (pdf, pdfView, _) = DataScreen.Open<PDFPresenter, PDFUI, IPDFNavigator>();
+        var (pdf, pdfView, _) = Screens.Open<PDFPresenter, PDFUI, IPDFNavigator>();
         pdf.OnCreate();
         Assert.Equal(true, pdfView.WaitFor("SetHeader")[0]);
         pdf.SaveDocument(name, data);
         Assert.Equal(DomainConstants.DialogType.Success, pdfView.WaitFor("ShowDialog")[4]);
 
-        var (documents, view, nav) = DataScreen.Open<DocumentsPresenter, DocumentsUI, IDocumentsNavigator>(true);
+        var (documents, view, nav) = Screens.Open<DocumentsPresenter, DocumentsUI, IDocumentsNavigator>();
+        view.Accept = true;
         documents.OnCreate();
         bool Mine(Document d) => d.Name.StartsWith(saved) && d.Serialized == data;
         var listed = (IEnumerable<Document>)view.Last("SetDocuments", a => ((IEnumerable<Document>)a[0]).Any(Mine))[0];

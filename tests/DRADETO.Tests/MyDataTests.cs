@@ -1,5 +1,3 @@
-using System.Reflection;
-using System.Text;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.EditData;
 using DRADETO.Domain.Model.MyData;
@@ -8,54 +6,16 @@ using DRADETO.Presentation.UI.Features.ContactData;
 using DRADETO.Presentation.UI.Features.EditData;
 using DRADETO.Presentation.UI.Features.EditDataConfirmation;
 using DRADETO.Presentation.UI.Features.MyData;
-using Presentation.Navigation.Base;
-using Presentation.UI.Base;
 using ServiceLocator;
 
 namespace DRADETO.Tests;
 
-/// <summary>A view double that also answers the view's getters and, when Accept, taps a dialog's first action.</summary>
-public class DataScreen : Recorder
-{
-    private readonly Dictionary<string, object> answers = new();
-    private bool accept;
-
-    public static (TPresenter P, DataScreen View, Recorder Nav) Open<TPresenter, TUI, TNavigator>(bool accept = false, params (string, object)[] answers)
-        where TPresenter : BasePresenter<TUI, TNavigator> where TUI : class, IBaseUI where TNavigator : class, IBaseNavigator
-    {
-        var (presenter, _, navigator) = Screens.Open<TPresenter, TUI, TNavigator>();
-        var view = DispatchProxy.Create<TUI, DataScreen>();
-        var screen = (DataScreen)(object)view;
-        screen.accept = accept;
-        foreach (var (name, value) in answers) screen.answers[name] = value;
-        presenter.View = view;
-        return (presenter, screen, navigator);
-    }
-
-    protected override object Invoke(MethodInfo method, object[] args)
-    {
-        var result = base.Invoke(method, args);
-        if (accept && method.Name.StartsWith("Show") && method.Name.EndsWith("Dialog")) args.OfType<Action>().FirstOrDefault()?.Invoke();
-        return answers.TryGetValue(method.Name, out var answer) ? answer : result;
-    }
-
-    /// <summary>The latest call by name whose arguments pass the check.</summary>
-    public object[] Last(string name, Func<object[], bool> ok)
-    {
-        for (var until = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < until; Thread.Sleep(20))
-            if (Calls.Reverse().FirstOrDefault(c => c.Name == name && ok(c.Args)) is { Name: not null } call) return call.Args;
-        throw new Xunit.Sdk.XunitException($"no matching call to {name}; calls: {string.Join(", ", Calls.Select(c => c.Name))}");
-    }
-
-    public static string PdfText(string base64) => Encoding.Latin1.GetString(Convert.FromBase64String(base64));
-}
-
 [Collection("app")]
 public class MyDataTests
 {
-    private static (User, DataScreen) MyData()
+    private static (User, Recorder) MyData()
     {
-        var (myData, view, _) = DataScreen.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
+        var (myData, view, _) = Screens.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
         myData.OnCreate();
         myData.OnResume();
         return ((User)view.WaitFor("SetMyData")[0], view);
@@ -86,7 +46,8 @@ public class MyDataTests
         var address = Address("de la Força", "2", "17002", "17079");
         address.Door = "1";
         address.codProvinciaHomoge = "17";
-        var (edit, view, nav) = DataScreen.Open<EditDataPresenter, EditDataUI, IEditDataNavigator>(false, ("GetAddress", address), ("GetNotificationAddressId", "AD-2001"));
+        var (edit, view, nav) = Screens.Open<EditDataPresenter, EditDataUI, IEditDataNavigator>();
+        view.Answer = n => n == "GetAddress" ? address : n == "GetNotificationAddressId" ? "AD-2001" : null;
         void Lists(string list, string key) => view.Last(list, a => ((List<Pair>)a[0]).Any(p => p.Key == key));
         edit.OnCreate();
         Lists("SetRoadTypes", "CL");
@@ -104,9 +65,10 @@ public class MyDataTests
         await edit.SaveAddress(true);
         var info = (ProcessedInformation)nav.WaitFor("GoToConfirmation")[0];
 
-        var (confirmation, confirmView, confirmNav) = DataScreen.Open<EditDataConfirmationPresenter, EditDataConfirmationUI, IEditDataConfirmationNavigator>(false, ("GetDocumentId", info.IdDoc));
+        var (confirmation, confirmView, confirmNav) = Screens.Open<EditDataConfirmationPresenter, EditDataConfirmationUI, IEditDataConfirmationNavigator>();
+        confirmView.Answer = n => n == "GetDocumentId" ? info.IdDoc : null;
         confirmation.GetPaymentProof();
-        var proof = DataScreen.PdfText((string)confirmNav.WaitFor("ShowPDF")[0]);
+        var proof = Screens.PdfText(confirmNav.WaitFor("ShowPDF")[0]);
         Assert.Contains("Carrer DE LA FORÇA 7, 2 1", proof);
         Assert.Contains(@"17002 Girona \(Girona\)", proof);
         confirmation.ShowEmailDialog();
@@ -119,11 +81,11 @@ public class MyDataTests
     public void Contact_data_submitted_from_my_data_reaches_the_taxpayer()
     {
         Screens.SignIn("12345678Z");
-        var (myData, _, myNav) = DataScreen.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
+        var (myData, _, myNav) = Screens.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
         myData.GoToContactData(false);
         myNav.WaitFor("GoToContactData");
 
-        var (contact, view, nav) = DataScreen.Open<ContactDataPresenter, ContactDataUI, IContactDataNavigator>();
+        var (contact, view, nav) = Screens.Open<ContactDataPresenter, ContactDataUI, IContactDataNavigator>();
         contact.OnCreate();
         var initial = view.WaitFor("SetInitialData");
         Assert.Equal(new object[] { true, false }, initial[1..]);
@@ -144,7 +106,9 @@ public class MyDataTests
     public async Task Edit_data_refuses_an_address_without_its_fields_a_bad_floor_or_one_the_back_end_cannot_normalize(string street, string floor, string zip, string municipality, string dialog)
     {
         Screens.SignIn("12345678Z");
-        var (edit, view, _) = DataScreen.Open<EditDataPresenter, EditDataUI, IEditDataNavigator>(false, ("GetAddress", Address(street, floor, zip, municipality)));
+        var (edit, view, _) = Screens.Open<EditDataPresenter, EditDataUI, IEditDataNavigator>();
+        var address = Address(street, floor, zip, municipality);
+        view.Answer = n => n == "GetAddress" ? address : null;
         await edit.ValidateData();
         Assert.Contains(dialog, view.WaitFor("ShowDialog")[..2]);
         Assert.False(view.Called("CheckAddress"));
@@ -165,7 +129,7 @@ public class MyDataTests
     {
         Screens.SignIn("00000000T");
         Locator.Current.GetService<AppSession>().AccesToken = "expired";
-        var (myData, view, _) = DataScreen.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
+        var (myData, view, _) = Screens.Open<MyDataPresenter, MyDataUI, IMyDataNavigator>();
         myData.OnResume();
         Assert.Equal("ERROR.API.Unauthorized.Description", view.WaitFor("ShowDialog")[1]);
         Assert.False(view.Called("SetMyData"));

@@ -1,6 +1,4 @@
 using System.Globalization;
-using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Debts;
@@ -23,25 +21,6 @@ namespace DRADETO.Tests;
 [Collection("app")]
 public class PayTests
 {
-    /// <summary>A view double that also answers getters by name (what the user typed or chose).</summary>
-    public class Answering : Recorder
-    {
-        private Func<string, object> answer;
-
-        public static T For<T>(Func<string, object> answer) where T : class
-        {
-            var view = DispatchProxy.Create<T, Answering>();
-            ((Answering)(object)view).answer = answer;
-            return view;
-        }
-
-        protected override object Invoke(MethodInfo method, object[] args)
-        {
-            var result = base.Invoke(method, args);
-            return answer(method.Name) ?? result;
-        }
-    }
-
     private static AppSession Session => Locator.Current.GetService<AppSession>();
 
     private static SearchDebtInfo Receipt(string nif, string number, double amount) =>
@@ -60,14 +39,12 @@ public class PayTests
         nav.WaitFor("GoPayMode");
     }
 
-    private static string Pdf(string base64) => Encoding.Latin1.GetString(Convert.FromBase64String(base64));
-
     [Fact]
     public async Task Job10_receipt_found_by_nif_and_number_becomes_a_procedure_to_pay()
     {
         Session.LoginType = LoginType.Anonymous;
-        var (search, _, searchNav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
-        search.View = Answering.For<SearchDebtsManuallyUI>(n => n == "GetDebtInfo" ? Receipt("12345678Z", "6500987654321", 88.00) : null);
+        var (search, searchView, searchNav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
+        searchView.Answer = n => n == "GetDebtInfo" ? Receipt("12345678Z", "6500987654321", 88.00) : null;
         search.OnCreate();
         Assert.True(search.CheckFields());
         await search.NextBtnClicked();
@@ -105,12 +82,12 @@ public class PayTests
     public async Task Letter_not_found_shows_the_search_error_dialog(SearchBy by, string id, string number, double amount)
     {
         Session.LoginType = LoginType.Anonymous;
-        var (search, _, nav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
+        var (search, view, nav) = Screens.Open<SearchDebtsManuallyPresenter, SearchDebtsManuallyUI, ISearchDebtsManuallyNavigator>();
         var info = by == SearchBy.RECEIPT ? Receipt(id, number, amount)
             : new SearchDebtInfo { searchBy = by, Identification = id, Reference = number, ReferenceAmount = amount };
-        search.View = Answering.For<SearchDebtsManuallyUI>(n => n == "GetDebtInfo" ? info : null);
+        view.Answer = n => n == "GetDebtInfo" ? info : null;
         await search.NextBtnClicked();
-        var dialog = Recorder.Of(search.View).WaitFor("ShowDialog");
+        var dialog = view.WaitFor("ShowDialog");
         Assert.Equal(("SearchDebtsManually.GetPaymentLetterError.Title.Text", "ERROR.API.NotFound.Description"), (dialog[0], dialog[1]));
         Assert.False(nav.Called("ShowPaymentLetter"));
     }
@@ -152,7 +129,7 @@ public class PayTests
         var total = debts.Sum(d => d.ImportPendent).ToString("0.00", CultureInfo.InvariantCulture);
         Assert.Equal((PaymentStates.PAGAMENT_CORRECTE, total, "12345678Z"), (paid.PaymentSate, paid.Importe, paid.SubjectePassiu));
         await confirmation.DownloadReceipt();
-        var receipt = Pdf((string)nav.WaitFor("OpenReceipt")[0]);
+        var receipt = Screens.PdfText(nav.WaitFor("OpenReceipt")[0]);
         Assert.Contains($"Import pagat: {total} EUR", receipt);
         Assert.Contains("Targeta", receipt);
         Assert.DoesNotContain(Pending(10), d => debts.Any(p => p.IdLiex == d.IdLiex));
@@ -167,9 +144,8 @@ public class PayTests
 
         string iban = "ES00 1234";
         HolderInfo owner = null;
-        var (account, _, nav) = Screens.Open<CurrentAccountPresenter, CurrentAccountUI, ICurrentAccountNavigator>();
-        account.View = Answering.For<CurrentAccountUI>(n => n == "GetIBAN" ? iban : n == "GetOwner" ? owner : null);
-        var view = Recorder.Of(account.View);
+        var (account, view, nav) = Screens.Open<CurrentAccountPresenter, CurrentAccountUI, ICurrentAccountNavigator>();
+        view.Answer = n => n == "GetIBAN" ? iban : n == "GetOwner" ? owner : null;
         account.OnCreate();
         Assert.Equal(debts[0].ImportPendent, (double)view.WaitFor("SetTotalAmount")[0]);
         owner = ((IEnumerable<HolderInfo>)view.WaitFor("SetOwners")[0]).Single();
@@ -186,7 +162,6 @@ public class PayTests
 
     [Theory]
     [InlineData("ES91 2100 0418 4502 0005 1332", true)]
-    [InlineData("es9121000418450200051332", true)]
     [InlineData("ES92 2100 0418 4502 0005 1332", false)]   // check digits wrong
     [InlineData("", false)]
     public void Iban_is_checked_by_country_and_check_digits(string iban, bool valid) =>

@@ -3,10 +3,17 @@ using System.Reflection;
 
 namespace DRADETO.Tests;
 
-/// <summary>A view or navigator double: records each call made on the interface and answers defaults.</summary>
+/// <summary>
+/// A view or navigator double: records each call made on the interface and answers defaults, or what
+/// Answer gives for the getter's name (what the user typed or chose); when Accept, it taps a shown dialog's first action.
+/// </summary>
 public class Recorder : DispatchProxy
 {
     public readonly ConcurrentQueue<(string Name, object[] Args)> Calls = new();
+
+    public Func<string, object> Answer = _ => null;
+
+    public bool Accept;
 
     public static T For<T>() where T : class => DispatchProxy.Create<T, Recorder>();
 
@@ -15,6 +22,10 @@ public class Recorder : DispatchProxy
     protected override object Invoke(MethodInfo method, object[] args)
     {
         Calls.Enqueue((method.Name, args));
+        if (Accept && method.Name.StartsWith("Show") && method.Name.EndsWith("Dialog"))
+            args.OfType<Action>().FirstOrDefault()?.Invoke();
+        if (Answer(method.Name) is object answer)
+            return answer;
         var type = method.ReturnType;
         if (type == typeof(Task))
             return Task.CompletedTask;
@@ -42,6 +53,14 @@ public class Recorder : DispatchProxy
             Thread.Sleep(20);
         }
         throw new Xunit.Sdk.XunitException($"no call to {name}; calls: {string.Join(", ", Calls.Select(c => c.Name))}");
+    }
+
+    /// <summary>The latest call by name whose arguments pass the check.</summary>
+    public object[] Last(string name, Func<object[], bool> ok)
+    {
+        for (var until = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < until; Thread.Sleep(20))
+            if (Calls.Reverse().FirstOrDefault(c => c.Name == name && ok(c.Args)) is { Name: not null } call) return call.Args;
+        throw new Xunit.Sdk.XunitException($"no matching call to {name}; calls: {string.Join(", ", Calls.Select(c => c.Name))}");
     }
 
     public bool Called(string name) => Calls.Any(c => c.Name == name);

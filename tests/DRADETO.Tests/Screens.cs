@@ -39,4 +39,7 @@ public static class Screens
         identity.SimulateClicked(nif);
         Recorder.Of(receiver).WaitFor(nameof(IIDentityReceiver.UserLogged));
     }
+
+    /// <summary>The text of a PDF the app was handed (base64), as the stub back end writes it.</summary>
+    public static string PdfText(object base64) => System.Text.Encoding.Latin1.GetString(Convert.FromBase64String((string)base64));
 }

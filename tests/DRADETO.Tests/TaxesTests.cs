@@ -1,4 +1,3 @@
-using System.Text;
 using DRADETO.Domain;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Taxes;
@@ -93,7 +92,7 @@ public class TaxesTests
         detail.SetTaxFiled(code);
         var filing = (TaxFiledDetail)detailView.WaitFor(nameof(TaxesFiledDetailUI.SetTaxFiledDetail))[0];
         detail.DownloadDetailDocument(filing.Documents.Last().PadocManagerId);
-        var pdf = Encoding.Latin1.GetString(Convert.FromBase64String((string)detailNavigator.WaitFor(nameof(ITaxesFiledDetailNavigator.OpenReceipt))[0]));
+        var pdf = Screens.PdfText(detailNavigator.WaitFor(nameof(ITaxesFiledDetailNavigator.OpenReceipt))[0]);
 
         // The newest year first; office, period and state named from the reference data.
         Assert.Equal(("6000200012345", 8250.0, "AL-2026-600-0001"), (header.ProofNumber, header.Total, code));

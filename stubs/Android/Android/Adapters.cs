@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's adapters and adapter views: a spinner or list builds a child view
+// Stand-in for Mono.Android's adapters and adapter views: a spinner builds a child view
 // for its items from its adapter; choosing an item raises the selection events.
 using Android.Content;
 using Android.Database;
@@ -31,13 +31,9 @@ namespace Android.Widget
 		public abstract View GetView (int position, View convertView, ViewGroup parent);
 		public virtual View GetDropDownView (int position, View convertView, ViewGroup parent) => GetView (position, convertView, parent);
 		public virtual bool IsEnabled (int position) => true;
-		public virtual bool AreAllItemsEnabled () => true;
-		public virtual int ViewTypeCount => 1;
 		public virtual int GetItemViewType (int position) => 0;
-		public virtual bool HasStableIds => false;
 		public virtual bool IsEmpty => Count == 0;
 		public virtual void NotifyDataSetChanged () => Changed?.Invoke (this, EventArgs.Empty);
-		public virtual void NotifyDataSetInvalidated () => Changed?.Invoke (this, EventArgs.Empty);
 	}
 
 	public abstract partial class BaseAdapter<T> : BaseAdapter
@@ -79,7 +75,6 @@ namespace Android.Widget
 		public override int Count => items.Count;
 		public override Java.Lang.Object GetItem (int position) => BaseAdapter<object>.Box (items [position]);
 		public override long GetItemId (int position) => position;
-		public void SetDropDownViewResource (int resource) => dropDownResource = resource;
 		public void Add (Java.Lang.Object item) { items.Add (item); NotifyDataSetChanged (); }
 		public void Clear () { items.Clear (); NotifyDataSetChanged (); }
 
@@ -96,9 +91,6 @@ namespace Android.Widget
 			}
 			return view;
 		}
-
-		public static ArrayAdapter CreateFromResource (Context context, int textArrayResId, int textViewResId) =>
-			new ArrayAdapter (context, textViewResId, context.Resources.GetStringArray (textArrayResId));
 	}
 
 	public partial class ArrayAdapter<T> : ArrayAdapter
@@ -116,7 +108,6 @@ namespace Android.Widget
 		public void AddAll (ICollection<T> collection) { Items.AddRange (collection.Cast<object> ()); NotifyDataSetChanged (); }
 		public void Insert (T item, int index) { Items.Insert (index, item); NotifyDataSetChanged (); }
 		public void Remove (T item) { Items.Remove (item); NotifyDataSetChanged (); }
-		public int GetPosition (T item) => Items.IndexOf (item);
 	}
 
 	public abstract partial class AdapterView : ViewGroup
@@ -129,36 +120,15 @@ namespace Android.Widget
 		protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
-		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
-		IOnItemSelectedListener selectedListener;
-		IOnItemClickListener clickListener;
-		public IOnItemSelectedListener OnItemSelectedListener { get => selectedListener; set => selectedListener = value; }
-		public IOnItemClickListener OnItemClickListener { get => clickListener; set => clickListener = value; }
 
 		protected IAdapter RawAdapter { get; set; }
 		public int SelectedItemPosition { get; protected set; } = InvalidPosition;
-		public long SelectedItemId => SelectedItemPosition;
-		public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 && RawAdapter != null && SelectedItemPosition < RawAdapter.Count ? RawAdapter.GetItem (SelectedItemPosition) : null;
-		public View SelectedView => SelectedItemPosition >= 0 ? GetChildAt (SelectedItemPosition) : null;
 		public int Count => RawAdapter?.Count ?? 0;
-		public Java.Lang.Object GetItemAtPosition (int position) => RawAdapter?.GetItem (position);
 
 		protected void RaiseItemSelected (int position)
 		{
 			var view = GetChildAt (position);
 			ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, view, position, position));
-			selectedListener?.OnItemSelected (this, view, position, position);
-		}
-
-		/// <summary>A tap on the item at the position.</summary>
-		public virtual bool PerformItemClick (View view, int position, long id)
-		{
-			if (ItemClick == null && clickListener == null) return false;
-			ItemClick?.Invoke (this, new ItemClickEventArgs (this, view, position, id));
-			clickListener?.OnItemClick (this, view, position, id);
-			return true;
 		}
 
 		/// <summary>Builds one child view for each item the adapter holds.</summary>
@@ -177,7 +147,7 @@ namespace Android.Widget
 			}
 		}
 
-		internal virtual void OnChildClicked (View child, int position) => PerformItemClick (child, position, position);
+		internal abstract void OnChildClicked (View child, int position);
 
 		public class ItemSelectedEventArgs : EventArgs
 		{
@@ -187,31 +157,6 @@ namespace Android.Widget
 			public int Position { get; }
 			public long Id { get; }
 		}
-		public class NothingSelectedEventArgs : EventArgs { public NothingSelectedEventArgs (AdapterView parent) { Parent = parent; } public AdapterView Parent { get; } }
-		public class ItemClickEventArgs : EventArgs
-		{
-			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; }
-			public View View { get; }
-			public int Position { get; }
-			public long Id { get; }
-		}
-		public class ItemLongClickEventArgs : EventArgs
-		{
-			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-			public bool Handled { get; set; }
-			public AdapterView Parent { get; }
-			public View View { get; }
-			public int Position { get; }
-			public long Id { get; }
-		}
-
-		public partial interface IOnItemSelectedListener : IJavaObject
-		{
-			void OnItemSelected (AdapterView parent, View view, int position, long id);
-			void OnNothingSelected (AdapterView parent);
-		}
-		public partial interface IOnItemClickListener : IJavaObject { void OnItemClick (AdapterView parent, View view, int position, long id); }
 	}
 
 	public abstract partial class AdapterView<T> : AdapterView where T : class, IAdapter
@@ -239,12 +184,6 @@ namespace Android.Widget
 
 		/// <summary>True while the list of items shows.</summary>
 		public bool IsDropDownShowing { get; private set; }
-		public int DropDownVerticalOffset { get; set; }
-		public int DropDownHorizontalOffset { get; set; }
-		public int DropDownWidth { get; set; }
-		public string Prompt { get; set; }
-		public void SetPopupBackgroundResource (int resId) { }
-		public void SetPopupBackgroundDrawable (Android.Graphics.Drawables.Drawable background) { }
 
 		internal override void SetAdapterInternal (ISpinnerAdapter adapter)
 		{
@@ -310,37 +249,5 @@ namespace Android.Widget
 				if (changed) RaiseItemSelected (position);
 			}
 		}
-	}
-
-	public partial class ListView : AdapterView<IListAdapter>
-	{
-		public ListView (Context context) : base (context) { }
-		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ListView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		public ListView (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
-		public Android.Graphics.Drawables.Drawable Divider { get; set; }
-		public int DividerHeight { get; set; }
-		public ChoiceMode ChoiceMode { get; set; }
-		internal override void SetAdapterInternal (IListAdapter adapter)
-		{
-			if (RawAdapter is BaseAdapter old) old.Changed -= OnChanged;
-			base.SetAdapterInternal (adapter);
-			if (adapter is BaseAdapter b) b.Changed += OnChanged;
-			Populate (false);
-		}
-		void OnChanged (object sender, EventArgs e) => Populate (false);
-		public void SetSelection (int position) => SelectedItemPosition = position;
-		public void SmoothScrollToPosition (int position) { }
-		public void SetItemChecked (int position, bool value) { }
-	}
-
-	public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
-
-	public partial class GridView : AdapterView<IListAdapter>
-	{
-		public GridView (Context context) : base (context) { }
-		public GridView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		internal override void SetAdapterInternal (IListAdapter adapter) { base.SetAdapterInternal (adapter); Populate (false); }
-		public int NumColumns { get; set; }
 	}
 }

@@ -16,10 +16,6 @@ namespace Android.App
 		public string Label { get; set; }
 		public string Icon { get; set; }
 		public string Theme { get; set; }
-		public bool AllowBackup { get; set; }
-		public bool Debuggable { get; set; }
-		public bool UsesCleartextTraffic { get; set; }
-		public string NetworkSecurityConfig { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]
@@ -34,8 +30,6 @@ namespace Android.App
 		public bool Exported { get; set; }
 		public string Name { get; set; }
 		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
-		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
-		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
 	}
 
@@ -53,23 +47,9 @@ namespace Android.App
 		public string[] Actions { get; }
 		public string[] Categories { get; set; }
 		public string DataScheme { get; set; }
-		public string DataHost { get; set; }
-		public string DataPath { get; set; }
-		public string DataPathPrefix { get; set; }
-		public string[] DataSchemes { get; set; }
-		public bool AutoVerify { get; set; }
 	}
 
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
-	public sealed partial class MetaDataAttribute : Attribute
-	{
-		public MetaDataAttribute (string name) { Name = name; }
-		public string Name { get; }
-		public string Value { get; set; }
-		public string Resource { get; set; }
-	}
-
-	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+	public enum Result { Canceled = 0, Ok = -1 }
 
 	public partial class Application : ContextWrapper
 	{
@@ -84,8 +64,6 @@ namespace Android.App
 
 		public virtual void OnCreate () { }
 		public virtual void OnTerminate () { }
-		public virtual void OnLowMemory () { }
-		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 
 		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { lock (callbacks) callbacks.Add (callback); }
 		public void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { lock (callbacks) callbacks.Remove (callback); }
@@ -129,10 +107,6 @@ namespace Android.App
 		public bool IsDestroyed { get; internal set; }
 		public bool IsResumed { get; internal set; }
 		public virtual string Title { get; set; }
-		public View CurrentFocus => null;
-		public IWindowManager WindowManager { get; } = new WindowManagerImpl ();
-		/// <summary>The root of what the activity shows.</summary>
-		public View ContentView => contentView;
 
 		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (layoutResID, null));
 		public virtual void SetContentView (View view)
@@ -154,11 +128,6 @@ namespace Android.App
 		public void SetResult (Result resultCode) { this.resultCode = resultCode; }
 		public void SetResult (Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
 		public virtual void Finish () => ActivityThread.Finish (this);
-		public virtual void FinishAffinity () => ActivityThread.FinishAll ();
-		public virtual void FinishAndRemoveTask () => ActivityThread.FinishAll ();
-		public virtual bool MoveTaskToBack (bool nonRoot) => true;
-		public virtual void Recreate () { }
-		public virtual void OverridePendingTransition (int enterAnim, int exitAnim) { }
 		public virtual void RequestPermissions (string[] permissions, int requestCode)
 		{
 			var results = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
@@ -172,14 +141,9 @@ namespace Android.App
 		protected virtual void OnPause () => Application?.Dispatch (c => c.OnActivityPaused (this));
 		protected virtual void OnStop () => Application?.Dispatch (c => c.OnActivityStopped (this));
 		protected virtual void OnDestroy () => Application?.Dispatch (c => c.OnActivityDestroyed (this));
-		protected virtual void OnNewIntent (Intent intent) { }
-		protected virtual void OnSaveInstanceState (Bundle outState) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
-		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 		public virtual void OnBackPressed () => Finish ();
-		public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e) => false;
-		public virtual void OnWindowFocusChanged (bool hasFocus) { }
 
 		internal void PerformCreate () => OnCreate (null);
 		internal void PerformStart () => OnStart ();
@@ -189,11 +153,6 @@ namespace Android.App
 		internal void PerformStop () => OnStop ();
 		internal void PerformDestroy () { IsDestroyed = true; OnDestroy (); }
 		internal void PerformActivityResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
-
-		class WindowManagerImpl : Java.Lang.Object, IWindowManager
-		{
-			public Display DefaultDisplay { get; } = new Display ();
-		}
 	}
 
 	/// <summary>
@@ -239,7 +198,6 @@ namespace Android.App
 		{
 			public override void Post (SendOrPostCallback d, object state) => ActivityThread.Post (() => d (state));
 			public override void Send (SendOrPostCallback d, object state) => Invoke (() => d (state));
-			public override SynchronizationContext CreateCopy () => this;
 		}
 
 		/// <summary>Queues the action on the main thread.</summary>
@@ -373,12 +331,6 @@ namespace Android.App
 			activity.PerformStop ();
 			activity.PerformDestroy ();
 		}
-
-		public static void FinishAll ()
-		{
-			foreach (var a in Activities.Reverse ())
-				Finish (a);
-		}
 	}
 
 	/// <summary>A dialog window: shows its content view while showing.</summary>
@@ -416,7 +368,6 @@ namespace Android.App
 		public T FindViewById<T> (int id) where T : View => Window.DecorView.FindViewById<T> (id);
 		public View FindViewById (int id) => Window.DecorView.FindViewById (id);
 		public virtual void SetCancelable (bool flag) => Cancelable = flag;
-		public virtual void SetCanceledOnTouchOutside (bool cancel) { }
 		public virtual void SetTitle (string title) { }
 		public void SetOnDismissListener (IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
 		public virtual void Create () => OnCreate (null);
@@ -464,100 +415,21 @@ namespace Android.App
 
 	public partial class AlertDialog : Dialog
 	{
-		internal TextViewHolder parts;
-
 		public AlertDialog (Context context) : base (context) { }
-
-		internal class TextViewHolder
-		{
-			public Android.Widget.TextView Title, Message;
-			public Android.Widget.LinearLayout Root, CustomPanel;
-			public Android.Widget.Button[] Buttons = new Android.Widget.Button [3];
-		}
-
-		public Android.Widget.Button GetButton (int whichButton) => parts?.Buttons [whichButton == -1 ? 0 : whichButton == -2 ? 1 : 2];
-		public void SetMessage (string message) { if (parts != null) parts.Message.Text = message; }
-		public override void SetTitle (string title) { if (parts != null) parts.Title.Text = title; }
-
-		public partial class Builder : Java.Lang.Object
-		{
-			readonly Context context;
-			string title, message;
-			View view;
-			bool cancelable = true;
-			readonly (string text, Action<AlertDialog, int> click)[] buttons = new (string, Action<AlertDialog, int>)[3];
-
-			public Builder (Context context) { this.context = context; }
-			public Builder (Context context, int themeResId) { this.context = context; }
-
-			public Builder SetTitle (string title) { this.title = title; return this; }
-			public Builder SetTitle (int titleId) { title = context.GetString (titleId); return this; }
-			public Builder SetMessage (string message) { this.message = message; return this; }
-			public Builder SetMessage (Java.Lang.ICharSequence message) { this.message = message?.ToString (); return this; }
-			public Builder SetView (View view) { this.view = view; return this; }
-			public Builder SetView (int layoutResId) { view = LayoutInflater.From (context).Inflate (layoutResId, null); return this; }
-			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
-			Builder Button (int index, string text, Action<AlertDialog, int> click) { buttons [index] = (text, click); return this; }
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (0, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (1, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
-			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) => Button (2, text, (d, w) => handler?.Invoke (d, new DialogClickEventArgs (w)));
-			public Builder SetPositiveButton (string text, IDialogInterfaceOnClickListener listener) => Button (0, text, (d, w) => listener?.OnClick (d, w));
-			public Builder SetNegativeButton (string text, IDialogInterfaceOnClickListener listener) => Button (1, text, (d, w) => listener?.OnClick (d, w));
-
-			public AlertDialog Create ()
-			{
-				var dialog = new AlertDialog (context);
-				var p = dialog.parts = new TextViewHolder ();
-				p.Root = new Android.Widget.LinearLayout (context) { Orientation = Android.Widget.Orientation.Vertical };
-				p.Title = new Android.Widget.TextView (context) { Id = Android.Resource.Id.Title, Text = title, Visibility = title == null ? ViewStates.Gone : ViewStates.Visible };
-				p.Message = new Android.Widget.TextView (context) { Id = Android.Resource.Id.Message, Text = message, Visibility = message == null ? ViewStates.Gone : ViewStates.Visible };
-				p.Root.AddView (p.Title);
-				p.Root.AddView (p.Message);
-				if (view != null) {
-					(view.Parent as ViewGroup)?.RemoveView (view);
-					p.Root.AddView (view);
-				}
-				int[] ids = { Android.Resource.Id.Button1, Android.Resource.Id.Button2, Android.Resource.Id.Button3 };
-				int[] which = { -1, -2, -3 };
-				for (int i = 0; i < 3; i++) {
-					var (text, click) = buttons [i];
-					var b = new Android.Widget.Button (context) { Id = ids [i], Text = text, Visibility = text == null ? ViewStates.Gone : ViewStates.Visible };
-					int w = which [i];
-					b.Click += (s, e) => { click?.Invoke (dialog, w); dialog.Dismiss (); };
-					p.Buttons [i] = b;
-					p.Root.AddView (b);
-				}
-				dialog.SetCancelable (cancelable);
-				dialog.SetContentView (p.Root);
-				return dialog;
-			}
-
-			public AlertDialog Show ()
-			{
-				var d = Create ();
-				d.Show ();
-				return d;
-			}
-		}
 	}
 
 	public partial class DatePickerDialog : AlertDialog
 	{
-		public DatePickerDialog (Context context, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base (context)
-		{
-			DatePicker = new Android.Widget.DatePicker (context);
-			DatePicker.UpdateDate (year, monthOfYear, dayOfMonth);
-			if (callBack != null) DateSet += callBack;
-		}
+		readonly IOnDateSetListener listener;
 
-		public DatePickerDialog (Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : this (context, (EventHandler<DateSetEventArgs>) null, year, month, dayOfMonth)
+		public DatePickerDialog (Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base (context)
 		{
 			this.listener = listener;
+			DatePicker = new Android.Widget.DatePicker (context);
+			DatePicker.UpdateDate (year, month, dayOfMonth);
 		}
 
-		readonly IOnDateSetListener listener;
 		public Android.Widget.DatePicker DatePicker { get; }
-		public event EventHandler<DateSetEventArgs> DateSet;
 
 		public override void Show ()
 		{
@@ -565,7 +437,6 @@ namespace Android.App
 			root.AddView (DatePicker);
 			var ok = new Android.Widget.Button (Context) { Id = Android.Resource.Id.Button1, Text = "OK" };
 			ok.Click += (s, e) => {
-				DateSet?.Invoke (this, new DateSetEventArgs (DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth));
 				listener?.OnDateSet (DatePicker, DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth);
 				Dismiss ();
 			};
@@ -578,72 +449,7 @@ namespace Android.App
 		{
 			void OnDateSet (Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
 		}
-
-		public class DateSetEventArgs : EventArgs
-		{
-			public DateSetEventArgs (int year, int monthOfYear, int dayOfMonth) { Date = new DateTime (year, monthOfYear + 1, dayOfMonth); Year = year; MonthOfYear = monthOfYear; DayOfMonth = dayOfMonth; }
-			public DateTime Date { get; }
-			public int Year { get; }
-			public int MonthOfYear { get; }
-			public int DayOfMonth { get; }
-		}
 	}
-
-	public partial class NotificationManager : Java.Lang.Object
-	{
-		public const int ImportanceDefault = 3;
-		public const int ImportanceHigh = 4;
-		public void CreateNotificationChannel (NotificationChannel channel) { }
-		public void Notify (int id, Notification notification) { }
-		public void Cancel (int id) { }
-		public bool AreNotificationsEnabled () => true;
-	}
-
-	public enum NotificationImportance { Default = 3, High = 4, Low = 2 }
-
-	public partial class NotificationChannel : Java.Lang.Object
-	{
-		public NotificationChannel (string id, string name, NotificationImportance importance) { Id = id; Name = name; }
-		public NotificationChannel (string id, Java.Lang.ICharSequence name, NotificationImportance importance) { Id = id; Name = name?.ToString (); }
-		public string Id { get; }
-		public string Name { get; }
-		public string Description { get; set; }
-	}
-
-	public partial class Notification : Java.Lang.Object { }
-
-	[Flags] public enum PendingIntentFlags { UpdateCurrent = 0x08000000, OneShot = 0x40000000, Immutable = 0x04000000, Mutable = 0x02000000, CancelCurrent = 0x10000000 }
-
-	public partial class PendingIntent : Java.Lang.Object
-	{
-		public Intent Intent { get; private set; }
-		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
-	}
-
-	public partial class DownloadManager : Java.Lang.Object
-	{
-		public long Enqueue (Request request) => 0;
-		public partial class Request : Java.Lang.Object
-		{
-			public Request (Android.Net.Uri uri) { Uri = uri; }
-			public Android.Net.Uri Uri { get; }
-			public Request SetMimeType (string mimeType) => this;
-			public Request AddRequestHeader (string header, string value) => this;
-			public Request SetDescription (string description) => this;
-			public Request SetTitle (string title) => this;
-			public Request SetNotificationVisibility (DownloadVisibility visibility) => this;
-			public Request SetDestinationInExternalPublicDir (string dirType, string subPath) => this;
-			public void AllowScanningByMediaScanner () { }
-		}
-	}
-
-	public enum DownloadVisibility { Visible = 0, VisibleNotifyCompleted = 1, Hidden = 2 }
 
 	public partial class Service : ContextWrapper { }
-
-	public partial class KeyguardManager : Java.Lang.Object
-	{
-		public bool IsKeyguardSecure => false;
-		public bool IsDeviceSecure => false;
-	}
 }

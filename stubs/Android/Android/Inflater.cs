@@ -26,18 +26,11 @@ namespace Android.Views
 		// A fragment's inflater: a <fragment> tag in its layout adds to the fragment's child fragments.
 		internal static LayoutInflater From (Context context, AndroidX.Fragment.App.Fragment owner) => new LayoutInflater (context) { owner = owner };
 		AndroidX.Fragment.App.Fragment owner;
-		public LayoutInflater CloneInContext (Context newContext) => new LayoutInflater (newContext);
 
 		public View Inflate (int resource, ViewGroup root) => Inflate (resource, root, root != null);
 
 		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
 		{
-			if ((resource & 0xffff0000) == 0x01090000) {
-				// The framework's simple item layouts: one text view, id text1.
-				var item = new Android.Widget.TextView (context) { Id = Android.Resource.Id.Text1 };
-				if (root != null && attachToRoot) { root.AddView (item); return root; }
-				return item;
-			}
 			var name = Android.Content.Res.ResourceTable.NameOf (resource);
 			var path = Android.Content.Res.ResourceTable.LayoutFile (name);
 			if (path == null)
@@ -232,7 +225,6 @@ namespace Android.Content.Res
 		}
 
 		public static string NameOf (int id) { Load (); return byId.TryGetValue (id, out var e) ? e.name : $"0x{id:x8}"; }
-		public static string KindOf (int id) { Load (); return byId.TryGetValue (id, out var e) ? e.kind : null; }
 
 		public static int IdOf (string kind, string name)
 		{
@@ -292,38 +284,11 @@ namespace Android
 		public static partial class Id
 		{
 			public const int Text1 = 0x01020014;
-			public const int Text2 = 0x01020015;
-			public const int Title = 0x01020016;
-			public const int Message = 0x0102000b;
 			public const int Button1 = 0x01020019;
-			public const int Button2 = 0x0102001a;
-			public const int Button3 = 0x0102001b;
-			public const int Content = 0x01020002;
-			public const int Home = 0x0102002c;
-			public const int Icon = 0x01020006;
-		}
-		public static partial class Layout
-		{
-			public const int SimpleListItem1 = 0x01090003;
-			public const int SimpleSpinnerItem = 0x01090008;
-			public const int SimpleSpinnerDropDownItem = 0x01090009;
 		}
 		public static partial class Color
 		{
 			public const int Transparent = 0x0106000d;
-			public const int White = 0x0106000b;
-			public const int Black = 0x0106000c;
-		}
-		public static partial class Attribute
-		{
-			public const int SelectableItemBackground = 0x0101030e;
-			public const int StateChecked = 0x010100a0;
-			public const int StatePressed = 0x010100a7;
-		}
-		public static partial class Drawable { }
-		public static partial class Style
-		{
-			public const int ThemeTranslucentNoTitleBar = 0x0103000f;
 		}
 	}
 }

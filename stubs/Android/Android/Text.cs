@@ -10,14 +10,11 @@ namespace Android.Text
 	[Flags]
 	public enum InputTypes
 	{
-		Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
-		TextVariationPassword = 0x80, TextVariationVisiblePassword = 0x90, TextVariationEmailAddress = 0x20, TextVariationPersonName = 0x60, TextVariationUri = 0x10, TextVariationNormal = 0,
-		TextFlagCapCharacters = 0x1000, TextFlagCapWords = 0x2000, TextFlagCapSentences = 0x4000, TextFlagNoSuggestions = 0x80000, TextFlagMultiLine = 0x20000,
-		NumberFlagDecimal = 0x2000, NumberFlagSigned = 0x1000, NumberVariationPassword = 0x10,
+		Null = 0, ClassNumber = 2, ClassPhone = 3,
 	}
 
-	[Flags] public enum SpanTypes { ExclusiveExclusive = 33, InclusiveExclusive = 17, InclusiveInclusive = 18, ExclusiveInclusive = 34 }
-	[Flags] public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }
+	[Flags] public enum SpanTypes { ExclusiveExclusive = 33 }
+	[Flags] public enum FromHtmlOptions { ModeLegacy = 0 }
 
 	public partial interface ISpanned : ICharSequence
 	{
@@ -72,11 +69,6 @@ namespace Android.Text
 		public IReadOnlyList<(Java.Lang.Object what, int start, int end)> Spans => spans;
 	}
 
-	public partial class SpannedString : SpannableString
-	{
-		public SpannedString (ICharSequence source) : base (source) { }
-	}
-
 	public partial class SpannableStringBuilder : SpannableString, IEditable
 	{
 		public SpannableStringBuilder () : base ("") { }
@@ -110,23 +102,6 @@ namespace Android.Text
 		void OnTextChanged (ICharSequence s, int start, int before, int count);
 	}
 
-	public partial interface IInputFilter : IJavaObject
-	{
-		ICharSequence FilterFormatted (ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
-	}
-
-	public partial class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
-	{
-		public InputFilterLengthFilter (int max) { Max = max; }
-		public int Max { get; }
-		public ICharSequence FilterFormatted (ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend) => null;
-	}
-
-	public partial class InputFilterAllCaps : Java.Lang.Object, IInputFilter
-	{
-		public ICharSequence FilterFormatted (ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend) => null;
-	}
-
 	public class TextChangedEventArgs : EventArgs
 	{
 		public TextChangedEventArgs (ICharSequence text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
@@ -141,23 +116,6 @@ namespace Android.Text
 		public AfterTextChangedEventArgs (IEditable editable) { Editable = editable; }
 		public IEditable Editable { get; }
 	}
-
-	public static partial class TextUtils
-	{
-		public static bool IsEmpty (string str) => string.IsNullOrEmpty (str);
-		public static bool IsEmpty (ICharSequence str) => str == null || str.Length () == 0;
-		public static string Join (string delimiter, IEnumerable<object> tokens) => string.Join (delimiter, tokens);
-		public static string HtmlEncode (string s) => System.Net.WebUtility.HtmlEncode (s);
-		public enum TruncateAt { End = 3, Marquee = 4, Middle = 2, Start = 1 }
-	}
-
-	public partial class Layout : Java.Lang.Object
-	{
-		public int GetEllipsisCount (int line) => 0;
-		public int LineCount => 1;
-	}
-
-	public enum HtmlFormatMode { Legacy = 0, Compact = 63 }
 
 	/// <summary>HTML to spanned text: tags dropped, breaks and paragraphs as new lines, links as URL spans.</summary>
 	public static partial class Html
@@ -193,31 +151,15 @@ namespace Android.Text.Method
 {
 	public partial interface IMovementMethod : IJavaObject { }
 	public partial interface ITransformationMethod : IJavaObject { }
-	public partial interface IKeyListener : IJavaObject { }
 
 	public partial class LinkMovementMethod : Java.Lang.Object, IMovementMethod
 	{
 		public static IMovementMethod Instance { get; } = new LinkMovementMethod ();
 	}
 
-	public partial class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod
-	{
-		public static IMovementMethod Instance { get; } = new ScrollingMovementMethod ();
-	}
-
 	public partial class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
 	{
 		public static PasswordTransformationMethod Instance { get; } = new PasswordTransformationMethod ();
-	}
-
-	public partial class HideReturnsTransformationMethod : Java.Lang.Object, ITransformationMethod
-	{
-		public static HideReturnsTransformationMethod Instance { get; } = new HideReturnsTransformationMethod ();
-	}
-
-	public partial class DigitsKeyListener : Java.Lang.Object, IKeyListener
-	{
-		public static DigitsKeyListener GetInstance (string accepted) => new DigitsKeyListener ();
 	}
 }
 
@@ -228,7 +170,6 @@ namespace Android.Text.Style
 	public abstract partial class ClickableSpan : CharacterStyle
 	{
 		public abstract void OnClick (View widget);
-		public virtual void UpdateDrawState (TextPaint ds) { }
 	}
 
 	public partial class URLSpan : ClickableSpan
@@ -236,34 +177,5 @@ namespace Android.Text.Style
 		public URLSpan (string url) { URL = url; }
 		public string URL { get; }
 		public override void OnClick (View widget) => widget.Context?.StartActivity (new Android.Content.Intent (Android.Content.Intent.ActionView, Android.Net.Uri.Parse (URL)));
-	}
-
-	public partial class UnderlineSpan : CharacterStyle { }
-	public partial class ForegroundColorSpan : CharacterStyle { public ForegroundColorSpan (Android.Graphics.Color color) { } public ForegroundColorSpan (int color) { } }
-	public partial class BackgroundColorSpan : CharacterStyle { public BackgroundColorSpan (Android.Graphics.Color color) { } }
-	public partial class StyleSpan : CharacterStyle { public StyleSpan (Android.Graphics.TypefaceStyle style) { Style = style; } public Android.Graphics.TypefaceStyle Style { get; } }
-	public partial class RelativeSizeSpan : CharacterStyle { public RelativeSizeSpan (float proportion) { } }
-	public partial class AbsoluteSizeSpan : CharacterStyle { public AbsoluteSizeSpan (int size, bool dip) { } }
-	public partial class TypefaceSpan : CharacterStyle { public TypefaceSpan (string family) { } }
-	public partial class ImageSpan : CharacterStyle { public ImageSpan (Android.Content.Context context, int resourceId) { } }
-}
-
-namespace Android.Text
-{
-	public partial class TextPaint : Android.Graphics.Paint
-	{
-		public bool UnderlineText { get; set; }
-		public int LinkColor { get; set; }
-	}
-}
-
-namespace Android.Text.Util
-{
-	[Flags] public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, MapAddresses = 8, All = 15 }
-
-	public static partial class Linkify
-	{
-		public static bool AddLinks (Android.Widget.TextView text, MatchOptions mask) => true;
-		public static bool AddLinks (ISpannable text, MatchOptions mask) => true;
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX Fragment, Activity and AppCompat: fragment activities, fragments taken
-// through their lifecycle by fragment transactions (run after the committing work, or at once by
-// CommitNow), dialog fragments shown as dialogs, the back stack.
+// through their lifecycle by fragment transactions (run after the committing work), dialog
+// fragments shown as dialogs.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -30,12 +30,6 @@ namespace AndroidX.Activity.Result
 	{
 		void OnActivityResult (Java.Lang.Object result);
 	}
-
-	public abstract partial class ActivityResultLauncher : Java.Lang.Object
-	{
-		public abstract void Launch (Java.Lang.Object input);
-		public abstract void Unregister ();
-	}
 }
 
 namespace AndroidX.Fragment.App
@@ -46,7 +40,6 @@ namespace AndroidX.Fragment.App
 		internal readonly Dictionary<int, Fragment> resultFragments = new Dictionary<int, Fragment> ();
 
 		public FragmentActivity () { }
-		protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public FragmentManager SupportFragmentManager => manager ??= new FragmentManager (this, null);
 
@@ -63,12 +56,6 @@ namespace AndroidX.Fragment.App
 			if (resultFragments.Remove (requestCode, out var fragment))
 				fragment.OnActivityResult (requestCode, (int) resultCode, data);
 		}
-
-		public override void OnBackPressed ()
-		{
-			if (SupportFragmentManager.BackStackEntryCount > 0) SupportFragmentManager.PopBackStack ();
-			else base.OnBackPressed ();
-		}
 	}
 
 	internal enum FragmentState { None = 0, Created = 1, Started = 2, Resumed = 3 }
@@ -81,7 +68,6 @@ namespace AndroidX.Fragment.App
 		internal FragmentManager childManager;
 
 		public Fragment () { }
-		protected Fragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public FragmentActivity Activity => FragmentManager?.HostActivity;
 		public Context Context => Activity;
@@ -89,28 +75,15 @@ namespace AndroidX.Fragment.App
 		public View View { get; internal set; }
 		public Bundle Arguments { get; set; }
 		public string Tag { get; internal set; }
-		public int Id => containerId;
 		public FragmentManager FragmentManager { get; internal set; }
-		public FragmentManager ParentFragmentManager => FragmentManager;
 		public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager (null, this);
-		public Fragment ParentFragment => FragmentManager?.ParentFragment;
 		public bool IsAdded => FragmentManager != null && !IsRemoving;
 		public bool IsRemoving { get; internal set; }
-		public bool IsDetached => false;
 		public bool IsHidden { get; internal set; }
-		public bool IsVisible => IsAdded && !IsHidden && View != null && View.IsShown;
-		public bool IsResumed => state == FragmentState.Resumed;
-		public bool IsStateSaved => false;
-		public bool RetainInstance { get; set; }
-		public bool UserVisibleHint { get; set; } = true;
 		public virtual LayoutInflater LayoutInflater => LayoutInflater.From (Context, this);
 
 		public FragmentActivity RequireActivity () => Activity ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to an activity.");
 		public Context RequireContext () => Context ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} not attached to a context.");
-		public View RequireView () => View ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} did not return a View from onCreateView()");
-		public Bundle RequireArguments () => Arguments ?? throw new Java.Lang.IllegalStateException ($"Fragment {this} does not have any arguments.");
-		public string GetString (int resId) => Resources.GetString (resId);
-		public void SetHasOptionsMenu (bool hasMenu) { }
 
 		public virtual void OnAttach (Context context) { }
 		public virtual void OnCreate (Bundle savedInstanceState) { }
@@ -124,11 +97,8 @@ namespace AndroidX.Fragment.App
 		public virtual void OnDestroyView () { }
 		public virtual void OnDestroy () { }
 		public virtual void OnDetach () { }
-		public virtual void OnHiddenChanged (bool hidden) { }
-		public virtual void OnSaveInstanceState (Bundle outState) { }
 		public virtual void OnActivityResult (int requestCode, int resultCode, Intent data) { }
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
-		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 
 		public void StartActivity (Intent intent) => RequireActivity ().StartActivity (intent);
 		public void StartActivityForResult (Intent intent, int requestCode)
@@ -142,7 +112,6 @@ namespace AndroidX.Fragment.App
 			var results = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
 			Android.App.ActivityThread.Post (() => OnRequestPermissionsResult (requestCode, permissions, results));
 		}
-		public bool ShouldShowRequestPermissionRationale (string permission) => false;
 
 		/// <summary>Creates the view and runs the callbacks that go with it.</summary>
 		internal virtual void PerformCreateView (ViewGroup container)
@@ -169,7 +138,6 @@ namespace AndroidX.Fragment.App
 	public partial class FragmentManager : Java.Lang.Object
 	{
 		readonly List<Fragment> added = new List<Fragment> ();
-		readonly List<FragmentTransaction> backStack = new List<FragmentTransaction> ();
 		readonly FragmentActivity activity;
 		FragmentState state;
 
@@ -183,12 +151,8 @@ namespace AndroidX.Fragment.App
 		internal Fragment ParentFragment { get; }
 		internal FragmentActivity HostActivity => activity ?? ParentFragment?.Activity;
 		public IList<Fragment> Fragments => added.ToList ();
-		public int BackStackEntryCount => backStack.Count;
-		public bool IsDestroyed => state == FragmentState.None && HostActivity?.IsDestroyed == true;
-		public bool IsStateSaved => false;
 
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
-		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
 		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.containerId == id);
 		internal readonly List<FragmentTransaction> pending = new List<FragmentTransaction> ();
 
@@ -199,18 +163,6 @@ namespace AndroidX.Fragment.App
 			foreach (var t in run) t.Run ();
 			return run.Count > 0;
 		}
-
-		public void PopBackStack ()
-		{
-			if (backStack.Count == 0) return;
-			var t = backStack [backStack.Count - 1];
-			backStack.RemoveAt (backStack.Count - 1);
-			t.Reverse ();
-		}
-		public bool PopBackStackImmediate () { var any = backStack.Count > 0; PopBackStack (); return any; }
-		public void PopBackStack (string name, int flags) { while (backStack.Count > 0) { var top = backStack [backStack.Count - 1]; PopBackStack (); if (top.Name == name && flags == 0) break; } }
-
-		internal void AddToBackStack (FragmentTransaction t) => backStack.Add (t);
 
 		ViewGroup Container (int id)
 		{
@@ -247,14 +199,6 @@ namespace AndroidX.Fragment.App
 			f.IsRemoving = false;
 		}
 
-		internal void SetHidden (Fragment f, bool hidden)
-		{
-			if (f.IsHidden == hidden) return;
-			f.IsHidden = hidden;
-			if (f.View != null) f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-			f.OnHiddenChanged (hidden);
-		}
-
 		internal void DispatchState (FragmentState target)
 		{
 			state = target;
@@ -267,7 +211,7 @@ namespace AndroidX.Fragment.App
 				switch (f.state) {
 				case FragmentState.None:
 					f.OnAttach (HostActivity);
-					f.OnCreate (f.Arguments == null ? null : null);
+					f.OnCreate (null);
 					f.state = FragmentState.Created;
 					f.PerformCreateView (f.holder ?? Container (f.containerId));
 					f.childManager?.DispatchState (FragmentState.Created);
@@ -313,37 +257,19 @@ namespace AndroidX.Fragment.App
 	{
 		readonly FragmentManager manager;
 		readonly List<(string op, Fragment fragment, int container, string tag)> ops = new List<(string, Fragment, int, string)> ();
-		readonly List<(Fragment fragment, int container, string tag)> replaced = new List<(Fragment, int, string)> ();
-		bool toBackStack;
-		internal string Name { get; private set; }
 
 		internal FragmentTransaction (FragmentManager manager) { this.manager = manager; }
 
 		FragmentTransaction Op (string op, Fragment f, int container = 0, string tag = null) { ops.Add ((op, f, container, tag)); return this; }
 		public FragmentTransaction Add (Fragment fragment, string tag) => Op ("add", fragment, 0, tag);
 		public FragmentTransaction Add (int containerViewId, Fragment fragment) => Op ("add", fragment, containerViewId);
-		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) => Op ("add", fragment, containerViewId, tag);
 		public FragmentTransaction Replace (int containerViewId, Fragment fragment) => Op ("replace", fragment, containerViewId);
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag) => Op ("replace", fragment, containerViewId, tag);
 		public FragmentTransaction Remove (Fragment fragment) => Op ("remove", fragment);
-		public FragmentTransaction Show (Fragment fragment) => Op ("show", fragment);
-		public FragmentTransaction Hide (Fragment fragment) => Op ("hide", fragment);
-		public FragmentTransaction Detach (Fragment fragment) => Op ("remove", fragment);
-		public FragmentTransaction Attach (Fragment fragment) => Op ("add", fragment, fragment.containerId, fragment.Tag);
-		public FragmentTransaction AddToBackStack (string name) { toBackStack = true; Name = name; return this; }
-		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
-		public FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) => this;
-		public FragmentTransaction SetTransition (int transit) => this;
-		public FragmentTransaction SetReorderingAllowed (bool reorderingAllowed) => this;
-		public FragmentTransaction DisallowAddToBackStack () => this;
-		public bool IsEmpty => ops.Count == 0;
 
 		// As on Android, a commit runs once the caller's current work on the main thread is done, or
 		// when its activity starts, whichever comes first.
-		public int Commit () { manager.pending.Add (this); Android.App.ActivityThread.Post (() => manager.ExecutePendingTransactions ()); return toBackStack ? manager.BackStackEntryCount + 1 : -1; }
+		public int Commit () { manager.pending.Add (this); Android.App.ActivityThread.Post (() => manager.ExecutePendingTransactions ()); return -1; }
 		public int CommitAllowingStateLoss () => Commit ();
-		public void CommitNow () => Run ();
-		public void CommitNowAllowingStateLoss () => Run ();
 
 		internal void Run ()
 		{
@@ -351,34 +277,11 @@ namespace AndroidX.Fragment.App
 				switch (op) {
 				case "add": manager.Add (f, container, tag); break;
 				case "replace":
-					foreach (var old in manager.Fragments.Where (x => x.containerId == container && x != f)) {
-						replaced.Add ((old, old.containerId, old.Tag));
+					foreach (var old in manager.Fragments.Where (x => x.containerId == container && x != f))
 						manager.Remove (old);
-					}
 					manager.Add (f, container, tag);
 					break;
 				case "remove": manager.Remove (f); break;
-				case "show": manager.SetHidden (f, false); break;
-				case "hide": manager.SetHidden (f, true); break;
-				}
-			}
-			if (toBackStack) manager.AddToBackStack (this);
-		}
-
-		/// <summary>Undoes the transaction (back stack pop).</summary>
-		internal void Reverse ()
-		{
-			for (int i = ops.Count - 1; i >= 0; i--) {
-				var (op, f, container, tag) = ops [i];
-				switch (op) {
-				case "add": manager.Remove (f); break;
-				case "replace":
-					manager.Remove (f);
-					foreach (var (old, c, t) in replaced) manager.Add (old, c, t);
-					break;
-				case "remove": manager.Add (f, f.containerId, f.Tag); break;
-				case "show": manager.SetHidden (f, true); break;
-				case "hide": manager.SetHidden (f, false); break;
 				}
 			}
 		}
@@ -388,24 +291,18 @@ namespace AndroidX.Fragment.App
 	public partial class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
 	{
 		public const int StyleNormal = 0;
-		public const int StyleNoTitle = 1;
-		public const int StyleNoFrame = 2;
-		public const int StyleNoInput = 3;
 		bool dismissed;
 
 		public DialogFragment () { }
-		protected DialogFragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Android.App.Dialog Dialog { get; private set; }
 		public int Theme { get; private set; }
 		public bool Cancelable { get; set; } = true;
-		public bool ShowsDialog { get; set; } = true;
 
 		public void SetStyle (int style, int theme) => Theme = theme;
 		public virtual Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new Android.App.Dialog (Activity, Theme);
 		public virtual void OnDismiss (IDialogInterface dialog) { if (!dismissed) DismissInternal (); }
 		public virtual void OnCancel (IDialogInterface dialog) { }
-		public Android.App.Dialog RequireDialog () => Dialog ?? throw new Java.Lang.IllegalStateException ("DialogFragment does not have a Dialog.");
 
 		public virtual void Show (FragmentManager manager, string tag)
 		{
@@ -417,10 +314,8 @@ namespace AndroidX.Fragment.App
 			dismissed = false;
 			return transaction.Add (this, tag).Commit ();
 		}
-		public void ShowNow (FragmentManager manager, string tag) => Show (manager, tag);
 
 		public virtual void Dismiss () => DismissInternal ();
-		public virtual void DismissAllowingStateLoss () => DismissInternal ();
 
 		void DismissInternal ()
 		{
@@ -468,93 +363,9 @@ namespace AndroidX.AppCompat.App
 	public partial class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
 	{
 		public AppCompatActivity () { }
-		protected AppCompatActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public ActionBar SupportActionBar { get; private set; }
-		public void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportActionBar = new ActionBar ();
-		public virtual bool OnSupportNavigateUp () { OnBackPressed (); return true; }
 	}
 
 	public partial class ActionBar : Java.Lang.Object
 	{
-		public void Hide () { }
-		public void Show () { }
-		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { }
-		public string Title { get; set; }
-	}
-
-	public partial class AppCompatDialog : Android.App.Dialog
-	{
-		public AppCompatDialog (Context context) : base (context) { }
-		public AppCompatDialog (Context context, int theme) : base (context, theme) { }
-	}
-
-	public partial class AppCompatDialogFragment : AndroidX.Fragment.App.DialogFragment
-	{
-		public override Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new AppCompatDialog (Activity, Theme);
-	}
-
-	public partial class AlertDialog : Android.App.AlertDialog
-	{
-		public AlertDialog (Context context) : base (context) { }
-		public new partial class Builder : Android.App.AlertDialog.Builder
-		{
-			public Builder (Context context) : base (context) { }
-			public Builder (Context context, int themeResId) : base (context, themeResId) { }
-		}
-	}
-
-	public static partial class AppCompatDelegate
-	{
-		public const int ModeNightNo = 1;
-		public const int ModeNightYes = 2;
-		public const int ModeNightFollowSystem = -1;
-		public static int DefaultNightMode { get; set; } = ModeNightNo;
-	}
-}
-
-namespace AndroidX.AppCompat.Widget
-{
-	public partial class Toolbar : Android.Views.ViewGroup
-	{
-		public Toolbar (Context context) : base (context) { }
-		public Toolbar (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		public string Title { get; set; }
-	}
-
-	public partial class AppCompatTextView : Android.Widget.TextView
-	{
-		public AppCompatTextView (Context context) : base (context) { }
-		public AppCompatTextView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		public AppCompatTextView (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-	}
-
-	public partial class AppCompatButton : Android.Widget.Button
-	{
-		public AppCompatButton (Context context) : base (context) { }
-		public AppCompatButton (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-	}
-
-	public partial class AppCompatImageView : Android.Widget.ImageView
-	{
-		public AppCompatImageView (Context context) : base (context) { }
-		public AppCompatImageView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-	}
-
-	public partial class AppCompatEditText : Android.Widget.EditText
-	{
-		public AppCompatEditText (Context context) : base (context) { }
-		public AppCompatEditText (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-	}
-
-	public partial class AppCompatSpinner : Android.Widget.Spinner
-	{
-		public AppCompatSpinner (Context context) : base (context) { }
-		public AppCompatSpinner (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-	}
-
-	public partial class SwitchCompat : Android.Widget.CompoundButton
-	{
-		public SwitchCompat (Context context) : base (context) { }
-		public SwitchCompat (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for AndroidX RecyclerView, ViewPager, Core (compat helpers, NestedScrollView) and
+// Stand-in for AndroidX RecyclerView, ViewPager, Core (compat helpers, file provider) and
 // Biometric. A recycler view builds one child per adapter position; a view pager shows the page
 // at its current item.
 using Android.Content;
@@ -17,16 +17,9 @@ namespace AndroidX.RecyclerView.Widget
 		readonly List<ItemDecoration> decorations = new List<ItemDecoration> ();
 		readonly List<ViewHolder> holders = new List<ViewHolder> ();
 
-		public RecyclerView (Context context) : base (context) { }
 		public RecyclerView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public RecyclerView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected RecyclerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public const int NoPosition = -1;
-		public const int Vertical = 1;
-		public const int Horizontal = 0;
-		public bool HasFixedSize { get; set; }
-		public event EventHandler<ScrollEventArgs> Scroll;
 
 		public void SetAdapter (Adapter adapter)
 		{
@@ -37,20 +30,9 @@ namespace AndroidX.RecyclerView.Widget
 		}
 		public Adapter GetAdapter () => adapter;
 		public void SetLayoutManager (LayoutManager layout) { layoutManager = layout; if (layout != null) layout.RecyclerView = this; }
-		public LayoutManager GetLayoutManager () => layoutManager;
-		public void SetHasFixedSize (bool hasFixedSize) => HasFixedSize = hasFixedSize;
-		public void AddItemDecoration (ItemDecoration decor) => decorations.Add (decor);
-		public void RemoveItemDecoration (ItemDecoration decor) => decorations.Remove (decor);
-		public void AddOnScrollListener (OnScrollListener listener) { }
-		public void ClearOnScrollListeners () { }
 		public void ScrollToPosition (int position) { }
-		public void SmoothScrollToPosition (int position) { }
-		public void SetItemAnimator (ItemAnimator animator) { }
-		public ViewHolder FindViewHolderForAdapterPosition (int position) => position >= 0 && position < holders.Count ? holders [position] : null;
-		public ViewHolder FindViewHolderForLayoutPosition (int position) => FindViewHolderForAdapterPosition (position);
 		public int GetChildAdapterPosition (View child) => holders.FindIndex (h => h.ItemView == child);
 		public int GetChildLayoutPosition (View child) => GetChildAdapterPosition (child);
-		public ViewHolder GetChildViewHolder (View child) => holders.FirstOrDefault (h => h.ItemView == child);
 
 		/// <summary>Builds a holder for each position and binds it.</summary>
 		internal void Rebuild ()
@@ -79,37 +61,18 @@ namespace AndroidX.RecyclerView.Widget
 			adapter.OnBindViewHolder (holders [position], position);
 		}
 
-		public class ScrollEventArgs : EventArgs
-		{
-			public ScrollEventArgs (RecyclerView recyclerView, int dx, int dy) { RecyclerView = recyclerView; Dx = dx; Dy = dy; }
-			public RecyclerView RecyclerView { get; }
-			public int Dx { get; }
-			public int Dy { get; }
-		}
-
 		public abstract partial class Adapter : Java.Lang.Object
 		{
 			internal readonly List<RecyclerView> Observers = new List<RecyclerView> ();
 			public Adapter () { }
-			protected Adapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 			public abstract int ItemCount { get; }
 			public abstract ViewHolder OnCreateViewHolder (ViewGroup parent, int viewType);
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public virtual void OnBindViewHolder (ViewHolder holder, int position, IList<Java.Lang.Object> payloads) { }
 			public virtual int GetItemViewType (int position) => 0;
 			public ViewHolder CreateViewHolder (ViewGroup parent, int viewType) => OnCreateViewHolder (parent, viewType);
-			public void BindViewHolder (ViewHolder holder, int position) => OnBindViewHolder (holder, position);
-			public virtual long GetItemId (int position) => NoPosition;
-			public bool HasStableIds { get; set; }
 			public void NotifyDataSetChanged () { foreach (var r in Observers.ToArray ()) r.Rebuild (); }
 			public void NotifyItemChanged (int position) { foreach (var r in Observers.ToArray ()) r.Rebind (position); }
-			public void NotifyItemChanged (int position, Java.Lang.Object payload) => NotifyItemChanged (position);
-			public void NotifyItemInserted (int position) => NotifyDataSetChanged ();
-			public void NotifyItemRemoved (int position) => NotifyDataSetChanged ();
-			public void NotifyItemRangeChanged (int positionStart, int itemCount) => NotifyDataSetChanged ();
-			public void NotifyItemRangeInserted (int positionStart, int itemCount) => NotifyDataSetChanged ();
-			public void NotifyItemRangeRemoved (int positionStart, int itemCount) => NotifyDataSetChanged ();
-			public void NotifyItemMoved (int fromPosition, int toPosition) => NotifyDataSetChanged ();
 		}
 
 		public abstract partial class ViewHolder : Java.Lang.Object
@@ -117,48 +80,27 @@ namespace AndroidX.RecyclerView.Widget
 			internal int position = NoPosition;
 			internal RecyclerView owner;
 			public ViewHolder (View itemView) { ItemView = itemView; }
-			protected ViewHolder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 			public View ItemView { get; }
-			public int AdapterPosition => position;
 			public int LayoutPosition => position;
-			public int BindingAdapterPosition => position;
-			public int AbsoluteAdapterPosition => position;
-			public int Position => position;
 			public int ItemViewType { get; internal set; }
-			public bool IsRecyclable { get; set; } = true;
-			public void SetIsRecyclable (bool recyclable) => IsRecyclable = recyclable;
 		}
 
 		public abstract partial class LayoutManager : Java.Lang.Object
 		{
 			internal RecyclerView RecyclerView;
-			public int ChildCount => RecyclerView?.ChildCount ?? 0;
 			public int ItemCount => RecyclerView?.GetAdapter ()?.ItemCount ?? 0;
-			public View GetChildAt (int index) => RecyclerView?.GetChildAt (index);
-			public View FindViewByPosition (int position) => RecyclerView?.FindViewHolderForAdapterPosition (position)?.ItemView;
 			public virtual bool CanScrollVertically () => true;
 			public virtual bool CanScrollHorizontally () => false;
-			public virtual void ScrollToPosition (int position) { }
 		}
 
 		public partial class ItemDecoration : Java.Lang.Object
 		{
 			public virtual void GetItemOffsets (Rect outRect, View view, RecyclerView parent, State state) { }
-			public virtual void OnDraw (Canvas c, RecyclerView parent, State state) { }
 		}
 
 		public partial class State : Java.Lang.Object
 		{
-			public int ItemCount => 0;
 		}
-
-		public abstract partial class OnScrollListener : Java.Lang.Object
-		{
-			public virtual void OnScrolled (RecyclerView recyclerView, int dx, int dy) { }
-			public virtual void OnScrollStateChanged (RecyclerView recyclerView, int newState) { }
-		}
-
-		public abstract partial class ItemAnimator : Java.Lang.Object { }
 	}
 
 	public partial class LinearLayoutManager : RecyclerView.LayoutManager
@@ -166,31 +108,16 @@ namespace AndroidX.RecyclerView.Widget
 		public const int Vertical = 1;
 		public const int Horizontal = 0;
 		public LinearLayoutManager (Context context) { Orientation = Vertical; }
-		public LinearLayoutManager (Context context, int orientation, bool reverseLayout) { Orientation = orientation; ReverseLayout = reverseLayout; }
 		public int Orientation { get; set; }
 		public bool ReverseLayout { get; set; }
-		public bool StackFromEnd { get; set; }
 		public override bool CanScrollVertically () => Orientation == Vertical;
 		public override bool CanScrollHorizontally () => Orientation == Horizontal;
-		public int FindFirstVisibleItemPosition () => ItemCount > 0 ? 0 : RecyclerView.NoPosition;
-		public int FindFirstCompletelyVisibleItemPosition () => FindFirstVisibleItemPosition ();
-		public int FindLastVisibleItemPosition () => ItemCount - 1;
-		public int FindLastCompletelyVisibleItemPosition () => ItemCount - 1;
-		public void ScrollToPositionWithOffset (int position, int offset) { }
 	}
 
 	public partial class GridLayoutManager : LinearLayoutManager
 	{
 		public GridLayoutManager (Context context, int spanCount) : base (context) { SpanCount = spanCount; }
-		public GridLayoutManager (Context context, int spanCount, int orientation, bool reverseLayout) : base (context, orientation, reverseLayout) { SpanCount = spanCount; }
 		public int SpanCount { get; set; }
-	}
-
-	public partial class DividerItemDecoration : RecyclerView.ItemDecoration
-	{
-		public const int Vertical = 1;
-		public const int Horizontal = 0;
-		public DividerItemDecoration (Context context, int orientation) { }
 	}
 }
 
@@ -202,7 +129,6 @@ namespace AndroidX.ViewPager.Widget
 		public const int PositionNone = -2;
 		public const int PositionUnchanged = -1;
 		public PagerAdapter () { }
-		protected PagerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract int Count { get; }
 		public abstract bool IsViewFromObject (View view, Java.Lang.Object @object);
 		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) => InstantiateItem ((View) container, position);
@@ -210,12 +136,9 @@ namespace AndroidX.ViewPager.Widget
 		public virtual Java.Lang.Object InstantiateItem (View container, int position) => InstantiateItem ((ViewGroup) container, position);
 		public virtual void DestroyItem (View container, int position, Java.Lang.Object @object) => DestroyItem ((ViewGroup) container, position, @object);
 		public virtual int GetItemPosition (Java.Lang.Object @object) => PositionUnchanged;
-		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) => null;
-		public virtual float GetPageWidth (int position) => 1f;
 		public virtual void StartUpdate (ViewGroup container) { }
 		public virtual void FinishUpdate (ViewGroup container) { }
 		public virtual void SetPrimaryItem (ViewGroup container, int position, Java.Lang.Object @object) { }
-		public virtual void NotifyDataSetChanged () { foreach (var p in Observers.ToArray ()) p.Populate (); }
 	}
 
 	/// <summary>Shows one page: the adapter's item at CurrentItem.</summary>
@@ -229,13 +152,8 @@ namespace AndroidX.ViewPager.Widget
 
 		public ViewPager (Context context) : base (context) { }
 		public ViewPager (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected ViewPager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
-		public event EventHandler<PageScrolledEventArgs> PageScrolled;
-		public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
-		public int OffscreenPageLimit { get; set; } = 1;
-		public int PageMargin { get; set; }
 
 		public PagerAdapter Adapter {
 			get => adapter;
@@ -263,11 +181,6 @@ namespace AndroidX.ViewPager.Widget
 			}
 		}
 
-		public void AddOnPageChangeListener (IOnPageChangeListener listener) => listeners.Add (listener);
-		public void RemoveOnPageChangeListener (IOnPageChangeListener listener) => listeners.Remove (listener);
-		public void ClearOnPageChangeListeners () => listeners.Clear ();
-		public void SetPageTransformer (bool reverseDrawingOrder, IPageTransformer transformer) { }
-
 		void Clear ()
 		{
 			if (adapter != null && shown != null) adapter.DestroyItem (this, shownPosition, shown);
@@ -290,8 +203,6 @@ namespace AndroidX.ViewPager.Widget
 		}
 
 		public class PageSelectedEventArgs : EventArgs { public PageSelectedEventArgs (int position) { Position = position; } public int Position { get; } }
-		public class PageScrolledEventArgs : EventArgs { public int Position { get; set; } public float PositionOffset { get; set; } public int PositionOffsetPixels { get; set; } }
-		public class PageScrollStateChangedEventArgs : EventArgs { public int State { get; set; } }
 
 		public partial interface IOnPageChangeListener : IJavaObject
 		{
@@ -299,8 +210,6 @@ namespace AndroidX.ViewPager.Widget
 			void OnPageScrolled (int position, float positionOffset, int positionOffsetPixels);
 			void OnPageSelected (int position);
 		}
-
-		public partial interface IPageTransformer : IJavaObject { void TransformPage (View page, float position); }
 	}
 }
 
@@ -320,25 +229,11 @@ namespace AndroidX.Core.View
 	{
 		public static void SetElevation (Android.Views.View view, float elevation) => view.Elevation = elevation;
 		public static void SetAccessibilityHeading (Android.Views.View view, bool isHeading) => view.AccessibilityHeading = isHeading;
-		public static void SetAccessibilityDelegate (Android.Views.View v, AccessibilityDelegateCompat @delegate) { }
-		public static void SetImportantForAccessibility (Android.Views.View view, int mode) => view.ImportantForAccessibility = (ImportantForAccessibility) mode;
-		public static void SetBackgroundTintList (Android.Views.View view, Android.Content.Res.ColorStateList tint) => view.BackgroundTintList = tint;
 	}
-
-	public partial class AccessibilityDelegateCompat : Java.Lang.Object { }
 }
 
 namespace AndroidX.Core.Content
 {
-	public static partial class ContextCompat
-	{
-		public static Color GetColor (Context context, int id) => Android.Content.Res.ResourceTable.GetColor (id);
-		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
-		public static Android.Content.Res.ColorStateList GetColorStateList (Context context, int id) => new Android.Content.Res.ColorStateList (GetColor (context, id));
-		public static Android.Content.PM.Permission CheckSelfPermission (Context context, string permission) => Android.Content.PM.Permission.Granted;
-		public static void StartActivity (Context context, Intent intent, Bundle options) => context.StartActivity (intent);
-	}
-
 	public partial class FileProvider : Android.Content.ContentProvider
 	{
 		public static Android.Net.Uri GetUriForFile (Context context, string authority, Java.IO.File file) => Android.Net.Uri.FromFile (file);
@@ -352,48 +247,10 @@ namespace Android.Content
 
 namespace AndroidX.Core.App
 {
-	public partial class ActivityCompat : Java.Lang.Object
-	{
-		public static void RequestPermissions (Android.App.Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions (permissions, requestCode);
-		public static bool ShouldShowRequestPermissionRationale (Android.App.Activity activity, string permission) => false;
-		public static void FinishAffinity (Android.App.Activity activity) => activity.FinishAffinity ();
-	}
-
 	public partial class NotificationManagerCompat : Java.Lang.Object
 	{
 		public static NotificationManagerCompat From (Context context) => new NotificationManagerCompat ();
 		public bool AreNotificationsEnabled () => true;
-		public void Notify (int id, Android.App.Notification notification) { }
-	}
-}
-
-namespace AndroidX.Core.Widget
-{
-	public partial class NestedScrollView : Android.Widget.FrameLayout
-	{
-		public NestedScrollView (Context context) : base (context) { }
-		public NestedScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public void SmoothScrollTo (int x, int y) => ScrollTo (x, y);
-		public bool FullScroll (FocusSearchDirection direction) => true;
-	}
-}
-
-namespace AndroidX.ConstraintLayout.Widget
-{
-	public partial class ConstraintLayout : ViewGroup
-	{
-		public ConstraintLayout (Context context) : base (context) { }
-		public ConstraintLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ConstraintLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-	}
-}
-
-namespace AndroidX.CardView.Widget
-{
-	public partial class CardView : Android.Widget.FrameLayout
-	{
-		public CardView (Context context) : base (context) { }
-		public CardView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 }
 
@@ -407,7 +264,6 @@ namespace AndroidX.Biometric
 		public const int BiometricErrorNoneEnrolled = 11;
 		public const int BiometricErrorNoHardware = 12;
 		public static BiometricManager From (Context context) => new BiometricManager ();
-		public int CanAuthenticate () => BiometricSuccess;
 		public int CanAuthenticate (int authenticators) => BiometricSuccess;
 
 		public static partial class Authenticators
@@ -423,18 +279,12 @@ namespace AndroidX.Biometric
 		public const int ErrorUserCanceled = 10;
 		public const int ErrorNegativeButton = 13;
 		public const int ErrorLockout = 7;
-		public const int ErrorLockoutPermanent = 9;
-		public const int ErrorCanceled = 5;
-		public const int ErrorHwNotPresent = 12;
 		readonly AuthenticationCallback callback;
 
 		public BiometricPrompt (AndroidX.Fragment.App.FragmentActivity activity, Java.Util.Concurrent.IExecutor executor, AuthenticationCallback callback) { this.callback = callback; }
-		public BiometricPrompt (AndroidX.Fragment.App.FragmentActivity activity, AuthenticationCallback callback) { this.callback = callback; }
-		public BiometricPrompt (AndroidX.Fragment.App.Fragment fragment, Java.Util.Concurrent.IExecutor executor, AuthenticationCallback callback) { this.callback = callback; }
 
 		public void Authenticate (PromptInfo info) => Authenticate (info, null);
 		public void Authenticate (PromptInfo info, CryptoObject crypto) => Android.App.ActivityThread.Post (() => callback.OnAuthenticationSucceeded (new AuthenticationResult { CryptoObject = crypto }));
-		public void CancelAuthentication () { }
 
 		public abstract partial class AuthenticationCallback : Java.Lang.Object
 		{
@@ -446,7 +296,6 @@ namespace AndroidX.Biometric
 		public partial class AuthenticationResult : Java.Lang.Object
 		{
 			public CryptoObject CryptoObject { get; set; }
-			public int AuthenticationType { get; set; }
 		}
 
 		public partial class CryptoObject : Java.Lang.Object
@@ -460,12 +309,9 @@ namespace AndroidX.Biometric
 			public partial class Builder : Java.Lang.Object
 			{
 				public Builder SetTitle (string title) => this;
-				public Builder SetSubtitle (string subtitle) => this;
-				public Builder SetDescription (string description) => this;
 				public Builder SetNegativeButtonText (string text) => this;
 				public Builder SetAllowedAuthenticators (int authenticators) => this;
 				public Builder SetConfirmationRequired (bool required) => this;
-				public Builder SetDeviceCredentialAllowed (bool allowed) => this;
 				public PromptInfo Build () => new PromptInfo ();
 			}
 		}

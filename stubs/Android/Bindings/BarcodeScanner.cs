@@ -17,10 +17,6 @@ namespace ZXingNet
 	public partial class MobileBarcodeScanningOptions
 	{
 		public CameraResolutionSelectorDelegate CameraResolutionSelector { get; set; }
-		public List<ZXing.BarcodeFormat> PossibleFormats { get; set; } = new List<ZXing.BarcodeFormat> ();
-		public bool TryHarder { get; set; }
-		public bool AutoRotate { get; set; }
-		public int DelayBetweenContinuousScans { get; set; }
 	}
 }
 
@@ -36,12 +32,8 @@ namespace ZXingNet.Droid
 
 		public bool UseCustomOverlay { get; set; }
 		public View CustomOverlay { get; set; }
-		public string TopText { get; set; }
-		public string BottomText { get; set; }
-		public bool IsScanning => Current == this;
 
 		public void AutoFocus () { }
-		public void Torch (bool on) { }
 
 		public void ScanContinuously (Context context, MobileBarcodeScanningOptions options, Action<ZXing.Result> scanHandler)
 		{

@@ -19,8 +19,6 @@ namespace Firebase.Analytics
 		static readonly FirebaseAnalytics instance = new FirebaseAnalytics ();
 		public static FirebaseAnalytics GetInstance (Context context) => instance;
 		public void LogEvent (string name, Bundle @params) { }
-		public void SetUserProperty (string name, string value) { }
-		public void SetAnalyticsCollectionEnabled (bool enabled) { }
 	}
 }
 
@@ -30,11 +28,7 @@ namespace Firebase.Crashlytics
 	{
 		public static FirebaseCrashlytics Instance { get; } = new FirebaseCrashlytics ();
 		public void SetCrashlyticsCollectionEnabled (Java.Lang.Boolean enabled) { }
-		public void SetCrashlyticsCollectionEnabled (bool enabled) { }
 		public void RecordException (Java.Lang.Throwable throwable) { }
-		public void Log (string message) { }
-		public void SetUserId (string identifier) { }
-		public void SetCustomKey (string key, string value) { }
 	}
 }
 
@@ -48,7 +42,5 @@ namespace Firebase.Messaging
 
 	public sealed partial class RemoteMessage : Java.Lang.Object
 	{
-		public IDictionary<string, string> Data { get; } = new Dictionary<string, string> ();
-		public string MessageId { get; set; }
 	}
 }

@@ -15,9 +15,7 @@ namespace Android.Gms.Maps
 
 	public sealed partial class GoogleMap : Java.Lang.Object
 	{
-		public const int MapTypeNone = 0;
 		public const int MapTypeNormal = 1;
-		public const int MapTypeSatellite = 2;
 		readonly List<Model.Marker> markers = new List<Model.Marker> ();
 
 		public int MapType { get; set; }
@@ -27,7 +25,6 @@ namespace Android.Gms.Maps
 		public IReadOnlyList<Model.Marker> Markers => markers;
 		public IInfoWindowAdapter InfoWindowAdapter { get; private set; }
 		public IOnInfoWindowClickListener InfoWindowClickListener { get; private set; }
-		public event EventHandler<MarkerClickEventArgs> MarkerClick;
 		public event EventHandler<InfoWindowClickEventArgs> InfoWindowClick;
 
 		public Model.Marker AddMarker (Model.MarkerOptions options)
@@ -38,12 +35,8 @@ namespace Android.Gms.Maps
 		}
 		public void Clear () => markers.Clear ();
 		public void AnimateCamera (CameraUpdate update) => CameraPosition = update.Position;
-		public void AnimateCamera (CameraUpdate update, int durationMs, ICancelableCallback callback) => CameraPosition = update.Position;
-		public void MoveCamera (CameraUpdate update) => CameraPosition = update.Position;
 		public void SetInfoWindowAdapter (IInfoWindowAdapter adapter) => InfoWindowAdapter = adapter;
 		public void SetOnInfoWindowClickListener (IOnInfoWindowClickListener listener) => InfoWindowClickListener = listener;
-		public void SetOnMarkerClickListener (IOnMarkerClickListener listener) { }
-		public void SetPadding (int left, int top, int right, int bottom) { }
 
 		/// <summary>A tap on a marker's info window.</summary>
 		public void ClickInfoWindow (Model.Marker marker)
@@ -58,9 +51,6 @@ namespace Android.Gms.Maps
 			View GetInfoWindow (Model.Marker marker);
 		}
 		public partial interface IOnInfoWindowClickListener : IJavaObject { void OnInfoWindowClick (Model.Marker marker); }
-		public partial interface IOnMarkerClickListener : IJavaObject { bool OnMarkerClick (Model.Marker marker); }
-		public partial interface ICancelableCallback : IJavaObject { void OnCancel (); void OnFinish (); }
-		public class MarkerClickEventArgs : EventArgs { public MarkerClickEventArgs (Model.Marker marker) { Marker = marker; } public Model.Marker Marker { get; } public bool Handled { get; set; } }
 		public class InfoWindowClickEventArgs : EventArgs { public InfoWindowClickEventArgs (Model.Marker marker) { Marker = marker; } public Model.Marker Marker { get; } }
 	}
 
@@ -68,10 +58,6 @@ namespace Android.Gms.Maps
 	{
 		public bool ZoomControlsEnabled { get; set; }
 		public bool CompassEnabled { get; set; }
-		public bool MyLocationButtonEnabled { get; set; }
-		public bool MapToolbarEnabled { get; set; }
-		public bool ScrollGesturesEnabled { get; set; }
-		public bool ZoomGesturesEnabled { get; set; }
 	}
 
 	public sealed partial class CameraUpdate : Java.Lang.Object
@@ -82,15 +68,12 @@ namespace Android.Gms.Maps
 	public sealed partial class CameraUpdateFactory : Java.Lang.Object
 	{
 		public static CameraUpdate NewCameraPosition (Model.CameraPosition cameraPosition) => new CameraUpdate { Position = cameraPosition };
-		public static CameraUpdate NewLatLngZoom (Model.LatLng latLng, float zoom) => new CameraUpdate { Position = new Model.CameraPosition (latLng, zoom, 0, 0) };
-		public static CameraUpdate NewLatLng (Model.LatLng latLng) => NewLatLngZoom (latLng, 0);
 	}
 
 	public partial class SupportMapFragment : AndroidX.Fragment.App.Fragment
 	{
 		readonly GoogleMap map = new GoogleMap ();
 		public SupportMapFragment () { }
-		public static SupportMapFragment NewInstance () => new SupportMapFragment ();
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new MapView (Context, map);
 		public void GetMapAsync (IOnMapReadyCallback callback) => Android.App.ActivityThread.Post (() => callback.OnMapReady (map));
 	}
@@ -98,22 +81,9 @@ namespace Android.Gms.Maps
 	public partial class MapView : Android.Widget.FrameLayout
 	{
 		readonly GoogleMap map = new GoogleMap ();
-		public MapView (Context context) : base (context) { }
-		public MapView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		internal MapView (Context context, GoogleMap map) : base (context) { this.map = map; }
 		/// <summary>The map this view shows (for the host, which prints its markers).</summary>
 		public GoogleMap Map => map;
-		public void GetMapAsync (IOnMapReadyCallback callback) => Android.App.ActivityThread.Post (() => callback.OnMapReady (map));
-		public void OnCreate (Bundle savedInstanceState) { }
-		public void OnResume () { }
-		public void OnPause () { }
-		public void OnDestroy () { }
-		public void OnLowMemory () { }
-	}
-
-	public static partial class MapsInitializer
-	{
-		public static int Initialize (Context context) => 0;
 	}
 }
 
@@ -141,8 +111,6 @@ namespace Android.Gms.Maps.Model
 			float zoom, tilt, bearing;
 			public Builder Target (LatLng location) { target = location; return this; }
 			public Builder Zoom (float zoom) { this.zoom = zoom; return this; }
-			public Builder Tilt (float tilt) { this.tilt = tilt; return this; }
-			public Builder Bearing (float bearing) { this.bearing = bearing; return this; }
 			public CameraPosition Build () => new CameraPosition (target, zoom, tilt, bearing);
 		}
 	}
@@ -152,8 +120,6 @@ namespace Android.Gms.Maps.Model
 	public sealed partial class BitmapDescriptorFactory : Java.Lang.Object
 	{
 		public static BitmapDescriptor FromBitmap (Android.Graphics.Bitmap image) => new BitmapDescriptor ();
-		public static BitmapDescriptor FromResource (int resourceId) => new BitmapDescriptor ();
-		public static BitmapDescriptor DefaultMarker () => new BitmapDescriptor ();
 	}
 
 	public sealed partial class MarkerOptions : Java.Lang.Object
@@ -163,9 +129,7 @@ namespace Android.Gms.Maps.Model
 		public string Snippet { get; private set; }
 		public MarkerOptions SetPosition (LatLng latlng) { Position = latlng; return this; }
 		public MarkerOptions SetTitle (string title) { Title = title; return this; }
-		public MarkerOptions SetSnippet (string snippet) { Snippet = snippet; return this; }
 		public MarkerOptions SetIcon (BitmapDescriptor icon) => this;
-		public MarkerOptions Anchor (float u, float v) => this;
 		public MarkerOptions InvokeZIndex (float zIndex) => this;
 	}
 
@@ -177,12 +141,5 @@ namespace Android.Gms.Maps.Model
 		public LatLng Position { get; set; }
 		public string Title { get; set; }
 		public string Snippet { get; set; }
-		public Java.Lang.Object Tag { get; set; }
-		public bool Visible { get; set; } = true;
-		public bool IsInfoWindowShown { get; private set; }
-		public void ShowInfoWindow () => IsInfoWindowShown = true;
-		public void HideInfoWindow () => IsInfoWindowShown = false;
-		public void Remove () => Visible = false;
-		public void SetIcon (BitmapDescriptor icon) { }
 	}
 }

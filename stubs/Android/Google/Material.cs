@@ -21,14 +21,11 @@ namespace Google.Android.Material.Tabs
 		readonly LinearLayout strip;
 		Tab selected;
 
-		public TabLayout (Context context) : this (context, null) { }
 		public TabLayout (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 			strip = new LinearLayout (context) { Orientation = Orientation.Horizontal };
 			base.AddView (strip, -1, new FrameLayout.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
 		}
-		public TabLayout (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
-		protected TabLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public event EventHandler<TabSelectedEventArgs> TabSelected;
 		public event EventHandler<TabUnselectedEventArgs> TabUnselected;
@@ -36,9 +33,6 @@ namespace Google.Android.Material.Tabs
 
 		public int TabCount => tabs.Count;
 		public int SelectedTabPosition => selected?.Position ?? -1;
-		public int TabMode { get; set; }
-		public int TabGravity { get; set; }
-		public bool TabIndicatorFullWidth { get; set; }
 		public Tab NewTab () => new Tab (this);
 		public Tab GetTabAt (int index) => index >= 0 && index < tabs.Count ? tabs [index] : null;
 		public void AddTab (Tab tab) => AddTab (tab, tabs.Count == 0);
@@ -48,23 +42,11 @@ namespace Google.Android.Material.Tabs
 			strip.AddView (tab.View, -1, new LinearLayout.LayoutParams (0, ViewGroup.LayoutParams.MatchParent, 1));
 			if (setSelected) SelectTab (tab);
 		}
-		public void RemoveAllTabs () { tabs.Clear (); strip.RemoveAllViews (); selected = null; }
 		// A TabItem written in the layout XML becomes a tab.
 		public override void AddView (View child, int index, ViewGroup.LayoutParams @params)
 		{
 			if (child is TabItem item) AddTab (NewTab ().SetText (item.Text));
 			else base.AddView (child, index, @params);
-		}
-		public void SetSelectedTabIndicatorColor (int color) { }
-		public void SetTabTextColors (int normalColor, int selectedColor) { }
-		public void SetupWithViewPager (AndroidX.ViewPager.Widget.ViewPager viewPager)
-		{
-			RemoveAllTabs ();
-			var adapter = viewPager.Adapter;
-			for (int i = 0; i < (adapter?.Count ?? 0); i++)
-				AddTab (NewTab ().SetText (adapter.GetPageTitleFormatted (i)?.ToString ()), i == viewPager.CurrentItem);
-			TabSelected += (s, e) => viewPager.CurrentItem = e.Tab.Position;
-			viewPager.PageSelected += (s, e) => GetTabAt (e.Position)?.Select ();
 		}
 
 		internal void SelectTab (Tab tab)
@@ -92,16 +74,9 @@ namespace Google.Android.Material.Tabs
 			public TabView View { get; }
 			public View CustomView { get; private set; }
 			public string Text { get; set; }
-			public string ContentDescription { get; set; }
-			public Java.Lang.Object Tag { get; set; }
 			public int Position => parent.tabs.IndexOf (this);
 			public bool IsSelected => parent.selected == this;
-			public TabLayout Parent => parent;
 			public Tab SetText (string text) { Text = text; if (CustomView == null) { View.RemoveAllViews (); View.AddView (new TextView (View.Context) { Id = global::Android.Resource.Id.Text1, Text = text }); } return this; }
-			public Tab SetText (int resId) => SetText (View.Context?.GetString (resId));
-			public Tab SetIcon (int resId) => this;
-			public Tab SetContentDescription (string description) { ContentDescription = description; return this; }
-			public Tab SetTag (Java.Lang.Object tag) { Tag = tag; return this; }
 			public Tab SetCustomView (View view)
 			{
 				View.RemoveAllViews ();

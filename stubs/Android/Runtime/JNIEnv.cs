@@ -38,11 +38,6 @@ namespace Android.Runtime
 			return value == null ? IntPtr.Zero : value.Handle;
 		}
 
-		public static IntPtr FindClass (string classname)
-		{
-			return IntPtr.Zero;
-		}
-
 		public static IntPtr GetObjectClass (IntPtr jobject)
 		{
 			return IntPtr.Zero;
@@ -80,11 +75,6 @@ namespace Android.Runtime
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type = null)
 		{
 			return JniHandles.Lookup (array_ptr) as Array;
-		}
-
-		public static T [] GetArray<T> (IntPtr array_ptr)
-		{
-			return JniHandles.Lookup (array_ptr) as T [];
 		}
 
 		public static IntPtr NewArray<T> (T [] array)

@@ -11,10 +11,6 @@ namespace Android.Runtime
 	{
 		readonly ArrayList items = new ArrayList ();
 
-		public JavaList ()
-		{
-		}
-
 		public JavaList (IEnumerable items)
 		{
 			foreach (var item in items)
@@ -41,10 +37,6 @@ namespace Android.Runtime
 	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
 	public partial class JavaList<T> : JavaList, IList<T>
 	{
-		public JavaList ()
-		{
-		}
-
 		public JavaList (IEnumerable<T> items)
 			: base (items)
 		{
@@ -90,10 +82,6 @@ namespace Android.Runtime
 	public partial class JavaDictionary<K, V> : Java.Lang.Object, IDictionary<K, V>
 	{
 		readonly Dictionary<K, V> items = new Dictionary<K, V> ();
-
-		public JavaDictionary ()
-		{
-		}
 
 		public JavaDictionary (IDictionary<K, V> items)
 		{

@@ -6,7 +6,7 @@ namespace DRADETO.Data.Model.Mapper
     {
         public static bool MapStringBool(string value)
         {
-            return string.Equals(value, "S", StringComparison.OrdinalIgnoreCase) || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
+            return string.Equals(value, "S", StringComparison.OrdinalIgnoreCase);
         }
 
         public static FileResponse MapFileResponse(FileResponseData data)

@@ -14,31 +14,10 @@ namespace Java.IO
 			Path = pathname;
 		}
 
-		public File (File parent, string child)
-			: this (System.IO.Path.Combine (parent.Path, child))
-		{
-		}
-
-		public File (string parent, string child)
-			: this (System.IO.Path.Combine (parent, child))
-		{
-		}
-
-		public File (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
 		public string Path { get; }
 		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
-		public string Name => System.IO.Path.GetFileName (Path);
-		public string Parent => System.IO.Path.GetDirectoryName (AbsolutePath);
-		public File ParentFile => Parent == null ? null : new File (Parent);
-		public bool IsDirectory => Directory.Exists (Path);
-		public bool IsFile => System.IO.File.Exists (Path);
 
 		public bool Exists () => System.IO.File.Exists (Path) || Directory.Exists (Path);
-		public long Length () => System.IO.File.Exists (Path) ? new FileInfo (Path).Length : 0;
 
 		public bool Mkdirs ()
 		{
@@ -47,21 +26,6 @@ namespace Java.IO
 			Directory.CreateDirectory (Path);
 			return true;
 		}
-
-		public bool Delete ()
-		{
-			if (System.IO.File.Exists (Path)) {
-				System.IO.File.Delete (Path);
-				return true;
-			}
-			if (Directory.Exists (Path)) {
-				Directory.Delete (Path);
-				return true;
-			}
-			return false;
-		}
-
-		public File[] ListFiles () => Directory.Exists (Path) ? Directory.GetFileSystemEntries (Path).Select (p => new File (p)).ToArray () : null;
 
 		public static File CreateTempFile (string prefix, string suffix)
 		{
@@ -78,8 +42,6 @@ namespace Java.IO
 	{
 		public abstract void Write (byte[] buffer, int offset, int count);
 		public virtual void Write (byte[] buffer) => Write (buffer, 0, buffer.Length);
-		public virtual void Flush () { }
-		public virtual void Close () { }
 	}
 
 	[Register ("java/io/FileOutputStream", DoNotGenerateAcw = true)]

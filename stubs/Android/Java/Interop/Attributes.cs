@@ -15,8 +15,6 @@ namespace Java.Interop
 		}
 
 		public string Name { get; }
-		public string SuperArgumentsString { get; set; }
-		public Type [] Throws { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method, AllowMultiple = false)]

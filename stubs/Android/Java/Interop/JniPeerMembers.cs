@@ -60,33 +60,13 @@ namespace Java.Interop
 
 			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
 			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-
-			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 		}
 
 		public partial class JniStaticMethods
@@ -96,14 +76,6 @@ namespace Java.Interop
 			}
 
 			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => default;
-			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => default;
-			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => default;
-			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
 		}
 
@@ -114,12 +86,8 @@ namespace Java.Interop
 			}
 
 			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => default;
-			public int GetInt32Value (string encodedMember, IJavaPeerable self) => default;
-			public long GetInt64Value (string encodedMember, IJavaPeerable self) => default;
 			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => default;
 			public void SetValue (string encodedMember, IJavaPeerable self, bool value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, int value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, long value) { }
 			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) { }
 		}
 
@@ -129,14 +97,7 @@ namespace Java.Interop
 			{
 			}
 
-			public bool GetBooleanValue (string encodedMember) => default;
-			public int GetInt32Value (string encodedMember) => default;
-			public long GetInt64Value (string encodedMember) => default;
 			public JniObjectReference GetObjectValue (string encodedMember) => default;
-			public void SetValue (string encodedMember, bool value) { }
-			public void SetValue (string encodedMember, int value) { }
-			public void SetValue (string encodedMember, long value) { }
-			public void SetValue (string encodedMember, JniObjectReference value) { }
 		}
 	}
 }

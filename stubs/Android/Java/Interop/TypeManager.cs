@@ -1,14 +1,12 @@
 // Stand-in for Mono.Android's Java.Interop.TypeManager, the Java-name to managed-type map.
-// Package registrations are kept; a lookup finds the managed type named for a Java type.
+// With no Java VM, a package registration needs no keeping; a lookup finds the managed type named
+// for a Java type.
 namespace Java.Interop
 {
 	public static partial class TypeManager
 	{
-		static readonly List<(string[] Packages, Converter<string, Type>[] Lookups)> registrations = new ();
-
 		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups)
 		{
-			registrations.Add ((packages, lookups));
 		}
 
 		public static string LookupTypeMapping (string[] mappings, string javaType)

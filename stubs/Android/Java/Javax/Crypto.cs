@@ -34,8 +34,6 @@ namespace Javax.Crypto
 
 		public static Cipher GetInstance (string transformation) => new Cipher (transformation);
 
-		public string Algorithm => transformation;
-
 		public virtual void Init (CipherMode opmode, IKey key)
 		{
 			Init (opmode, key, null);
@@ -68,7 +66,6 @@ namespace Javax.Crypto
 		readonly string algorithm;
 		readonly string provider;
 		string alias;
-		int keySize = 256;
 
 		KeyGenerator (string algorithm, string provider)
 		{
@@ -76,14 +73,7 @@ namespace Javax.Crypto
 			this.provider = provider;
 		}
 
-		public static KeyGenerator GetInstance (string algorithm) => new KeyGenerator (algorithm, null);
-
 		public static KeyGenerator GetInstance (string algorithm, string provider) => new KeyGenerator (algorithm, provider);
-
-		public void Init (int keysize)
-		{
-			keySize = keysize;
-		}
 
 		public void Init (IAlgorithmParameterSpec @params)
 		{
@@ -92,7 +82,7 @@ namespace Javax.Crypto
 
 		public ISecretKey GenerateKey ()
 		{
-			var key = new EncodedKey (algorithm, "RAW", RandomNumberGenerator.GetBytes (keySize / 8));
+			var key = new EncodedKey (algorithm, "RAW", RandomNumberGenerator.GetBytes (256 / 8));
 			if (provider == "AndroidKeyStore" && alias != null)
 				lock (KeyStore.AndroidKeyStore)
 					KeyStore.AndroidKeyStore [alias] = new KeyStore.Entry { Key = key };

@@ -30,10 +30,6 @@ namespace Java.Lang
 
 		public string Name { get; }
 
-		public string SimpleName => Name.Substring (Name.LastIndexOf ('.') + 1);
-
-		public string CanonicalName => Name.Replace ('$', '.');
-
 		public static Class FromType (Type type)
 		{
 			return new Class (type);

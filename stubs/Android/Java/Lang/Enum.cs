@@ -14,24 +14,12 @@ namespace Java.Lang
 		}
 
 		public int Ordinal () => 0;
-		public string Name () => ToString ();
 		public int CompareTo (Object o) => Ordinal ().CompareTo ((o as Enum)?.Ordinal () ?? 0);
 	}
 
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
 	public partial class Thread : Object, IRunnable
 	{
-		public Thread ()
-		{
-		}
-
-		public Thread (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static IUncaughtExceptionHandler DefaultUncaughtExceptionHandler { get; set; }
-
 		public virtual void Run ()
 		{
 		}

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Java.Lang interfaces the code names: ICharSequence, IComparable,
-// IRunnable, ICloneable.
+// IRunnable.
 using Android.Runtime;
 using Java.Interop;
 
@@ -25,10 +25,4 @@ namespace Java.Lang
 	{
 		void Run ();
 	}
-
-	[Register ("java/lang/Cloneable", DoNotGenerateAcw = true)]
-	public partial interface ICloneable : IJavaObject, IJavaPeerable
-	{
-	}
-
 }

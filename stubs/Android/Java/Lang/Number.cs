@@ -11,11 +11,6 @@ namespace Java.Lang
 		{
 		}
 
-		protected Number (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
 		public abstract double DoubleValue ();
 		public virtual int IntValue () => (int) DoubleValue ();
 		public virtual long LongValue () => (long) DoubleValue ();
@@ -25,9 +20,6 @@ namespace Java.Lang
 	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
 	public sealed partial class Integer : Number, IComparable
 	{
-		public const int MaxValue = int.MaxValue;
-		public const int MinValue = int.MinValue;
-
 		readonly int value;
 
 		public Integer (int value)
@@ -35,13 +27,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public Integer (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static Integer ValueOf (int i) => new Integer (i);
-		public static int ParseInt (string s) => int.Parse (s);
 		public override int IntValue () => value;
 		public override long LongValue () => value;
 		public override double DoubleValue () => value;
@@ -61,12 +46,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public Long (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static Long ValueOf (long l) => new Long (l);
 		public override int IntValue () => (int) value;
 		public override long LongValue () => value;
 		public override double DoubleValue () => value;
@@ -86,17 +65,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public Float (double value)
-			: this ((float) value)
-		{
-		}
-
-		public Float (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static Float ValueOf (float f) => new Float (f);
 		public override float FloatValue () => value;
 		public override double DoubleValue () => value;
 		public int CompareTo (Object o) => value.CompareTo (((Number) o).FloatValue ());
@@ -115,12 +83,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public Double (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static Double ValueOf (double d) => new Double (d);
 		public override double DoubleValue () => value;
 		public int CompareTo (Object o) => value.CompareTo (((Number) o).DoubleValue ());
 		public override bool Equals (object obj) => obj is Double d && d.value.Equals (value);
@@ -141,12 +103,6 @@ namespace Java.Lang
 			this.value = value;
 		}
 
-		public Boolean (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-		}
-
-		public static Boolean ValueOf (bool b) => b ? True : False;
 		public bool BooleanValue () => value;
 		public int CompareTo (Object o) => value.CompareTo (((Boolean) o).value);
 		public override bool Equals (object obj) => obj is Boolean b && b.value == value;

@@ -10,27 +10,15 @@ namespace Java.Lang
 	{
 		readonly string value;
 
-		public String ()
-			: this ("")
-		{
-		}
-
 		public String (string value)
 		{
 			this.value = value ?? "";
-		}
-
-		public String (IntPtr handle, JniHandleOwnership transfer)
-			: base (handle, transfer)
-		{
-			value = "";
 		}
 
 		public char CharAt (int index) => value [index];
 		public int Length () => value.Length;
 		public ICharSequence SubSequenceFormatted (int start, int end) => new String (value.Substring (start, end - start));
 		public int CompareTo (Object o) => string.CompareOrdinal (value, o?.ToString ());
-		public bool IsEmpty => value.Length == 0;
 
 		public IEnumerator<char> GetEnumerator () => value.GetEnumerator ();
 		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
@@ -46,20 +34,9 @@ namespace Java.Lang
 	{
 		readonly global::System.Text.StringBuilder value;
 
-		public StringBuilder ()
-			: this ("")
-		{
-		}
-
 		public StringBuilder (string text)
 		{
 			value = new global::System.Text.StringBuilder (text ?? "");
-		}
-
-		public StringBuilder Append (string text)
-		{
-			value.Append (text);
-			return this;
 		}
 
 		public char CharAt (int index) => value [index];

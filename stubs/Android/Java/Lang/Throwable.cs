@@ -44,32 +44,10 @@ namespace Java.Lang
 
 		public virtual JniPeerMembers JniPeerMembers => _members;
 
-		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-
-		protected virtual Type ThresholdType => _members.ManagedPeerType;
-
-		public Throwable Cause => InnerException as Throwable;
-
-		public virtual string LocalizedMessage => Message;
-
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
 			Handle = value;
 			JniHandles.Register (value, this);
-		}
-
-		public virtual void PrintStackTrace ()
-		{
-			Console.Error.WriteLine (ToString ());
-		}
-
-		public static Throwable FromException (global::System.Exception e)
-		{
-			if (e == null)
-				return null;
-			if (e is Throwable t)
-				return t;
-			return new Throwable (e.ToString ());
 		}
 
 		public void Dispose ()
@@ -91,8 +69,6 @@ namespace Java.Lang
 	{
 		public Exception () { }
 		public Exception (string message) : base (message) { }
-		public Exception (string message, Throwable cause) : base (message, cause) { }
-		public Exception (Throwable cause) : base (cause) { }
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
@@ -101,9 +77,6 @@ namespace Java.Lang
 	{
 		public RuntimeException () { }
 		public RuntimeException (string message) : base (message) { }
-		public RuntimeException (string message, Throwable cause) : base (message, cause) { }
-		public RuntimeException (Throwable cause) : base (cause) { }
-		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
 
@@ -112,16 +85,12 @@ namespace Java.Lang
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
 	public partial class IllegalArgumentException : RuntimeException
 	{
-		public IllegalArgumentException () { }
 		public IllegalArgumentException (string message) : base (message) { }
-		public IllegalArgumentException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
 	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
 	public partial class IllegalStateException : RuntimeException
 	{
-		public IllegalStateException () { }
 		public IllegalStateException (string message) : base (message) { }
-		public IllegalStateException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -61,8 +61,6 @@ namespace Java.Security
 			this.type = type;
 		}
 
-		public string Type => type;
-
 		public static KeyStore GetInstance (string type) => new KeyStore (type);
 
 		public virtual void Load (ILoadStoreParameter param)
@@ -98,15 +96,11 @@ namespace Java.Security
 
 		public virtual Java.Util.IEnumeration Aliases () => new Java.Util.ListEnumeration (Entries.Keys.Select (k => (Java.Lang.Object) k).ToList ());
 
-		public virtual bool ContainsAlias (string alias) => Entries.ContainsKey (alias);
-
 		public virtual bool IsKeyEntry (string alias) => Entries.TryGetValue (alias, out var e) && e.Key != null;
 
 		public virtual IKey GetKey (string alias, char[] password) => Entries.TryGetValue (alias, out var e) ? e.Key : null;
 
 		public virtual Certificate[] GetCertificateChain (string alias) => Entries.TryGetValue (alias, out var e) ? e.Chain : null;
-
-		public virtual void DeleteEntry (string alias) => Entries.Remove (alias);
 
 		[Register ("java/security/KeyStore$LoadStoreParameter", DoNotGenerateAcw = true)]
 		public partial interface ILoadStoreParameter : IJavaObject, IJavaPeerable
@@ -189,10 +183,6 @@ namespace Java.Security.Cert
 		internal bool Matches (System.Security.Cryptography.X509Certificates.X509Certificate2 other) => certificate.Thumbprint == other.Thumbprint;
 
 		public override byte[] GetEncoded () => certificate.RawData;
-		public string SubjectDN => certificate.Subject;
-		public string IssuerDN => certificate.Issuer;
-		public DateTime NotBefore => certificate.NotBefore;
-		public DateTime NotAfter => certificate.NotAfter;
 		public override string ToString () => certificate.Subject;
 	}
 }

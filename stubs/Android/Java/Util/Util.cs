@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Java.Util (Locale), Java.Util.Regex (Pattern, Matcher) and
-// Java.Util.Concurrent (IExecutor, IExecutorService, Executors): managed equivalents.
+// Stand-in for Mono.Android's Java.Util (Locale, IEnumeration) and Java.Util.Concurrent (IExecutor,
+// IExecutorService, Executors): managed equivalents.
 using Android.Runtime;
 using Java.Interop;
 
@@ -8,11 +8,6 @@ namespace Java.Util
 	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
 	public sealed partial class Locale : Java.Lang.Object
 	{
-		public Locale (string language)
-			: this (language, "")
-		{
-		}
-
 		public Locale (string language, string country)
 		{
 			Language = (language ?? "").ToLowerInvariant ();
@@ -24,56 +19,9 @@ namespace Java.Util
 		public string Language { get; }
 		public string Country { get; }
 
-		public static Locale ForLanguageTag (string languageTag)
-		{
-			var parts = (languageTag ?? "").Split ('-', '_');
-			return new Locale (parts [0], parts.Length > 1 ? parts [1] : "");
-		}
-
-		public string ToLanguageTag () => Country.Length == 0 ? Language : Language + "-" + Country;
-
 		public override bool Equals (object obj) => obj is Locale l && l.Language == Language && l.Country == Country;
 		public override int GetHashCode () => ToString ().GetHashCode ();
 		public override string ToString () => Country.Length == 0 ? Language : Language + "_" + Country;
-	}
-}
-
-namespace Java.Util.Regex
-{
-	[Register ("java/util/regex/Pattern", DoNotGenerateAcw = true)]
-	public sealed partial class Pattern : Java.Lang.Object
-	{
-		readonly global::System.Text.RegularExpressions.Regex regex;
-
-		Pattern (string regex)
-		{
-			this.regex = new global::System.Text.RegularExpressions.Regex (regex);
-		}
-
-		public static Pattern Compile (string regex) => new Pattern (regex);
-
-		public Matcher Matcher (string input) => new Matcher (regex, input);
-
-		public Matcher Matcher (Java.Lang.ICharSequence input) => Matcher (input?.ToString ());
-
-		public override string ToString () => regex.ToString ();
-	}
-
-	[Register ("java/util/regex/Matcher", DoNotGenerateAcw = true)]
-	public sealed partial class Matcher : Java.Lang.Object
-	{
-		readonly global::System.Text.RegularExpressions.Regex regex;
-		readonly string input;
-
-		internal Matcher (global::System.Text.RegularExpressions.Regex regex, string input)
-		{
-			this.regex = regex;
-			this.input = input ?? "";
-		}
-
-		public bool Matches () => global::System.Text.RegularExpressions.Regex.IsMatch (input, "^(?:" + regex + ")$");
-
-		public bool Find () => regex.IsMatch (input);
 	}
 }
 
@@ -151,6 +99,5 @@ namespace Java.Util
 	public partial class NoSuchElementException : Java.Lang.RuntimeException
 	{
 		public NoSuchElementException () { }
-		public NoSuchElementException (string message) : base (message) { }
 	}
 }

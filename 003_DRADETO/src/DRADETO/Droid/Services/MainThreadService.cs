@@ -1,5 +1,6 @@
 /*
- * The platform's main thread, which the presentation layer resolves through IMainThreadService.
+ * The platform's main thread, which the application registers as IMainThreadService. Nothing
+ * resolves it or calls a member of it, so it has none.
  */
 using BasePresentation.Services;
 

@@ -74,7 +74,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                             "CSV.ErrorDescription.Text",
                                             "CSV.ErrorButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Error);
+                                            Domain.DomainConstants.DialogType.Alert);
                 });
             }
             else
@@ -91,7 +91,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                             "CSV.ErrorDescription.Text",
                                             "CSV.ErrorButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Error);
+                                            Domain.DomainConstants.DialogType.Alert);
                 });
             }
             else
@@ -113,7 +113,7 @@ namespace DRADETO.Presentation.UI.Features.CSV
                                     csvResponse.Message,
                                     "Dialog.OkButton.Text",
                                     null,
-                                    Domain.DomainConstants.DialogType.Error);
+                                    Domain.DomainConstants.DialogType.Alert);
                 }, actionOk: () =>
                 {
                     this.csvInfo = csvResponse.Data;

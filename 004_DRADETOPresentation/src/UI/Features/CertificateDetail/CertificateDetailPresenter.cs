@@ -67,7 +67,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         this.BackClicked,
-                                        Domain.DomainConstants.DialogType.Error);
+                                        Domain.DomainConstants.DialogType.Alert);
             }
         }
         else
@@ -114,7 +114,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                 "MakeAppointment.StepDataForm.FormatError.Text",
                                 "Dialog.OkButton.Text",
                                 null,
-                                Domain.DomainConstants.DialogType.Error);
+                                Domain.DomainConstants.DialogType.Alert);
         }
     }
 
@@ -161,7 +161,7 @@ public class CertificateDetailPresenter : BasePresenter<CertificateDetailUI, ICe
                                             response.Message,
                                             "Dialog.OkButton.Text",
                                             null,
-                                            Domain.DomainConstants.DialogType.Error);
+                                            Domain.DomainConstants.DialogType.Alert);
                 }
                 else
                 {

@@ -54,7 +54,7 @@ namespace DRADETO.Presentation.UI.Features.Certificates
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        DialogType.Error);
+                                        DialogType.Alert);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace DRADETO.Presentation.UI.Features.Certificates
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        DialogType.Error);
+                                        DialogType.Alert);
             }
             else
             {

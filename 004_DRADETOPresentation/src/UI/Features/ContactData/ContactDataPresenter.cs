@@ -78,7 +78,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         responseNotifications.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        Domain.DomainConstants.DialogType.Error);
+                                        Domain.DomainConstants.DialogType.Alert);
             }
             else if (responseNotices.ErrorCode > 0)
             {
@@ -86,7 +86,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         responseNotices.Message,
                                         "Dialog.OkButton.Text",
                                         null,
-                                        Domain.DomainConstants.DialogType.Error);
+                                        Domain.DomainConstants.DialogType.Alert);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace DRADETO.Presentation.UI.Features.ContactData
                                         response.Message,
                                         "Dialog.OkButton.Text",
                                         this.navigator.Close,
-                                        Domain.DomainConstants.DialogType.Error,
+                                        Domain.DomainConstants.DialogType.Alert,
                                         this.navigator.Close);
             }
             else

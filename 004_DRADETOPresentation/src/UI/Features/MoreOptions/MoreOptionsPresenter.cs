@@ -30,6 +30,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
   private MessengerSubscriptionToken changeLanguageToken;
   private readonly IVersionService versionService;
   private readonly GetLocalConfigUseCase getLocalConfigUseCase;
+  private readonly LogoutUseCase logoutUseCase;
   private LocalConfig localConfig;
 
   public MainPresenter? MainPresenter { get; set; }
@@ -42,6 +43,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
     this.getMenuOptionsUseCase = ServiceLocator.Locator.Current.GetService<GetMenuOptionsUseCase>();
     this.versionService = ServiceLocator.Locator.Current.GetService<IVersionService>();
     this.getLocalConfigUseCase = ServiceLocator.Locator.Current.GetService<GetLocalConfigUseCase>();
+    this.logoutUseCase = ServiceLocator.Locator.Current.GetService<LogoutUseCase>();
   }
 
   public override void OnCreate()
@@ -124,7 +126,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   private async void LogOutClicked()
   {
-    await ServiceLocator.Locator.Current.GetService<LogoutUseCase>().Execute();
+    await this.logoutUseCase.Execute();
     this.appSession.LoginType = Domain.Model.LoginType.Anonymous;
     this.appSession.User = null;
     this.appSession.AccesToken = null;

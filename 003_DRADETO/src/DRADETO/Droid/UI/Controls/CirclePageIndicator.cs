@@ -26,11 +26,6 @@ namespace DRADETO.UI.Controls
 
         public void setViewPager(ViewPager viewPager)
         {
-            SetViewPager(viewPager);
-        }
-
-        public void SetViewPager(ViewPager viewPager)
-        {
             this.viewPager = viewPager;
             viewPager.PageSelected += (o, e) => UpdateDots();
             UpdateDots();

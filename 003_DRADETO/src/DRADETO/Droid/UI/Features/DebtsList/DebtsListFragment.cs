@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Animation;
 using Android.Runtime;
 using Android.Text;
 using Android.Text.Method;

@@ -11,7 +11,6 @@ using AndroidX.RecyclerView.Widget;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Documents;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.Documents;
 using static DRADETO.Domain.DomainConstants;

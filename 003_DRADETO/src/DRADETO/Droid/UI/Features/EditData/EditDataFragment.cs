@@ -6,13 +6,11 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Android.Views;
 using Android.Widget;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.EditData;
 using DRADETO.Droid.UI.Base;
-using DRADETO.Droid.UI.Controls;
 using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.EditData;
 using static DRADETO.Domain.DomainConstants;

@@ -16,7 +16,6 @@ using Android.App;
 using Android.Content;
 using Java.Lang;
 using Exception = System.Exception;
-using AndroidX.AppCompat.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
 using View = Android.Views.View;

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Runtime;
 using Android.Text;
 using Android.Text.Style;
-using Android.Text.Util;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

@@ -5,7 +5,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
 using Android.Text.Style;
-using Android.Text.Util;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

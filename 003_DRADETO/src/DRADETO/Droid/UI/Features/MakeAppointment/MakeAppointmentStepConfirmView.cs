@@ -8,7 +8,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.Core.Text;
-using AndroidX.Core.Widget;
 using DRADETO.Domain;
 using DRADETO.Domain.Model.Appointment;
 using DRADETO.Domain.Localization;

@@ -13,7 +13,6 @@ using Java.Lang;
 using System;
 using Math = System.Math;
 using AndroidX.RecyclerView.Widget;
-using AndroidX.AppCompat.Widget;
 using Uri = Android.Net.Uri;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,7 +10,6 @@ using DRADETO.Domain.Localization;
 using DRADETO.Domain.Model.Onboarding;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Controls;
-using DRADETO.Droid.Utils;
 using DRADETO.Presentation.UI.Features.Onboarding;
 using DRADETO.UI.Controls;
 
@@ -24,7 +23,6 @@ namespace DRADETO.Droid.UI.Features.Onboarding
         private ViewPager viewPager;
         private CirclePageIndicator indicator;
         private Button startButton;
-        private List<OnboardingPage> pages = new List<OnboardingPage>();
 
         internal static OnboardingFragment NewInstance(bool fromHelp)
         {
@@ -75,9 +73,8 @@ namespace DRADETO.Droid.UI.Features.Onboarding
 
         public void LoadOnboardingInfo(List<OnboardingPage> pages)
         {
-            this.pages = pages;
             viewPager.Adapter = new OnboardingPagerAdapter(pages);
-            indicator.SetViewPager(viewPager);
+            indicator.setViewPager(viewPager);
         }
 
         public void SetCurrentPage(int currentPage)
