@@ -9,6 +9,7 @@ using DRADETO.Data.Model.Appointment;
 using DRADETO.Domain.Model.Appointment;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace DRADETO.Data.Model.Mapper
@@ -129,8 +130,8 @@ namespace DRADETO.Data.Model.Mapper
             appointment.AppointmentId = response.idCita;
             // Coordinates are parsed only when present and are otherwise left unset; text that
             // double.Parse cannot read throws FormatException.
-            if(response.latitudOficina !=null) appointment.OfficeLatitude = double.Parse(response.latitudOficina);
-            if(response.longitudOficina != null)  appointment.OfficeLongitude = double.Parse(response.longitudOficina);
+            if(response.latitudOficina !=null) appointment.OfficeLatitude = double.Parse(response.latitudOficina, CultureInfo.InvariantCulture);
+            if(response.longitudOficina != null)  appointment.OfficeLongitude = double.Parse(response.longitudOficina, CultureInfo.InvariantCulture);
             appointment.City = response.poblacioOficina;
             appointment.Phone = response.telefonOficina;
             appointment.CodeType = response.descrTeci;
