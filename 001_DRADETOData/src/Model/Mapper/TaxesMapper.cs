@@ -61,7 +61,7 @@ public class TaxesMapper
             Concept = data.concepto,
             ConceptCode = data.codigoConcepto, 
             FiledDate = data.fechaPresentacion,
-            FilerPerson = MapFilerPerson(data.presentador),
+            FilerPerson = data.presentador != null ? MapFilerPerson(data.presentador) : null,
             GroupCode = data.codiAgrupador,
             TaxFiledCode = data.idDetallEntitat,
             MeritDate = data.fechaMeritacion,
