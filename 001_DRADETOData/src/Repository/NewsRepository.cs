@@ -39,7 +39,7 @@ public class NewsRepository : ApiBaseService, INewsRepository
             if (!notice.Link.StartsWith("https://tax-agency.example")) notice.External = true;
             notice.Description = item.description.Trim();
             if (item.pubDate.Trim().Length > 0) 
-                notice.PubDate = DateTime.ParseExact(item.pubDate, parseFormat, CultureInfo.InvariantCulture);
+                notice.PubDate = DateTime.ParseExact(item.pubDate.Trim(), parseFormat, CultureInfo.InvariantCulture);
             if (item.enclosure != null && item.enclosure.type.Equals("image/jpeg"))
                 notice.ImageLink = item.enclosure.url;
             news.Add(notice);
