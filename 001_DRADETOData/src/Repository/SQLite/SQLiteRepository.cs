@@ -23,8 +23,16 @@ namespace DRADETO.Data.Repository.SQLite
         public void AddItem<T>(T item)
         {
             db.BeginTransaction();
-            db.Insert(item);
-            db.Commit();
+            try
+            {
+                db.Insert(item);
+                db.Commit();
+            }
+            catch
+            {
+                db.Rollback();
+                throw;
+            }
         }
 
         public void AddAll<T>(IEnumerable<T> items)
