@@ -61,7 +61,7 @@ namespace DRADETO.Domain
         /// language segment, so both entries must be kept in step.
         /// </summary>
         public const string PRIVACY_POLICY_URL_CAT = "https://taxagency.example/ca/atencio/app/app-privacitat/";
-        public const string PRIVACY_POLICY_URL_ES = "https://taxagency.example/es/atencio/app/app-privacitat/ ";
+        public const string PRIVACY_POLICY_URL_ES = "https://taxagency.example/es/atencio/app/app-privacitat/";
 
         public const string CO2_SIMULATOR_URL_CAT = "https://taxagency.example/ca/tributs/impost-emissions-vehicles/simulador-emissions/";
         public const string CO2_SIMULATOR_URL_ES = "https://taxagency.example/es/tributs/impost-emissions-vehicles/simulador-emissions/";
