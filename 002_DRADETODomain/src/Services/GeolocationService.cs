@@ -41,19 +41,19 @@ namespace DRADETO.Domain.Services
             {
                 // Unsupported, disabled, permission and other errors are all logged and end in the
                 // same null return, so callers cannot tell them apart.
-                Console.WriteLine("FEATURE NOT SUPPORTED EXCEPTION", ex);
+                Console.WriteLine("FEATURE NOT SUPPORTED EXCEPTION: {0}", ex);
             }
             catch (FeatureNotEnabledException ex)
             {
-                Console.WriteLine("FEATURE NOT ENABLED EXCEPTION", ex);
+                Console.WriteLine("FEATURE NOT ENABLED EXCEPTION: {0}", ex);
             }
             catch (PermissionException ex)
             {
-                Console.WriteLine("PERMISSIONS EXCEPTION", ex);
+                Console.WriteLine("PERMISSIONS EXCEPTION: {0}", ex);
             }
             catch (Exception ex)
             {
-                Console.WriteLine("EXCEPTION", ex);
+                Console.WriteLine("EXCEPTION: {0}", ex);
             }
 
             return null;
