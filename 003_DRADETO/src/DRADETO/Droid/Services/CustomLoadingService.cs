@@ -111,7 +111,16 @@ public class CustomLoadingService : ILoadingService
 			: activity.FindViewById<ViewGroup>(Resource.Id.content_frame);
 
 		// The removal is posted with a 1 ms delay, and isBusy is cleared before it runs.
-		root?.PostDelayed(() => { root.RemoveView(progress); }, 1);
+		root?.PostDelayed(() =>
+		{
+			lock (_lock)
+			{
+				if (isBusy)
+					return;
+			}
+
+			root.RemoveView(progress);
+		}, 1);
 
 		isBusy = false;
 	}
