@@ -62,6 +62,10 @@ public class FilePickerService : IFilePickerService
 				_taskCompletionSource.SetResult(null);
 			}
 		}
+		else if (requestCode == 1000)
+		{
+			_taskCompletionSource.TrySetResult(null);
+		}
 	}
 
 	private string GetPathFromUri(Android.Net.Uri uri)
