@@ -87,6 +87,15 @@ namespace DRADETO.Droid.UI.Controls
             base.OnCreate(savedInstanceState);
         }
 
+        public override void OnCancel(IDialogInterface dialog)
+        {
+            if (openLinkOnWebview)
+            {
+                UnsubscribeFromEvents();
+            }
+            base.OnCancel(dialog);
+        }
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             // The inflated layout must contain every view that OnViewCreated looks up by id,
