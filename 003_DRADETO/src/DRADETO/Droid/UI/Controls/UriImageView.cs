@@ -59,7 +59,7 @@ namespace DRADETO.Droid.UI.Controls
         public void SetUrl(string url)
         {
             this.url = url;
-            this.DownloadImageAsync().ConfigureAwait(false);
+            this.DownloadImageAsync().ContinueWith(t => Log.Error("UriImageView", t.Exception.ToString()), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private async Task DownloadImageAsync()
