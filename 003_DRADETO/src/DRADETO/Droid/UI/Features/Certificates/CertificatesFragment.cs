@@ -203,7 +203,7 @@ namespace DRADETO.Droid.UI.Features.Certificates
 
         private void CheckGetCertificateButton()
         {
-            if (selectedCertificateLanguage.Key == "-1" || selectedCertificateType.Key == "-1")
+            if (selectedCertificateLanguage == null || selectedCertificateType == null || selectedCertificateLanguage.Key == "-1" || selectedCertificateType.Key == "-1")
             {
                 getCertificateBtn.Enabled = false;
             }
