@@ -5,6 +5,7 @@ using Android.Views;
 using DRADETO.Droid.UI.Base;
 using DRADETO.Droid.UI.Features.Main;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace DRADETO.Droid.UI.Features.Login;
 
