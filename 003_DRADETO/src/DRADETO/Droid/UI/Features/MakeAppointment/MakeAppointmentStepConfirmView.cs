@@ -344,7 +344,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
 				var dateOfAppointment = DateTime.ParseExact(appointment.GetDateWithHour, "dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture);
 
 				var epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-				var timeDifferenceFromUtc = TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow);
+				var timeDifferenceFromUtc = TimeZoneInfo.Local.GetUtcOffset(dateOfAppointment);
 
 				var intent = new Intent(Intent.ActionEdit);
 				intent.SetType("vnd.android.cursor.item/event");
