@@ -207,6 +207,13 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
             }
             else
             {
+                if (selectedProvince == null || selectedProvince.Key != province.Key)
+                {
+                    selectedMunicipality = null;
+                    municipalityTextField.Text = municipalitiesList[0].Value;
+                    selectedNotary = null;
+                    ResetNotaryList();
+                }
                 selectedProvince = province;
             }
 
@@ -230,6 +237,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
             else
             {
                 selectedMunicipality = municipality;
+                selectedNotary = null;
 
                 // Si ja hi havia una data seleccionada, es fa la crida per obtenir els notaris.
                 if (selectedDate != null)
@@ -436,6 +444,7 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
             DateTime date = new DateTime(year, month + 1, dayOfMonth);
             this.documentDateTextfield.SetText(date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), TextView.BufferType.Normal);
             selectedDate = date;
+            selectedNotary = null;
             // En el cas que tinguem un municipi seleccionat, es fa la crida per obtenir els notaris.
             if (selectedMunicipality != null)
             {
