@@ -372,6 +372,8 @@ namespace DRADETO.Droid.UI.Features.MakeAppointment
             verifyPhoneText.Text = "";
             mailText.Text = "";
             verifyMailText.Text = "";
+            descriptionText.Text = "";
+            csvText.Text = "";
 
             nifEdited = false;
             nameEdited = false;
