@@ -42,6 +42,7 @@ public class MyAppointmentsAdapter : RecyclerView.Adapter
         if (position > 0)
         {
             vh.nextDateLabel.Visibility = ViewStates.Gone;
+            vh.nextDateLabel.Text = string.Empty;
 
         }
         else
