@@ -73,7 +73,7 @@ namespace DRADETO.Droid.UI.Features.OfficeDetail
 
 			var latitude = office.Latitude;
 			var longitude = office.Longitude;
-			if (latitude == null && longitude == null)
+			if (latitude == null || longitude == null)
 			{
 				howArriveButton.Visibility = ViewStates.Gone;
 			}
