@@ -169,6 +169,7 @@ namespace Android.Widget
 		public Drawable Drawable { get; private set; }
 		public void SetImageResource (int resId) => Drawable = new Drawable { ResourceId = resId };
 		public void SetImageBitmap (Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable (bm);
+		public void SetImageDrawable (Drawable drawable) => Drawable = drawable;
 		public void SetScaleType (ScaleType scaleType) { }
 
 		public sealed partial class ScaleType : Java.Lang.Object

@@ -36,6 +36,10 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             {
                 viewHolder.officeImage.SetImageResource(Resource.Drawable.sucursal_base);
             }
+            else
+            {
+                viewHolder.officeImage.SetImageDrawable(viewHolder.defaultImage);
+            }
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -50,10 +54,12 @@ namespace DRADETO.Droid.UI.Features.OfficeFinder
             public TextView officeTitle;
             public TextView officeAddress;
             public ImageView officeImage;
+            public Drawable defaultImage;
 
             public OfficeFinderViewHolder(View itemView, Action<int> listener) : base(itemView)
             {
                 officeImage = itemView.FindViewById<ImageView>(Resource.Id.newOfficeFinderImageView);
+                defaultImage = officeImage.Drawable;
                 officeTitle = itemView.FindViewById<TextView>(Resource.Id.newOfficeFinderLabel);
                 officeAddress = itemView.FindViewById<TextView>(Resource.Id.newOfficeFinderAddress);
                 itemView.Click += (o, e) => listener(base.LayoutPosition);
