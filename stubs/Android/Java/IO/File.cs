@@ -19,6 +19,14 @@ namespace Java.IO
 
 		public bool Exists () => System.IO.File.Exists (Path) || Directory.Exists (Path);
 
+		public bool Delete ()
+		{
+			if (!System.IO.File.Exists (Path))
+				return false;
+			System.IO.File.Delete (Path);
+			return true;
+		}
+
 		public bool Mkdirs ()
 		{
 			if (Directory.Exists (Path))
@@ -42,6 +50,7 @@ namespace Java.IO
 	{
 		public abstract void Write (byte[] buffer, int offset, int count);
 		public virtual void Write (byte[] buffer) => Write (buffer, 0, buffer.Length);
+		public virtual void Close () { }
 	}
 
 	[Register ("java/io/FileOutputStream", DoNotGenerateAcw = true)]

@@ -185,7 +185,14 @@ namespace DRADETO.Droid.UI.Features.PDF
             File file = new File(filesDir.AbsolutePath + File.Separator + "DRADETO_" + DateTime.Now.Ticks.ToString() + ".pdf");
             FileOutputStream fos = new FileOutputStream(file);
 
-            fos.Write(Convert.FromBase64String(data));
+            try
+            {
+                fos.Write(Convert.FromBase64String(data));
+            }
+            finally
+            {
+                fos.Close();
+            }
 
             Android.Net.Uri fileUri = GetUriFromFile(file, Activity);
 
@@ -226,28 +233,51 @@ namespace DRADETO.Droid.UI.Features.PDF
 
             var temp_file = Java.IO.File.CreateTempFile("temp", null);
             var fos = new FileOutputStream(temp_file);
+            ParcelFileDescriptor fileDescriptor = null;
 
-            fos.Write(Convert.FromBase64String(documentData));
-
-            ParcelFileDescriptor fileDescriptor = ParcelFileDescriptor.Open(temp_file, ParcelFileMode.ReadOnly);
-
-            pdfRenderer = new PdfRenderer(fileDescriptor);
-
-            int pageCount = pdfRenderer.PageCount;
-            for (int i = 0; i < pageCount; i++)
+            try
             {
-                var page = pdfRenderer.OpenPage(i);
+                fos.Write(Convert.FromBase64String(documentData));
+                fos.Close();
 
-                Bitmap bitmap = Bitmap.CreateBitmap(page.Width, page.Height, Bitmap.Config.Argb8888);
-                page.Render(bitmap, null, null, PdfRenderMode.ForDisplay);
-                bmps.Add(bitmap);
-                page.Close();
+                fileDescriptor = ParcelFileDescriptor.Open(temp_file, ParcelFileMode.ReadOnly);
+
+                pdfRenderer = new PdfRenderer(fileDescriptor);
+
+                int pageCount = pdfRenderer.PageCount;
+                for (int i = 0; i < pageCount; i++)
+                {
+                    var page = pdfRenderer.OpenPage(i);
+
+                    try
+                    {
+                        Bitmap bitmap = Bitmap.CreateBitmap(page.Width, page.Height, Bitmap.Config.Argb8888);
+                        page.Render(bitmap, null, null, PdfRenderMode.ForDisplay);
+                        bmps.Add(bitmap);
+                    }
+                    finally
+                    {
+                        page.Close();
+                    }
+                }
+
+                rvImages.SetLayoutManager(new LinearLayoutManager(RequireContext()));
+                rvImages.SetAdapter(new BitmapAdapter(bmps));
             }
-
-            rvImages.SetLayoutManager(new LinearLayoutManager(RequireContext()));
-            rvImages.SetAdapter(new BitmapAdapter(bmps));
-
-            pdfRenderer.Close();
+            finally
+            {
+                fos.Close();
+                if (pdfRenderer != null)
+                {
+                    pdfRenderer.Close();
+                    pdfRenderer = null;
+                }
+                else
+                {
+                    fileDescriptor?.Close();
+                }
+                temp_file.Delete();
+            }
 
         }
 
