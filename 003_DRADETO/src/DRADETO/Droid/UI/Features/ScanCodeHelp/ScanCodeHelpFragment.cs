@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Threading.Tasks;
 using Android.OS;
 using Android.Runtime;
@@ -215,11 +216,11 @@ namespace DRADETO.Droid.UI.Features.ScanCodeHelp
                             {
                                 var reference = parsedUrl["Referencia"];
                                 var identification = parsedUrl["Identificacio"];
-                                var amount = double.Parse(parsedUrl["ImportIngressar"]);
+                                var amount = double.Parse(parsedUrl["ImportIngressar"], CultureInfo.InvariantCulture);
 
                                 var refExecutiveAgrupat = parsedUrl.ContainsKey("RefExecutiva") ? parsedUrl["RefExecutiva"] : null;
                                 var identExecutiveAgrupat = parsedUrl.ContainsKey("IdentExecutiva") ? parsedUrl["IdentExecutiva"] : null;
-                                double amountAgrupat = double.Parse(parsedUrl.ContainsKey("ImpExecutiva") ? parsedUrl["ImpExecutiva"] : "0");
+                                double amountAgrupat = double.Parse(parsedUrl.ContainsKey("ImpExecutiva") ? parsedUrl["ImpExecutiva"] : "0", CultureInfo.InvariantCulture);
 
                                 presenter.CodeCaptured(null, null, identification, reference, amount, SearchBy.REFERENCE, identExecutiveAgrupat, refExecutiveAgrupat, amountAgrupat);
 
