@@ -15,7 +15,7 @@ namespace DRADETO.Droid.UI.Features.TaxesFiledDetail
               ScreenOrientation = ScreenOrientation.Portrait)]
     public class TaxesFiledDetailActivity : DRADETOBasicActivity
     {
-        protected override Fragment CreateFragment()
+        protected override AndroidX.Fragment.App.Fragment CreateFragment()
         {
             var taxesFiledHeaderCode = this.Intent.GetStringExtra("taxElement");
             var taxDescription = this.Intent.GetStringExtra("taxDescription");
