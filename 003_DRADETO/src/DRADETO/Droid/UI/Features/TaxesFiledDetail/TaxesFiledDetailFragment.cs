@@ -352,8 +352,9 @@ namespace DRADETO.Droid.UI.Features.TaxesFiledDetail
             {
                 multipleSubjectsView.Visibility = ViewStates.Gone;
 
-                subjectNameText.Text = !string.IsNullOrEmpty(taxDetail.PassiveFilerPerson.ToList()[0].Name) ? taxDetail.PassiveFilerPerson.ToList()[0].Name : LocalizationExtension.GetLocalizedString("TaxesFiledDetail.NoInformation.Text");
-                subjectNifText.Text = !string.IsNullOrEmpty(taxDetail.PassiveFilerPerson.ToList()[0].NIF) ? taxDetail.PassiveFilerPerson.ToList()[0].NIF : LocalizationExtension.GetLocalizedString("TaxesFiledDetail.NoInformation.Text");
+                var firstSubject = taxDetail.PassiveFilerPerson.FirstOrDefault();
+                subjectNameText.Text = (firstSubject != null && !string.IsNullOrEmpty(firstSubject.Name)) ? firstSubject.Name : LocalizationExtension.GetLocalizedString("TaxesFiledDetail.NoInformation.Text");
+                subjectNifText.Text = (firstSubject != null && !string.IsNullOrEmpty(firstSubject.NIF)) ? firstSubject.NIF : LocalizationExtension.GetLocalizedString("TaxesFiledDetail.NoInformation.Text");
             }
 
             if (taxDetail.Documents.Any())
