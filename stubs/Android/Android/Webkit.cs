@@ -40,12 +40,14 @@ namespace Android.Webkit
 	public partial interface IWebResourceRequest : IJavaObject
 	{
 		Android.Net.Uri Url { get; }
+		bool IsForMainFrame { get; }
 	}
 
 	class WebResourceRequest : Java.Lang.Object, IWebResourceRequest
 	{
 		public WebResourceRequest (string url) { Url = Android.Net.Uri.Parse (url); }
 		public Android.Net.Uri Url { get; }
+		public bool IsForMainFrame => true;
 	}
 
 	public partial class WebResourceError : Java.Lang.Object

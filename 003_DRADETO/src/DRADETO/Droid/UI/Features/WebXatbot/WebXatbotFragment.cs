@@ -211,7 +211,7 @@ namespace DRADETO.Droid.UI.Features.WebXatbot
 
             public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
             {
-                if (error.ErrorCode == ClientError.HostLookup || error.ErrorCode == ClientError.Timeout || error.ErrorCode == ClientError.Connect || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED"))
+                if (request.IsForMainFrame && (error.ErrorCode == ClientError.HostLookup || error.ErrorCode == ClientError.Timeout || error.ErrorCode == ClientError.Connect || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED")))
                 {
                     webDialogFragment.presenter.OnErrorOccurred("WebviewError: " + error.Description + " ( " + error.ErrorCode.ToString() + ") " + request.Url?.ToString());
                     webDialogFragment.presenter.WebviewError();
