@@ -9,6 +9,12 @@ namespace Microsoft.Maui.ApplicationModel
     {
         public static void BeginInvokeOnMainThread(Action action) => action();
 
+        public static Task InvokeOnMainThreadAsync(Action action)
+        {
+            action();
+            return Task.CompletedTask;
+        }
+
         public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
     }
 

@@ -102,7 +102,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
         {
             var response = await getAppointmentsUseCase.Execute("P", DateTime.Now.ToString("yyyyMMdd"));
 
-            MainThread.BeginInvokeOnMainThread(() =>
+            await MainThread.InvokeOnMainThreadAsync(() =>
             {
                 ProcessResponse(response,
                     actionError: () =>
@@ -118,7 +118,8 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
                         {
                             if (x.AppointmentId == appointmentId)
                             {
-                                x.DescriptionTeci = officesMap[x.DescriptionTeci];
+                                if (officesMap != null && x.DescriptionTeci != null && officesMap.TryGetValue(x.DescriptionTeci, out var officeDescription))
+                                    x.DescriptionTeci = officeDescription;
                                 appointmentInfo = x;
                             }
                         });
@@ -169,7 +170,7 @@ public class AppointmentDetailPresenter : BasePresenter<AppointmentDetailUI, IAp
         }
 
         appointment = response.Data;
-        appointment.Topic = this.appointmentInfo.DescriptionTeci;
+        appointment.Topic = this.appointmentInfo?.DescriptionTeci;
         View.SetAppointmentDetail(appointment);
     }
 
