@@ -163,6 +163,10 @@ namespace DRADETO.Presentation.UI.Features.CurrentAccount
                             PayedWithError();
                         });
                     }
+                    else
+                    {
+                        PayedWithError();
+                    }
                 }
             }
             View.HideLoading();
