@@ -101,6 +101,7 @@ public class MyDataTests
     [Theory]
     [InlineData(null, "2", "17001", "17079", "EditData.FieldsNotFilledDialogTitle.Text")]
     [InlineData("Major", "ZZ", "17001", "17079", "EditData.FloorInvalidTitle.Text")]
+    [InlineData("Major", "X9", "17001", "17079", "EditData.FloorInvalidTitle.Text")]
     [InlineData("Major", null, "17001", "99999", "ERROR.API.NotFound.Description")]
     [InlineData("Major", null, "08001", "17079", "ERROR.API.BadRequest.Description")]
     public async Task Edit_data_refuses_an_address_without_its_fields_a_bad_floor_or_one_the_back_end_cannot_normalize(string street, string floor, string zip, string municipality, string dialog)

@@ -162,6 +162,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
                         response.Message, "Dialog.OkButton.Text", null, Domain.DomainConstants.DialogType.Error, false);
                 else
                 {
+                    provincesList = new List<Pair>();
                     provincesList.Add(new Pair
                     {
                         Key = "-1",
@@ -390,7 +391,7 @@ namespace DRADETO.Presentation.UI.Features.EditData
 
         public bool CheckFloor(string floor)
         {
-            return Regex.IsMatch(floor, @"^\+[1-9]{1}$|^\-[1-9]{1}$|[0-9]{1}|[0-9]{2}|AL|AC|EN|PR|BX|AT|SA");
+            return Regex.IsMatch(floor, @"^\+[1-9]{1}$|^\-[1-9]{1}$|^[0-9]{1}$|^[0-9]{2}$|^(AL|AC|EN|PR|BX|AT|SA)$");
         }
 
         bool FindValueInList(List<Pair> list, string value)
