@@ -231,7 +231,10 @@ public class HomePresenter : BasePresenter<HomeUI, IHomeNavigator>, IIDentityRec
     {
         var result = this.getLocalConfigUseCase.Execute();
         
-        this.View.SetIsBannerActive(result.Data!.IsBannerActive);
+        if (result.Data != null)
+        {
+            this.View.SetIsBannerActive(result.Data.IsBannerActive);
+        }
     }
 
     private async Task GetNewsAsync()
