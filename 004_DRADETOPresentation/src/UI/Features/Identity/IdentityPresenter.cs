@@ -117,6 +117,10 @@ public class IdentityPresenter : BasePresenter<IdentityUI, IIdentityNavigator>
             this.navigator.Close();
             this.loginPresenter!.UserLogged();
         }
+        else
+        {
+            this.View.ShowDialog("Webview.ErrorDialog.Title.Text", "Webview.ErrorDialog.Description.Text", "Webview.ErrorDialog.Continue.Text", () => { });
+        }
     }
 
     public void WebviewError()
