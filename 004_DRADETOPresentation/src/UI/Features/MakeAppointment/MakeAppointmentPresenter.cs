@@ -553,6 +553,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             View.HideLoading(0);
             MainThread.BeginInvokeOnMainThread(() =>
             {
+                if (provincesResponse.ErrorCode > 0)
+                {
+                    View.ShowDialog(provincesResponse.TitleMessage, provincesResponse.Message,
+                        "Dialog.OkButton.Text",
+                        null, DialogType.Error);
+                    return;
+                }
+
                 var provinces = provincesResponse.Data.ToList()
                     .Where(x => x.Id == "8" || x.Id == "17" || x.Id == "25" || x.Id == "43").ToList();
 
@@ -577,6 +585,14 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 View.HideLoading(0);
+
+                if (municipalitiesResponse.ErrorCode > 0)
+                {
+                    View.ShowDialog(municipalitiesResponse.TitleMessage, municipalitiesResponse.Message,
+                        "Dialog.OkButton.Text",
+                        null, DialogType.Error);
+                    return;
+                }
 
                 var municipalities = municipalitiesResponse.Data.ToList();
 
