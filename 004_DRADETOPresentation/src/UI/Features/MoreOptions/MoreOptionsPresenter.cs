@@ -59,6 +59,10 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
     this.SetUpView();
 
+    if (this.changeLanguageToken != null)
+    {
+      this.messenger.Unsubscribe<ChangeLanguageMessage>(this.changeLanguageToken);
+    }
     this.changeLanguageToken = this.messenger.Subscribe<ChangeLanguageMessage>(this.ChangeLanguagedReceived);
     GetLocalConfigFromBBDD();
   }
@@ -164,6 +168,10 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   public void OpenAccessibilityUrlInBrowser()
   {
+    if (this.localConfig == null)
+    {
+      return;
+    }
     Launcher.OpenAsync(new Uri(this.SelecctAccessibilityUrl()));
   }
 
@@ -205,6 +213,10 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   private void GoToAccessibility()
   {
+    if (this.localConfig == null)
+    {
+      return;
+    }
     var url = this.SelecctAccessibilityUrl();
     this.navigator.OpenUrl(url);
   }
