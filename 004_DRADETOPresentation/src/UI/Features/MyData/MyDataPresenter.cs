@@ -62,6 +62,10 @@ public class MyDataPresenter : BasePresenter<MyDataUI, IMyDataNavigator>
         {
             this.View.ShowDialog(electronicNotificationResponse.TitleMessage, electronicNotificationResponse.Message, "Dialog.OkButton.Text");
         }
+        else if (checkNoticesResponse.ErrorCode > 0)
+        {
+            this.View.ShowDialog(checkNoticesResponse.TitleMessage, checkNoticesResponse.Message, "Dialog.OkButton.Text");
+        }
         else
         {
             this.View.SetMyData(userResponse.Data);
