@@ -201,14 +201,11 @@ public class OfficeFinderPresenter : BasePresenter<OfficeFinderUI, IOfficeFinder
         }
         catch (FeatureNotSupportedException)
         {
-
+            View.UpdateCameraPosition(null, null, 15);
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            if (ex.Message.Contains("kCLErrorDomain Code=8"))
-            {
-                View.UpdateCameraPosition(null, null, 15);
-            }
+            View.UpdateCameraPosition(null, null, 15);
         }
     }
 
