@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
+using DRADETO.Domain.Messages;
 using DRADETO.Domain.Model;
 using DRADETO.Domain.Model.Debts;
 using DRADETO.Domain.Model.Pay;
@@ -14,6 +15,7 @@ using DRADETO.Presentation.UI.Features.PayMultipleDetails;
 using DRADETO.Presentation.UI.Features.ScanCodeHelp;
 using DRADETO.Presentation.UI.Features.SearchDebtsManually;
 using DRADETO.Presentation.UI.Features.WebPayment;
+using Messenger;
 using ServiceLocator;
 
 namespace DRADETO.Tests;
@@ -133,6 +135,16 @@ public class PayTests
         Assert.Contains($"Import pagat: {total} EUR", receipt);
         Assert.Contains("Targeta", receipt);
         Assert.DoesNotContain(Pending(10), d => debts.Any(p => p.IdLiex == d.IdLiex));
+    }
+
+    [Fact]
+    public void Debts_to_pay_closed_by_the_system_back_key_no_longer_answer_a_finished_payment()
+    {
+        var (multiple, _, nav) = Screens.Open<PayMultipleDetailsPresenter, PayMultipleDetailsUI, IPayMultipleDetailsNavigator>();
+        multiple.OnCreate();
+        multiple.OnDestroy();
+        Locator.Current.GetService<IMessenger>().Publish(new PayCompletedMessage(null));
+        Assert.False(nav.Called("GoBack"));
     }
 
     [Fact]

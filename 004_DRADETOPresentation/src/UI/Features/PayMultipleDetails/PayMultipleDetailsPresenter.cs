@@ -38,6 +38,7 @@ namespace DRADETO.Presentation.UI.Features.PayMultipleDetails
 
         public override void OnDestroy()
         {
+            messenger.Unsubscribe<PayCompletedMessage>(payCompletedToken);
             base.OnDestroy();
         }
 
