@@ -170,9 +170,12 @@ namespace  DRADETO.Presentation.UI.Features.Splash
             if (string.IsNullOrEmpty(literalsLastModified) || literalsLastModified != literalsLastModifiedBack)
             {
                 var literalsResponse = await getLiteralsUseCase.Execute();
-                sqliteRepository.AddOrUpdateLiterals(new Domain.Model.Literals { Data = literalsResponse.Data });
-                LoadLanguage();
-                settingsService.AddOrUpdateValue("LiteralsLastModified", literalsLastModifiedBack);
+                if (literalsResponse.ErrorCode == 0)
+                {
+                    sqliteRepository.AddOrUpdateLiterals(new Domain.Model.Literals { Data = literalsResponse.Data });
+                    LoadLanguage();
+                    settingsService.AddOrUpdateValue("LiteralsLastModified", literalsLastModifiedBack);
+                }
             }
             ContinueNavigation();
         }
