@@ -82,7 +82,7 @@ namespace DRADETO.Presentation.UI.Features.Web
 			View.ShowDialog("Webview.ErrorDialog.Title.Text",
 							"Webview.ErrorDialog.Description.Text",
 							"Webview.ErrorDialog.Continue.Text",
-							(Action)(() => { this.navigator.Close(); }),
+							(Action)(() => { Close(); }),
 							DomainConstants.DialogType.Warning);
 		}
 
