@@ -26,10 +26,10 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
         this.crashlyticsService = ServiceLocator.DependencyResolverMixins.GetService<ICrashlyticsService>(ServiceLocator.Locator.Current);
     }
 
-    public override void OnCreate()
+    public override async void OnCreate()
     {
         base.OnCreate();
-        LoadConfigUrls().ConfigureAwait(false);
+        await LoadConfigUrls();
         this.View.OpenUrl(url);
     }
 
@@ -124,13 +124,20 @@ public class WebXatbotPresenter : BasePresenter<WebXatbotUI, IWebXatbotNavigator
     
     private async Task LoadConfigUrls()
     {
-        TaskGenericResponse<ConfigInfo> configInfoGeneric = await getConfigUseCase.Execute();
-        if (configInfoGeneric.ErrorCode == 0)
+        try
         {
-            foreach (var urlConfig in configInfoGeneric.Data!.UrlsConfig)
+            TaskGenericResponse<ConfigInfo> configInfoGeneric = await getConfigUseCase.Execute();
+            if (configInfoGeneric.ErrorCode == 0)
             {
-                xatbotUrls.Add(urlConfig.Url!, urlConfig.Path!);
+                foreach (var urlConfig in configInfoGeneric.Data!.UrlsConfig)
+                {
+                    xatbotUrls[urlConfig.Url!] = urlConfig.Path!;
+                }
             }
+        }
+        catch (Exception ex)
+        {
+            crashlyticsService.RecordError(ex.ToString());
         }
     }
 
