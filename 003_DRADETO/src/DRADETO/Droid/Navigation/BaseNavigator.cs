@@ -6,6 +6,7 @@
 using System.Linq;
 using Android.App;
 using AndroidX.Fragment.App;
+using DialogFragment = AndroidX.Fragment.App.DialogFragment;
 using Presentation.Navigation.Base;
 using ServiceLocator;
 

@@ -17,6 +17,7 @@ using Android.Views;
 using Android.Widget;
 using DRADETO.Droid.Utils;
 using AndroidX.Fragment.App;
+using DialogFragment = AndroidX.Fragment.App.DialogFragment;
 using DRADETO.Domain;
 using DRADETO.Domain.Localization;
 using DRADETO.Domain.Messages;

@@ -7,6 +7,8 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content.PM;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
+using FragmentManager = AndroidX.Fragment.App.FragmentManager;
 
 namespace DRADETO.Droid.Utils
 {

@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.Views;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace DRADETO.Droid.UI.Features.MakeAppointment;
 

@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.Views;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 using DRADETO.Droid.UI.Base;
 
 namespace DRADETO.Droid.UI.Features.NewsList

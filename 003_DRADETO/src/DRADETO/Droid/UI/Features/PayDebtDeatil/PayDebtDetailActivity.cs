@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Content.PM;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 using DRADETO.Domain.Model.Debts;
 using DRADETO.Domain.Model.Payments;
 using DRADETO.Droid.UI.Base;

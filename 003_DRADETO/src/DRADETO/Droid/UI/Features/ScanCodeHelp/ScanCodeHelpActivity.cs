@@ -3,6 +3,7 @@ using Android.Content.PM;
 using Android.Views;
 using DRADETO.Droid.UI.Base;
 using AndroidX.Fragment.App;
+using Fragment = AndroidX.Fragment.App.Fragment;
 
 namespace DRADETO.Droid.UI.Features.ScanCodeHelp
 {
