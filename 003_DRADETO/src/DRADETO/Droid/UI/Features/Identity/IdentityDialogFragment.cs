@@ -219,8 +219,8 @@ namespace DRADETO.Droid.UI.Features.Identity
 
             public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
             {
-                if (error.ErrorCode == ClientError.Timeout || error.ErrorCode == ClientError.Connect ||
-                    error.ErrorCode == ClientError.HostLookup || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED"))
+                if (request.IsForMainFrame && (error.ErrorCode == ClientError.Timeout || error.ErrorCode == ClientError.Connect ||
+                    error.ErrorCode == ClientError.HostLookup || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED")))
                 {
                     webDialogFragment.presenter.OnErrorOccurred("IdentityError: " + error.Description + " ( " + error.ErrorCode.ToString() + ") " + request.Url?.ToString());
                     webDialogFragment.presenter.WebviewError();

@@ -144,6 +144,7 @@ namespace DRADETO.Droid.UI.Features.Identity
 
             public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
             {
+                if (!request.IsForMainFrame) return;
                 webDialogFragment.presenter.OnErrorOccurred("WebPaymentError: " + error.Description + " ( " + error.ErrorCode.ToString() + ") " + request.Url?.ToString());
                 webDialogFragment.presenter.WebviewError();
             }

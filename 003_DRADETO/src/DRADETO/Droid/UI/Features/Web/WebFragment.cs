@@ -177,7 +177,7 @@ namespace DRADETO.Droid.UI.Features.Web
 
             public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
             {
-                if (error.ErrorCode == ClientError.HostLookup || error.ErrorCode == ClientError.Connect || error.ErrorCode == ClientError.Timeout || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED"))
+                if (request.IsForMainFrame && (error.ErrorCode == ClientError.HostLookup || error.ErrorCode == ClientError.Connect || error.ErrorCode == ClientError.Timeout || error.DescriptionFormatted.ToString().Contains("ERR_INTERNET_DISCONNECTED")))
                 {
                     webDialogFragment.presenter.OnErrorOccurred("WebviewError: " + error.Description + " ( " + error.ErrorCode.ToString() + ") " + request.Url?.ToString());
                     webDialogFragment.presenter.WebviewError();
