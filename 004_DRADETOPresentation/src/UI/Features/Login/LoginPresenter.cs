@@ -80,7 +80,7 @@ public class LoginPresenter : BasePresenter<LoginUI, ILoginNavigator>, IIDentity
     {
         var result = this.getLocalConfigUseCase.Execute();
 
-        return result.Data!.DaysToReminderDC;
+        return result.Data?.DaysToReminderDC ?? 0;
     }
 
     public void UserLogged()

@@ -47,7 +47,7 @@ public class OfficeDetailPresenter : BasePresenter<OfficeDetailUI, IOfficeDetail
         }
         else
         {
-            if (this.getLocalConfigUseCase.Execute().Data.IsBannerActive)
+            if (this.getLocalConfigUseCase.Execute().Data?.IsBannerActive == true)
             {
                 this.View.ShowThreeButtonDialog(
                     () => this.navigator.GoToIncomeTax(),
