@@ -270,6 +270,10 @@ namespace DRADETO.Presentation.UI.Features.PayMode
                                             PayedWithError();
                                         });
                     }
+                    else
+                    {
+                        PayedWithError();
+                    }
 
 
                 }
