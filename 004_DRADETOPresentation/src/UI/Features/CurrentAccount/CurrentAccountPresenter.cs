@@ -43,6 +43,12 @@ namespace DRADETO.Presentation.UI.Features.CurrentAccount
             _ = GetOwners();
         }
 
+        public override void OnDestroy()
+        {
+            UnsubscribeFromEvents();
+            base.OnDestroy();
+        }
+
         public void UnsubscribeFromEvents()
         {
             messenger.Unsubscribe<PayCompletedMessage>(payCompletedToken);

@@ -43,6 +43,12 @@ namespace DRADETO.Presentation.UI.Features.DebtsList
             _ = GetDebtsAsync();
         }
 
+        public override void OnDestroy()
+        {
+            UnsubscribeFromEvents();
+            base.OnDestroy();
+        }
+
         public void UnsubscribeFromEvents()
         {
             if (payCompletedToken != null)

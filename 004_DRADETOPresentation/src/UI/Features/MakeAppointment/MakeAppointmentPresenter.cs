@@ -924,6 +924,12 @@ namespace DRADETO.Presentation.UI.Features.MakeAppointment
         {
             return currentProcedure.HasMoreThanOneChannel;
         }
+        public override void OnDestroy()
+        {
+            messenger.Unsubscribe<PDFClosedMessage>(token);
+            base.OnDestroy();
+        }
+
         private void Close()
         {
             messenger.Unsubscribe<PDFClosedMessage>(token);

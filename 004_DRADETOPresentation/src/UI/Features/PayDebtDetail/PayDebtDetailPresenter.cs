@@ -56,6 +56,12 @@ namespace DRADETO.Presentation.UI.Features.PayDebtDetail
             payCompletedToken = messenger.Subscribe<PayCompletedMessage>(PayCompletedMessageReceived);
         }
 
+        public override void OnDestroy()
+        {
+            UnsubscribeFromEvents();
+            base.OnDestroy();
+        }
+
         private void UnsubscribeFromEvents()
         {
             if (payCompletedToken != null)

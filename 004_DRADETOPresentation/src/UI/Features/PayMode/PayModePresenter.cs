@@ -60,6 +60,12 @@ namespace DRADETO.Presentation.UI.Features.PayMode
         }
 
 
+        public override void OnDestroy()
+        {
+            UnsubscribeFromEvents();
+            base.OnDestroy();
+        }
+
         private void UnsubscribeFromEvents()
         {
             messenger.Unsubscribe<PayCompletedMessage>(payCompletedToken);
