@@ -199,7 +199,7 @@ public class MoreOptionsPresenter : BasePresenter<MoreOptionsUI, IMoreOptionsNav
 
   private void GoToPrivacy()
   {
-    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxoffice.example/ca/atencio/app/app-privacitat/" : "https://taxoffice.example/es/atencio/app/app-privacitat/ ";
+    var url = Domain.Localization.LocalizationExtension.GetSelectedLang() == Language.LanguageCA ? "https://taxoffice.example/ca/atencio/app/app-privacitat/" : "https://taxoffice.example/es/atencio/app/app-privacitat/";
     this.navigator.OpenUrl(url);
   }
   private void GoToMyDocuments()
