@@ -38,8 +38,16 @@ namespace DRADETO.Data.Repository.SQLite
         public void AddAll<T>(IEnumerable<T> items)
         {
             db.BeginTransaction();
-            db.InsertAll(items);
-            db.Commit();
+            try
+            {
+                db.InsertAll(items);
+                db.Commit();
+            }
+            catch
+            {
+                db.Rollback();
+                throw;
+            }
         }
 
         public void DeleteItem<T>(T item)
