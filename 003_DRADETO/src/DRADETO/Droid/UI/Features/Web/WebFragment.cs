@@ -186,7 +186,7 @@ namespace DRADETO.Droid.UI.Features.Web
 
             public override void OnPageFinished(WebView view, string url)
             {
-                //Rejection #15: Hide electronic edition button on Chatbot Content
+                //Hide electronic edition button on Chatbot Content
                 if (!webDialogFragment.redirect)
                 {
                     String jsCode = "javascript:(function() { " +
