@@ -51,13 +51,13 @@ namespace DRADETO.Domain.UseCase
                 else if (e is NoConnectionException connectionException)
                 {
                     response.TitleMessage = connectionException.TitleError;
-                    response.ErrorCode = 800;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = 600;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
 

@@ -46,13 +46,13 @@ namespace DRADETO.Domain.UseCase
                 {
                     var noConnectionException = ex as NoConnectionException;
                     response.TitleMessage = noConnectionException!.TitleError;
-                    response.ErrorCode = 800;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = ex.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = 600;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;

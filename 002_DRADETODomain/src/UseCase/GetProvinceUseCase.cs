@@ -37,13 +37,13 @@ namespace DRADETO.Domain.UseCase
                 else if (e is NoConnectionException exNc)
                 {
                     response.TitleMessage = exNc.TitleError;
-                    response.ErrorCode = 800;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = 600;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
 

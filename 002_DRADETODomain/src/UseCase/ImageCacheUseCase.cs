@@ -49,12 +49,12 @@ public class ImageCacheUseCase
                     break;
                 case NoConnectionException connException:
                     response.TitleMessage = connException.TitleError;
-                    response.ErrorCode = 800;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                     break;
                 default:
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = 600;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                     break;
             }

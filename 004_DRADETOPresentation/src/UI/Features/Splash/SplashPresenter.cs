@@ -153,8 +153,8 @@ namespace  DRADETO.Presentation.UI.Features.Splash
                     }
                 }
             }
-            else if (configResponse.ErrorCode == 800 
-                || configResponse.ErrorCode == 600)
+            else if (configResponse.ErrorCode == DRADETOConstants.ErrorCodes.CO7.NO_INTERNET 
+                || configResponse.ErrorCode == DRADETOConstants.ErrorCodes.GENERIC_ERROR)
             {
                 View.ShowNoConnectionDialog(false, () => SetupData().ConfigureAwait(false));
             }
