@@ -40,7 +40,7 @@ namespace DRADETO.Domain.UseCase
                     {
                         // An existing serial number is not overwritten; the duplicate is reported
                         // through the already-exists code.
-                        response.ErrorCode = (int)DRADETOConstants.ErrorCodes.CA8.DIGITAL_CERTIFICATE_ALREADY_EXIST;
+                        response.ErrorCode = DRADETOConstants.ErrorCodes.CA8.DIGITAL_CERTIFICATE_ALREADY_EXIST;
                     }
                     return response;
                 }
@@ -56,7 +56,7 @@ namespace DRADETO.Domain.UseCase
                     else
                     {
                         response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                        response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                        response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                         response.Message = "ERROR.GENERIC.ERROR.Description";
                     }
                     return response;

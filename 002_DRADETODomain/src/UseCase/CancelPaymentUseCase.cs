@@ -44,13 +44,13 @@ namespace DRADETO.Domain.UseCase
                     // Connectivity failures keep the exception's title and message but get the
                     // fixed no-internet code in place of their own.
                     response.TitleMessage = noConnectionException.TitleError;
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;

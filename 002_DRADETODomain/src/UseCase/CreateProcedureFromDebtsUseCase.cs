@@ -52,7 +52,7 @@ namespace DRADETO.Domain.UseCase
                 else if (e is NoConnectionException noConnectionException)
                 {
                     response.TitleMessage = noConnectionException.TitleError;
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
@@ -60,7 +60,7 @@ namespace DRADETO.Domain.UseCase
                     // The generic branch uses fixed key strings rather than the exception's text,
                     // so the original error detail is not passed on to the caller.
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;

@@ -40,7 +40,7 @@ namespace DRADETO.Domain.UseCase
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;

@@ -43,13 +43,13 @@ namespace DRADETO.Domain.UseCase
                 else if (e is NoConnectionException noConnectionException)
                 {
                     response.TitleMessage = noConnectionException.TitleError;
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;

@@ -44,13 +44,13 @@ namespace DRADETO.Domain.UseCase
                     // A lost connection gives the fixed no-internet code with the exception's own
                     // title and message.
                     response.TitleMessage = noConnectionException.TitleError;
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.CO7.NO_INTERNET;
                     response.Message = e.Message;
                 }
                 else
                 {
                     response.TitleMessage = "ERROR.GENERIC.ERROR.Title";
-                    response.ErrorCode = (int)DRADETOConstants.ErrorCodes.GENERIC_ERROR;
+                    response.ErrorCode = DRADETOConstants.ErrorCodes.GENERIC_ERROR;
                     response.Message = "ERROR.GENERIC.ERROR.Description";
                 }
                 return response;
