@@ -199,10 +199,6 @@ public class OfficeFinderPresenter : BasePresenter<OfficeFinderUI, IOfficeFinder
             }
 
         }
-        catch (FeatureNotSupportedException)
-        {
-            View.UpdateCameraPosition(null, null, 15);
-        }
         catch (Exception)
         {
             View.UpdateCameraPosition(null, null, 15);
