@@ -276,7 +276,7 @@ public class BiometricService : IBiometricService
 		{
 			base.OnAuthenticationFailed();
 
-			OnChanged?.Invoke(this, BiometryAuthResult.BIOMETRY_FAILED);
+			// A finger that is not recognised leaves the prompt open for another try: only success or an error ends it.
 		}
 
 		public override void OnAuthenticationError(int errorCode, Java.Lang.ICharSequence errString)
@@ -320,7 +320,7 @@ public class BiometricService : IBiometricService
 		{
 			base.OnAuthenticationFailed();
 
-			OnChanged?.Invoke(this, BiometryStorageResult.Cancelled);
+			// A finger that is not recognised leaves the prompt open for another try: only success or an error ends it.
 		}
 
 		public override void OnAuthenticationError(int errorCode, Java.Lang.ICharSequence errString)
