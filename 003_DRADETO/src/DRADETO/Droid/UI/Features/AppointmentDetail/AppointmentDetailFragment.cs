@@ -21,6 +21,7 @@ using AndroidX.Fragment.App;
 using Android.Text;
 using static Android.Views.View;
 using Presentation.UI.Base;
+using Newtonsoft.Json;
 
 namespace DRADETO.Droid.UI.Features.AppointmentDetail
 {
@@ -88,12 +89,15 @@ namespace DRADETO.Droid.UI.Features.AppointmentDetail
         protected override void AssingPresenterView()
         {
             presenter.View = this;
+            appointmentInfo ??= JsonConvert.DeserializeObject<AppointmentInfo>(Arguments.GetString(AppointmentDetailActivity.APPOINTMENT_INFO));
             presenter.SetData(appointmentInfo.AppointmentId);
         }
 
         private void SetData(AppointmentInfo appointmentInfo)
         {
             this.appointmentInfo = appointmentInfo;
+            Arguments = new Bundle();
+            Arguments.PutString(AppointmentDetailActivity.APPOINTMENT_INFO, JsonConvert.SerializeObject(appointmentInfo));
         }
 
         protected override void AssingViews(View view)
