@@ -287,6 +287,10 @@ namespace DRADETO.Droid.UI.Features.Web
                 {
                     mUploadMessage.OnReceiveValue(new Android.Net.Uri[] { (Android.Net.Uri)result });
                 }
+                else
+                {
+                    mUploadMessage.OnReceiveValue(null);
+                }
                 mUploadMessage = null;
             }
         }
